@@ -1,0 +1,15 @@
+namespace I2.Loc
+{
+    /// <summary>
+    /// Implicit values from zero in declaration order.
+    /// </summary>
+    public enum ePluralType
+    {
+        Zero,
+        One,
+        Two,
+        Few,
+        Many,
+        Plural
+    };
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.Serialization;
+
+namespace Velravex
+{
+    [System.Serializable]
+    public class BuffHasteSettings : Buff
+    {
+        [SerializeField] private float multiplier;
+
+        public float Multiplier => multiplier;
+
+        /// <summary>
+        /// Displayed as extra percent, derived from the raw multiplier.
+        /// </summary>
+        public override decimal MainParameter => multiplier.MultiplierToExtraPercents();
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace Velravex
+{
+    [System.Serializable]
+    public class BuffLifestealSettings : Buff
+    {
+        [SerializeField] private float probability;
+
+        public float Probability => probability;
+
+        /// <summary>
+        /// Probability runs from 0 to 1; the display shows it as a percentage.
+        /// </summary>
+        public override decimal MainParameter => probability.ProbabilityToPercents();
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+namespace Velravex
+{
+    [Serializable]
+    public class BuffLowHPDamageBonusSettings : BuffLowHPBonusSettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Velravex
+{
+    [Serializable]
+    public class BuffLowHPFreqBonusSettings : BuffLowHPBonusSettings
+    {
+    }
+}

@@ -1,0 +1,76 @@
+namespace Velravex
+{
+    /// <summary>
+    /// Builds enemy entities from catalog settings. Health is set before the Enemy component is
+    /// added.
+    /// </summary>
+    public class EnemyFactory : IEnemyFactory
+    {
+        public GameEntity CreateEnemy(EnemyType enemyType, bool spawnFromDead)
+        {
+            IEnemySettings enemySettings = Contexts.sharedInstance.state.settingsEntity
+                                                   .enemiesCatalog.Value.GetEnemySettingsByType(enemyType);
+                
+            return CreateEnemy(enemySettings, spawnFromDead);
+        }
+        
+        /// <summary>
+        /// spawnFromDead chooses the child spawn animation instead of the normal one once the view
+        /// exists.
+        /// </summary>
+        public GameEntity CreateEnemy(IEnemySettings enemySettings, bool spawnFromDead)
+        {
+            GameEntity enemy = MobFactoryHelper.CreateMob(enemySettings, Team.Enemies, enemySettings.Weapon);
+            enemy.AddAnotherViewCreatedCallback(e =>
+            {
+                var enemyAnim = e.view.Value.GetComponent<ViewInitializeAnimation>();
+
+                // Views without an init animation are skipped silently.
+                if (enemyAnim == null) return;
+                
+                if (spawnFromDead)
+                {
+                    enemyAnim.SpawnAsChild();
+                }
+                else
+                {
+                    enemyAnim.Spawn();
+                }
+            });
+            
+            enemy.isCameraFollowLowPriorityTarget = true;
+            // Sets current and max health to the same value, so every enemy starts at full health.
+            RecalculateEnemyHp(enemy, enemySettings);
+            SetupEnemyEntity(enemy, enemySettings);
+                
+            return enemy;
+        }
+        
+        private void SetupEnemyEntity(GameEntity enemy, IEnemySettings enemySettings)
+        {
+            enemy.isHittingActor = true;
+            enemy.AddEnemy(enemySettings.EnemyType, enemySettings.Rank, enemySettings.EnemyTags, enemySettings.EnemyName);
+            enemy.AddEnemyLikesReward(enemySettings.Likes);
+            // Contact damage is 1 and only hits the team opposite to Enemies.
+            enemy.AddDamage(1, Team.Enemies.Opposite());
+            
+            // FameReward is added only for positive fame, so entities without fame lack the
+            // component altogether.
+            if (enemySettings.Fame > 0)
+            {
+                enemy.AddFameReward(enemySettings.Fame);
+            }
+                
+            enemy.AddEnemyDropProbability(enemySettings.DropProbability);
+            enemy.isPushingResistant = enemySettings.IsPushingResistant;
+            enemy.isStunResistant = enemySettings.IsStunResistant;
+        }
+        
+        private void RecalculateEnemyHp(GameEntity enemy, IEnemySettings settings)
+        {
+            int totalHealth = EnemyHelper.CalculateEnemyHp(settings);
+            enemy.ReplaceHealthCurrent(totalHealth);
+            enemy.ReplaceHealthMax(totalHealth);
+        }
+    }
+}

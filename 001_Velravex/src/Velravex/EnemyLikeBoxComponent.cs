@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Marks the entity of a dead enemy's like box view.
+    /// </summary>
+    [Game]
+    public sealed class EnemyLikeBoxComponent : IComponent
+    {
+    }
+}

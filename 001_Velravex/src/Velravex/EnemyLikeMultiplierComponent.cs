@@ -1,0 +1,13 @@
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Multiplier applied only to likes looted from enemies.
+    /// </summary>
+    [Game]
+    public sealed class EnemyLikeMultiplierComponent : IComponent
+    {
+        public float Value;
+    }
+}

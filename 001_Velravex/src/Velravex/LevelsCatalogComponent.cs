@@ -1,0 +1,11 @@
+using Entitas;
+using UnityEngine;
+
+namespace Velravex
+{
+  [State]
+  public sealed class LevelsCatalogComponent : IComponent
+  {
+    public LevelsCatalog Value;
+  }
+}

@@ -1,0 +1,18 @@
+namespace Velravex
+{
+    /// <summary>
+    /// Special moves run first, then direction changes, the move itself, the moving mark and
+    /// finally the view update.
+    /// </summary>
+    public sealed class MovementSystems : Feature
+    {
+        public MovementSystems(Contexts contexts) : base("Movement")
+        {
+            Add(new SpecialMoveSystems(contexts));
+            Add(new MovementChangeDirectionOnHitSystem(contexts));
+            Add(new MovementMoveSystem(contexts));
+            Add(new MovementMarkAsMovingSystem(contexts));
+            Add(new MovementUpdateViewSystem(contexts));
+        }
+    }
+}

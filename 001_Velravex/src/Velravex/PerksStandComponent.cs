@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex
+{
+	/// <summary>
+	/// Flag marking the perks stand entity.
+	/// </summary>
+	[Game]
+	public sealed class PerksStandComponent : IComponent { }
+}

@@ -1,0 +1,9 @@
+using Entitas.CodeGeneration.Attributes;
+
+namespace Velravex
+{
+    [Game]
+    public sealed class ResistanceProbabilityComponent : MultiplierComponent
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Velravex {
+    /// <summary>
+    /// The outcome of a run.
+    /// </summary>
+    public enum RunResult {
+        Completed,
+        Failed,
+    }
+}

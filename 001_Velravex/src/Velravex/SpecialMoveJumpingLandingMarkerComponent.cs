@@ -1,0 +1,9 @@
+using Entitas;
+namespace Velravex {
+    /// <summary>
+    /// Field-free, so only its presence on an entity carries meaning.
+    /// </summary>
+    [Game]
+    public class SpecialMoveJumpingLandingMarkerComponent : IComponent {
+    }
+}

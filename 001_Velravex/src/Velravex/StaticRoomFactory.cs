@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace Velravex
+{
+    public class StaticRoomFactory
+    {
+        public void GenerateRoom(StaticRoomLayout staticRoomLayout, GameEntity roomEntity)
+        { 
+            var viewsRoot = Contexts.sharedInstance.game.viewsRoot.Value;
+            // A static room is ready at once, so it is flagged generated right after
+            // instantiation.
+            StaticRoom room = Object.Instantiate(staticRoomLayout.Room, viewsRoot);
+            roomEntity.ReplaceRoom(roomEntity.room.Type, true);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Velravex.Ui
+{
+    public class UiLevelsSelectionPlayerView : MonoBehaviour
+    {
+    }
+}
