@@ -57,20 +57,10 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity, IIdEn
     /// The cooldown markers are independent flags. Setting one never clears another, so any
     /// transition between them has to be done explicitly by whoever sets them.
     /// </summary>
-    private static readonly Velravex.CooldownDoneComponent cooldownDoneComponent = new Velravex.CooldownDoneComponent();
-    private static readonly Velravex.CooldownResetComponent cooldownResetComponent = new Velravex.CooldownResetComponent();
-    private static readonly Velravex.CooldownRoomResetComponent cooldownRoomResetComponent = new Velravex.CooldownRoomResetComponent();
-    private static readonly Velravex.CooldownRoomsReadyComponent cooldownRoomsReadyComponent = new Velravex.CooldownRoomsReadyComponent();
-    private static readonly Velravex.CooldownStartingAsDoneComponent cooldownStartingAsDoneComponent = new Velravex.CooldownStartingAsDoneComponent();
-    private static readonly Velravex.CreateAreaOnlyOnActorHit createAreaOnlyOnActorHitComponent = new Velravex.CreateAreaOnlyOnActorHit();
     /// <summary>
     /// The dash markers below map to component types declared with Unique. The generator exposes
     /// those as single-entity flags on the context rather than per-entity state.
     /// </summary>
-    private static readonly Velravex.DashErrorAddedComponent dashErrorAddedComponent = new Velravex.DashErrorAddedComponent();
-    private static readonly Velravex.DashInvincibleComponent dashInvincibleComponent = new Velravex.DashInvincibleComponent();
-    private static readonly Velravex.DashingActorActivateDashComponent dashingActorActivateDashComponent = new Velravex.DashingActorActivateDashComponent();
-    private static readonly Velravex.DashingActorDashingComponent dashingActorDashingComponent = new Velravex.DashingActorDashingComponent();
     /// <summary>
     /// The dazed markers are also Unique. At most one entity in the context is expected to carry
     /// each of them at a time.
@@ -140,15 +130,9 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity, IIdEn
     private static readonly Velravex.MovableComponent movableComponent = new Velravex.MovableComponent();
     private static readonly Velravex.MovementChangeDirectionOnHitComponent movementChangeDirectionOnHitComponent = new Velravex.MovementChangeDirectionOnHitComponent();
     private static readonly Velravex.MovingComponent movingComponent = new Velravex.MovingComponent();
-    private static readonly Velravex.PerkAwarderResolveComponent perkAwarderResolveComponent = new Velravex.PerkAwarderResolveComponent();
-    private static readonly Velravex.PerksStandComponent perksStandComponent = new Velravex.PerksStandComponent();
-    private static readonly Velravex.PiercingComponents.PiercingComponent piercingComponent = new Velravex.PiercingComponents.PiercingComponent();
-    private static readonly Velravex.PointerComponent pointerComponent = new Velravex.PointerComponent();
     /// <summary>
     /// The prize markers live outside the main namespace yet still attach to this entity type.
     /// </summary>
-    private static readonly RoomPrizeComponents.PrizeCollectedComponent prizeCollectedComponent = new RoomPrizeComponents.PrizeCollectedComponent();
-    private static readonly RoomPrizeComponents.PrizeCreatorReadyComponent prizeCreatorReadyComponent = new RoomPrizeComponents.PrizeCreatorReadyComponent();
     private static readonly Velravex.PushingResistantComponent pushingResistantComponent = new Velravex.PushingResistantComponent();
     private static readonly Velravex.ReadyAreaAllActorsReadyComponent readyAreaAllActorsReadyComponent = new Velravex.ReadyAreaAllActorsReadyComponent();
     private static readonly Velravex.ReadyAreaComponent readyAreaComponent = new Velravex.ReadyAreaComponent();
@@ -172,39 +156,18 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity, IIdEn
     private static readonly Velravex.SkinSwitcherConfirmComponent skinSwitcherConfirmComponent = new Velravex.SkinSwitcherConfirmComponent();
     private static readonly Velravex.SkinSwitcherConfirmDoneComponent skinSwitcherConfirmDoneComponent = new Velravex.SkinSwitcherConfirmDoneComponent();
     private static readonly Velravex.SlowResistantComponent slowResistantComponent = new Velravex.SlowResistantComponent();
-    private static readonly Velravex.SpawningPointReadyComponent spawningPointReadyComponent = new Velravex.SpawningPointReadyComponent();
     /// <summary>
     /// The special-use markers are flags only. The trigger conditions their names describe are
     /// evaluated elsewhere.
     /// </summary>
-    private static readonly Velravex.SpecialAutoUseOnDeathComponent specialAutoUseOnDeathComponent = new Velravex.SpecialAutoUseOnDeathComponent();
-    private static readonly Velravex.SpecialAutoUseOnRoomEnterComponent specialAutoUseOnRoomEnterComponent = new Velravex.SpecialAutoUseOnRoomEnterComponent();
-    private static readonly Velravex.SpecialComponent specialComponent = new Velravex.SpecialComponent();
-    private static readonly Velravex.SpecialMoveJumpingLandingMarkerComponent specialMoveJumpingLandingMarkerComponent = new Velravex.SpecialMoveJumpingLandingMarkerComponent();
-    private static readonly Velravex.SpecialMove.SpecialMovePerformComponent specialMovePerformComponent = new Velravex.SpecialMove.SpecialMovePerformComponent();
-    private static readonly Velravex.SpecialMove.SpecialMovePerformingComponent specialMovePerformingComponent = new Velravex.SpecialMove.SpecialMovePerformingComponent();
-    private static readonly Velravex.SpecialUseComponent specialUseComponent = new Velravex.SpecialUseComponent();
-    private static readonly Velravex.SponsorsStandComponent sponsorsStandComponent = new Velravex.SponsorsStandComponent();
-    private static readonly Velravex.SteelShoesComponents.SteelShoesComponent steelShoesComponent = new Velravex.SteelShoesComponents.SteelShoesComponent();
     /// <summary>
     /// Stun resistance and stunned are separate Unique flags, so holding both at once is
     /// representable.
     /// </summary>
-    private static readonly Velravex.StunResistantComponent stunResistantComponent = new Velravex.StunResistantComponent();
-    private static readonly Velravex.StunnedComponent stunnedComponent = new Velravex.StunnedComponent();
-    private static readonly Velravex.SurfaceCheckingActorComponent surfaceCheckingActorComponent = new Velravex.SurfaceCheckingActorComponent();
-    private static readonly Velravex.TargetableActorComponent targetableActorComponent = new Velravex.TargetableActorComponent();
     /// <summary>
     /// Only the manual targeting mode among the targeting markers is Unique. The others can appear
     /// on many entities.
     /// </summary>
-    private static readonly Velravex.TargetingActorComponent targetingActorComponent = new Velravex.TargetingActorComponent();
-    private static readonly Velravex.TargetingAllowedComponent targetingAllowedComponent = new Velravex.TargetingAllowedComponent();
-    private static readonly Velravex.TargetingCurrentTargetInRangeComponent targetingCurrentTargetInRangeComponent = new Velravex.TargetingCurrentTargetInRangeComponent();
-    private static readonly Velravex.TargetingHighPriorityComponent targetingHighPriorityComponent = new Velravex.TargetingHighPriorityComponent();
-    private static readonly Velravex.TargetingManualModeComponent targetingManualModeComponent = new Velravex.TargetingManualModeComponent();
-    private static readonly Velravex.TargetingOnlyWhenMovingComponent targetingOnlyWhenMovingComponent = new Velravex.TargetingOnlyWhenMovingComponent();
-    private static readonly Velravex.TimedInvincibleComponent timedInvincibleComponent = new Velravex.TimedInvincibleComponent();
     /// <summary>
     /// The translation markers come from a feature namespace and follow the same shared-instance
     /// scheme.
@@ -214,11 +177,7 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity, IIdEn
     private static readonly Velravex.Features.Translation.TranslationToPointAffectOnEndComponent translationToPointAffectOnEndComponent = new Velravex.Features.Translation.TranslationToPointAffectOnEndComponent();
     private static readonly Velravex.Features.Translation.TranslationToPointDestroyOnEndComponent translationToPointDestroyOnEndComponent = new Velravex.Features.Translation.TranslationToPointDestroyOnEndComponent();
     private static readonly Velravex.Ui.UiLevelsSelectionConfirmComponent uiLevelsSelectionConfirmComponent = new Velravex.Ui.UiLevelsSelectionConfirmComponent();
-    private static readonly Velravex.ViewDestroyAfterCreatedComponent viewDestroyAfterCreatedComponent = new Velravex.ViewDestroyAfterCreatedComponent();
     /// <summary>
     /// The view and visibility markers are flags on the entity itself, not on the view objects.
     /// </summary>
-    private static readonly Velravex.ViewIgnoreForPoolComponent viewIgnoreForPoolComponent = new Velravex.ViewIgnoreForPoolComponent();
-    private static readonly Velravex.VisibilityPerformHideComponent visibilityPerformHideComponent = new Velravex.VisibilityPerformHideComponent();
-    private static readonly Velravex.VisibilityPerformingChangeComponent visibilityPerformingChangeComponent = new Velravex.VisibilityPerformingChangeComponent();
 }

@@ -77,7 +77,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiBoostRefreshListener {
         get {
             if (_matcherAnyUiBoostRefreshListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiBoostRefreshListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiBoostRefreshListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiBoostRefreshListener = matcher;
             }
@@ -89,7 +89,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiBossHudListener {
         get {
             if (_matcherAnyUiBossHudListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiBossHudListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiBossHudListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiBossHudListener = matcher;
             }
@@ -101,7 +101,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiBossPresentationListener {
         get {
             if (_matcherAnyUiBossPresentationListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiBossPresentationListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiBossPresentationListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiBossPresentationListener = matcher;
             }
@@ -113,7 +113,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiControllerLostListener {
         get {
             if (_matcherAnyUiControllerLostListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiControllerLostListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiControllerLostListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiControllerLostListener = matcher;
             }
@@ -125,7 +125,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiDialogueListener {
         get {
             if (_matcherAnyUiDialogueListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiDialogueListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiDialogueListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiDialogueListener = matcher;
             }
@@ -137,7 +137,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiGameCompletedListener {
         get {
             if (_matcherAnyUiGameCompletedListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiGameCompletedListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiGameCompletedListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiGameCompletedListener = matcher;
             }
@@ -149,7 +149,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiGameEndedListener {
         get {
             if (_matcherAnyUiGameEndedListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiGameEndedListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiGameEndedListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiGameEndedListener = matcher;
             }
@@ -161,7 +161,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiGameOverListener {
         get {
             if (_matcherAnyUiGameOverListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiGameOverListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiGameOverListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiGameOverListener = matcher;
             }
@@ -173,7 +173,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiItemCollectionListener {
         get {
             if (_matcherAnyUiItemCollectionListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiItemCollectionListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiItemCollectionListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiItemCollectionListener = matcher;
             }
@@ -185,7 +185,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiItemUnlockedListener {
         get {
             if (_matcherAnyUiItemUnlockedListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiItemUnlockedListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiItemUnlockedListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiItemUnlockedListener = matcher;
             }
@@ -197,7 +197,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiLevelsSelectionListener {
         get {
             if (_matcherAnyUiLevelsSelectionListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiLevelsSelectionListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiLevelsSelectionListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiLevelsSelectionListener = matcher;
             }
@@ -209,7 +209,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiLikesListener {
         get {
             if (_matcherAnyUiLikesListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiLikesListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiLikesListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiLikesListener = matcher;
             }
@@ -221,7 +221,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPauseListener {
         get {
             if (_matcherAnyUiPauseListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPauseListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPauseListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPauseListener = matcher;
             }
@@ -233,7 +233,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPerksSelectionListener {
         get {
             if (_matcherAnyUiPerksSelectionListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPerksSelectionListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPerksSelectionListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPerksSelectionListener = matcher;
             }
@@ -245,7 +245,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayerAvatarListener {
         get {
             if (_matcherAnyUiPlayerAvatarListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayerAvatarListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayerAvatarListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayerAvatarListener = matcher;
             }
@@ -257,7 +257,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayerDeadListener {
         get {
             if (_matcherAnyUiPlayerDeadListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayerDeadListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayerDeadListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayerDeadListener = matcher;
             }
@@ -269,7 +269,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayerHealthListener {
         get {
             if (_matcherAnyUiPlayerHealthListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayerHealthListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayerHealthListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayerHealthListener = matcher;
             }
@@ -281,7 +281,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayerSpecialListener {
         get {
             if (_matcherAnyUiPlayerSpecialListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayerSpecialListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayerSpecialListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayerSpecialListener = matcher;
             }
@@ -293,7 +293,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayerWeaponsListener {
         get {
             if (_matcherAnyUiPlayerWeaponsListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayerWeaponsListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayerWeaponsListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayerWeaponsListener = matcher;
             }
@@ -305,7 +305,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayersFightListener {
         get {
             if (_matcherAnyUiPlayersFightListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayersFightListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayersFightListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayersFightListener = matcher;
             }
@@ -317,7 +317,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiPlayersHudsListener {
         get {
             if (_matcherAnyUiPlayersHudsListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiPlayersHudsListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiPlayersHudsListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiPlayersHudsListener = matcher;
             }
@@ -329,7 +329,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiRoomCompleteListener {
         get {
             if (_matcherAnyUiRoomCompleteListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiRoomCompleteListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiRoomCompleteListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiRoomCompleteListener = matcher;
             }
@@ -341,7 +341,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiRoomCounterHudListener {
         get {
             if (_matcherAnyUiRoomCounterHudListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiRoomCounterHudListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiRoomCounterHudListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiRoomCounterHudListener = matcher;
             }
@@ -353,7 +353,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiRoomSelectionListener {
         get {
             if (_matcherAnyUiRoomSelectionListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiRoomSelectionListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiRoomSelectionListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiRoomSelectionListener = matcher;
             }
@@ -365,7 +365,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiSettingsListener {
         get {
             if (_matcherAnyUiSettingsListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiSettingsListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiSettingsListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiSettingsListener = matcher;
             }
@@ -377,7 +377,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiSponsorsManagementListener {
         get {
             if (_matcherAnyUiSponsorsManagementListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiSponsorsManagementListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiSponsorsManagementListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiSponsorsManagementListener = matcher;
             }
@@ -389,7 +389,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiTargetingMarkerListener {
         get {
             if (_matcherAnyUiTargetingMarkerListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiTargetingMarkerListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiTargetingMarkerListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiTargetingMarkerListener = matcher;
             }
@@ -401,7 +401,7 @@ public sealed class UiMatcher {
     public static Entitas.IMatcher<UiEntity> AnyUiTrophiesListener {
         get {
             if (_matcherAnyUiTrophiesListener == null) {
-                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.UiTrophiesListener);
+                var matcher = (Entitas.Matcher<UiEntity>)Entitas.Matcher<UiEntity>.AllOf(UiComponentsLookup.AnyUiTrophiesListener);
                 matcher.componentNames = UiComponentsLookup.componentNames;
                 _matcherAnyUiTrophiesListener = matcher;
             }

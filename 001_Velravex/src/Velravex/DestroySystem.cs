@@ -14,7 +14,7 @@ namespace Velravex
 
         protected override ICollector[] GetTrigger(Contexts contexts)
         {
-            return new[]
+            return new ICollector[]
             {
                 contexts.state.CreateCollector(StateMatcher.Destroyed),
                 contexts.game.CreateCollector(GameMatcher.Destroyed),

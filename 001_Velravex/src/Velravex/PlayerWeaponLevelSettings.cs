@@ -14,7 +14,7 @@ namespace Velravex
     public class PlayerWeaponLevelSettings : SerializedScriptableObject, IWeaponSettings
     {
         [SerializeField]
-        private Data balancing;
+        private global::WeaponsLevels balancing;
 
         [SerializeField, BoxGroup("From balancing"), HideLabel]
         private PlayerWeaponType weaponType;

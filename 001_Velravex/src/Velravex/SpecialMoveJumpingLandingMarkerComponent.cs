@@ -3,7 +3,4 @@ namespace Velravex {
     /// <summary>
     /// Field-free, so only its presence on an entity carries meaning.
     /// </summary>
-    [Game]
-    public class SpecialMoveJumpingLandingMarkerComponent : IComponent {
-    }
 }

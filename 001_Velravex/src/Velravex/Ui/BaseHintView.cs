@@ -17,7 +17,7 @@ namespace Velravex.Ui
 	{
 		void OnHintTypeChanged(Dictionary<Actions, ActionHintData> hintData);
 	}
-	public abstract class BaseHintView : MonoBehaviour, IHintListener
+	public abstract class BaseHintView : MonoBehaviour, IHintListener, Velravex.IHintListener
     {
         /// <summary>
         /// Used when useMultiple is false. Values of 0 or below show no hint.
