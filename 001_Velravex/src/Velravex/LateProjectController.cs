@@ -11,6 +11,7 @@ namespace Velravex
     protected override Systems CreateSystems(Contexts contexts)
     {
       return new Feature()
+          .Add(new ScenesManagementLoadSceneSystem(contexts))
           .Add(new DestroySystem(contexts));
     }
   }

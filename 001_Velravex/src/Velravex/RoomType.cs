@@ -11,5 +11,6 @@ namespace Velravex {
         Shop,
         Counter,
         Starting,
+        Cell,
     }
 }

@@ -37,6 +37,7 @@ namespace Velravex {
         COUNTER_ROOMS_TIME_UPGRADE = 31,
         MINI_BOSS_LOOT_UPGRADE = 32,
         UNLOCK_SOCIAL_ROOM = 33,
-        UNLOCK_FAME_ROOM = 34
+        UNLOCK_FAME_ROOM = 34,
+        BOSS_LOOT_UPGRADE = 35
     }
 }

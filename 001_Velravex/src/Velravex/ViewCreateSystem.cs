@@ -45,6 +45,8 @@ namespace Velravex
                 e.AddView(viewObj);
                 e.AddTransform(viewObj.transform);
                 viewObj.Link(e);
+                foreach (var component in viewObj.GetComponentsInChildren<Component>(true))
+                    ViewLinksComponentsMap.AddViewLink(component, e);
 
                 // The view is still created and linked before the entity is flagged.
                 if (e.isViewDestroyAfterCreated)

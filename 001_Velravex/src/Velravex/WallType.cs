@@ -76,6 +76,9 @@ namespace Velravex {
         RightTwoCornersLeft = 37,
 
         // single square
-        Middle = 38
+        Middle = 38,
+
+        // background fill behind the walls
+        Background = 39
     }
 }

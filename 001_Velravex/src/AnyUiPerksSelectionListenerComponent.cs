@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+using Entitas;
+
+public sealed class AnyUiPerksSelectionListenerComponent : IComponent
+{
+    public List<IAnyUiPerksSelectionListener> value;
+}

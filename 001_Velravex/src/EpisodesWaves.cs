@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class EpisodesWaves : ScriptableObject
+{
+    [HideInInspector]
+    [SerializeField]
+    public string SheetName = "";
+
+    [HideInInspector]
+    [SerializeField]
+    public string WorksheetName = "";
+
+    public EpisodesWavesData[] dataArray;
+
+    void OnEnable()
+    {
+        // An empty array replaces a missing one on load or creation, so loops over dataArray need
+        // no null check.
+        if(dataArray == null)
+        {
+            dataArray = new EpisodesWavesData[0];
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Entitas;
+
+namespace RoomCounterComponents
+{
+    [Game]
+    public sealed class CounterRewardComponent : IComponent
+    {
+        public Velravex.CounterCurrencyReward Currency;
+        public int Value;
+        public int MinValue;
+        public int MaxValue;
+    }
+}

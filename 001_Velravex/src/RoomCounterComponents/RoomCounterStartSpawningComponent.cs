@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace RoomCounterComponents
+{
+    [Game]
+    public sealed class RoomCounterStartSpawningComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Velravex
+{
+    /// <summary>
+    /// What a weapon attack drops where it lands.
+    /// </summary>
+    [Serializable]
+    public class AttackDropData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace Velravex
+{
+    [Game]
+    public sealed class AttackDropReadyComponent : IComponent
+    {
+    }
+}

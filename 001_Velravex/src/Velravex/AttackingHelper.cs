@@ -1,0 +1,40 @@
+namespace Velravex
+{
+    public static class AttackingHelper
+    {
+        /// <summary>
+        /// The weapon the actor attacks with (attackingActor.WeaponEntityId).
+        /// </summary>
+        public static GameEntity GetWeaponForAttackingActor(GameEntity actor)
+            => Contexts.sharedInstance.game.GetEntityWithId(actor.attackingActor.WeaponEntityId);
+
+        /// <summary>
+        /// The weapon's range times the range multipliers applied to its owner.
+        /// </summary>
+        public static float GetWeaponRange(GameEntity weapon)
+        {
+            var range = weapon.attackingRange.Value;
+            var owner = weapon.hasOwner ? Contexts.sharedInstance.game.GetEntityWithId(weapon.owner.OwnerId) : null;
+            if (owner == null)
+            {
+                return range;
+            }
+
+            return range * GetRangeMultiplier(owner);
+        }
+
+        private static float GetRangeMultiplier(GameEntity owner)
+        {
+            var result = 1f;
+            foreach (var multiplier in Contexts.sharedInstance.game.GetGroup(GameMatcher.RangeMultiplier).GetEntities())
+            {
+                if (multiplier.rangeMultiplier.OwnerId == owner.id.value)
+                {
+                    result *= multiplier.rangeMultiplier.Value;
+                }
+            }
+
+            return result;
+        }
+    }
+}

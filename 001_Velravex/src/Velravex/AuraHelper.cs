@@ -1,0 +1,28 @@
+namespace Velravex
+{
+    public static class AuraHelper
+    {
+        /// <summary>
+        /// Creates an aura around the owner, on the owner's team: the aura systems pass the actors
+        /// inside it to its handler. It is destroyed with its owner.
+        /// </summary>
+        public static GameEntity CreateAura(AuraData auraData, IAuraHandler auraHandler, GameEntity owner)
+        {
+            var aura = Contexts.sharedInstance.game.CreateEntity();
+            aura.AddAura(auraHandler);
+            aura.AddOwner(owner.id.value);
+            aura.isDestroyOnOwnerDestroyed = true;
+            if (owner.hasPosition)
+            {
+                aura.AddPosition(owner.position.Value);
+            }
+
+            if (owner.hasTeam)
+            {
+                aura.AddTeam(owner.team.Value);
+            }
+
+            return aura;
+        }
+    }
+}

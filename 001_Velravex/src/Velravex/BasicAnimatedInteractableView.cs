@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Interactable stand that pops up when shown and bumps when used; OnShow is raised each time
+    /// it is shown.
+    /// </summary>
+    public class BasicAnimatedInteractableView : MonoBehaviour
+    {
+        public event Action OnShow;
+
+        public int BumpCount { get; private set; }
+
+        private void OnEnable()
+        {
+            OnShow?.Invoke();
+        }
+
+        public void DoBumpAnimation()
+        {
+            BumpCount++;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex
+{
+    [State]
+    public sealed class BuffsSettingsComponent : IComponent
+    {
+        public BuffsSettings Value;
+    }
+}

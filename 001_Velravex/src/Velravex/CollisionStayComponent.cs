@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace Velravex
+{
+    [Game]
+    public sealed class CollisionStayComponent : IComponent
+    {
+        public UnityEngine.GameObject Owner;
+        public UnityEngine.GameObject Other;
+        public UnityEngine.Collision2D Info;
+    }
+}

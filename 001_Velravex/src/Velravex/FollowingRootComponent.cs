@@ -1,0 +1,12 @@
+using Entitas;
+
+namespace Velravex
+{
+    [Game]
+    public sealed class FollowingRootComponent : IComponent
+    {
+        public int EntityId;
+        public bool FollowPosition;
+        public bool FollowHeight;
+    }
+}

@@ -1,0 +1,30 @@
+namespace Velravex
+{
+    /// <summary>
+    /// The scene-independent simulation: input first, then views for entities created last frame, combat,
+    /// movement and translation, the collision sweep, invincibility, traps and lines.
+    /// </summary>
+    public sealed class GameplaySystems : Feature
+    {
+        public GameplaySystems(Contexts contexts) : base("Gameplay")
+        {
+            Add(new InputSystems(contexts));
+
+            Add(new ViewCreateSystem(contexts));
+            Add(new ViewCreateCallbackSystem(contexts));
+            Add(new ViewAssignBehaviourSystem(contexts));
+
+            Add(new AttackMeleeAffectSystem(contexts));
+            Add(new GrowBulletSystem(contexts));
+
+            Add(new MovementSystems(contexts));
+            Add(new TranslationSystems(contexts));
+            // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
+            Add(new ViewCheckCollisionSystem(contexts));
+
+            Add(new InvincibilitySystems(contexts));
+            Add(new TrapSystems(contexts));
+            Add(new LineSystems(contexts));
+        }
+    }
+}

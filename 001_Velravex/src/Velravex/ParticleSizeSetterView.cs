@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Sets the size of a particle effect to the size of its entity.
+    /// </summary>
+    public class ParticleSizeSetterView : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velravex
+{
+    public static class PauseHelper
+    {
+        public static bool IsGamePaused() => Contexts.sharedInstance.state.isPause;
+    }
+}

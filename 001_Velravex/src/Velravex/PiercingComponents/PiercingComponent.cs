@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace Velravex.PiercingComponents
+{
+    [Game]
+    public sealed class PiercingComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex
+{
+    [State]
+    public sealed class RoomLayoutsCatalogComponent : IComponent
+    {
+        public RoomLayoutsCatalog Value;
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Velravex
+{
+    public static class RoomPrizeHelper
+    {
+        private static StateContext StateContext => Contexts.sharedInstance.state;
+
+        /// <summary>
+        /// The prize settings of a reward type as T; null when missing or of another type.
+        /// </summary>
+        public static T GetPrizeSettings<T>(RoomRewardType rewardType) where T : PrizeSettings
+            => StateContext.settingsEntity.roomPrizesSettings.Value.GetSettingForRewardType(rewardType) as T;
+
+        /// <summary>
+        /// Handler that builds the prize of a room. No room prize handler exists in this code, so
+        /// rooms get none.
+        /// </summary>
+        public static IRoomPrizeHandler GetRoomPrizeHandler(RoomRewardType rewardType) => null;
+
+        /// <summary>
+        /// Up to count different items for a prize, picked at random: items of the wanted rarity
+        /// first, then items of other rarities; items in possiblyExclude are only used when nothing
+        /// else is left. Content-locked items are never given.
+        /// </summary>
+        public static List<T> GetItemsForPrize<T>(LevelableItemsService<T> service, int count, Rarity rarity,
+            ICollection<T> possiblyExclude)
+        {
+            var items = service.GetAllLevelableItems().Where(item => !item.IsContentLocked).ToList();
+            var excluded = possiblyExclude ?? new List<T>();
+
+            var result = new List<T>();
+            AddRandom(result, count, items.Where(x => x.Rarity == rarity && !excluded.Contains(x.ItemType)));
+            AddRandom(result, count, items.Where(x => x.Rarity != rarity && !excluded.Contains(x.ItemType)));
+            AddRandom(result, count, items.Where(x => excluded.Contains(x.ItemType)));
+            return result;
+        }
+
+        /// <summary>
+        /// Weapon types the players already hold.
+        /// </summary>
+        public static List<PlayerWeaponType> GetWeaponsToPossiblyExclude()
+            => GetHeldElements(player => player.hasWeaponsInventory ? player.weaponsInventory.Value : null)
+                .Where(element => element.hasWeaponSettings)
+                .Select(element => element.weaponSettings.Value.BaseSettings.ItemType)
+                .Distinct()
+                .ToList();
+
+        /// <summary>
+        /// Special types the players already hold.
+        /// </summary>
+        public static List<SpecialType> GetSpecialsToPossiblyExclude()
+            => GetHeldElements(player => player.hasSpecialsInventory ? player.specialsInventory.Value : null)
+                .Where(element => element.hasSpecialsSettings)
+                .Select(element => element.specialsSettings.Value.BaseSettings.ItemType)
+                .Distinct()
+                .ToList();
+
+        private static IEnumerable<GameEntity> GetHeldElements(System.Func<GameEntity, GameEntity> getInventory)
+        {
+            foreach (var player in Contexts.sharedInstance.game.GetGroup(GameMatcher.Player).GetEntities())
+            {
+                var inventory = getInventory(player);
+                if (inventory == null || !inventory.hasInventoryElements)
+                {
+                    continue;
+                }
+
+                foreach (var element in inventory.inventoryElements.Value)
+                {
+                    yield return element;
+                }
+            }
+        }
+
+        private static void AddRandom<T>(List<T> result, int count, IEnumerable<ILevelableItem<T>> candidates)
+        {
+            var pool = candidates.Select(x => x.ItemType).Where(x => !result.Contains(x)).ToList();
+            while (result.Count < count && pool.Count > 0)
+            {
+                result.Add(pool.GetRandomElementFromList(true));
+            }
+        }
+    }
+}

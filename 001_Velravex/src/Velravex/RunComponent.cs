@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Velravex
+{
+    [State, Unique]
+    public sealed class RunComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Velravex
+{
+    [State, Unique]
+    public sealed class RunStatsComponent : IComponent
+    {
+        public RunStatsData Value;
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// An enemy spawned at a spawning point.
+    /// </summary>
+    [Serializable]
+    public class SpawningPointData
+    {
+        [SerializeField] private EnemyType enemyType;
+
+        public EnemyType EnemyType => enemyType;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Velravex
+{
+    /// <summary>
+    /// Teleport special; its handler reads the whole settings object.
+    /// </summary>
+    public class SpecialTeleportSettings : SpecialLevelSettings
+    {
+        /// <summary>
+        /// Has no numeric main parameter, so 0 is reported.
+        /// </summary>
+        public override decimal MainParameter => 0;
+    }
+}

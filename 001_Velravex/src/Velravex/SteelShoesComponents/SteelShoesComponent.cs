@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace Velravex.SteelShoesComponents
+{
+    [Game]
+    public sealed class SteelShoesComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex.SteelShoesComponents
+{
+    [Game]
+    public sealed class SteelShoesViewComponent : IComponent
+    {
+        public Velravex.SteelShoesView Value;
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Settings of translation offset.
+    /// </summary>
+    [Serializable]
+    public class TranslationOffsetData
+    {
+    }
+}

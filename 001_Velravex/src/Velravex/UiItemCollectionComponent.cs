@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Velravex
+{
+    [Ui, Event(EventTarget.Any)]
+    public sealed class UiItemCollectionComponent : IComponent
+    {
+        public int InteractingPlayerId;
+        public int TabIndex;
+    }
+}

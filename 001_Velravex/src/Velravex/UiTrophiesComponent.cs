@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace Velravex
+{
+    [Ui, Event(EventTarget.Any)]
+    public sealed class UiTrophiesComponent : IComponent
+    {
+    }
+}

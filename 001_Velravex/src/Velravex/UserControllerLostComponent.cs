@@ -1,0 +1,9 @@
+using Entitas;
+
+namespace Velravex
+{
+    [State]
+    public sealed class UserControllerLostComponent : IComponent
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex.WeaponViewComponents
+{
+    [Game]
+    public sealed class BarrelPositionViewComponent : IComponent
+    {
+        public Velravex.IBarrelPositionView Value;
+    }
+}

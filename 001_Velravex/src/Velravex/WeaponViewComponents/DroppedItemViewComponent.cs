@@ -1,0 +1,10 @@
+using Entitas;
+
+namespace Velravex.WeaponViewComponents
+{
+    [Game]
+    public sealed class DroppedItemViewComponent : IComponent
+    {
+        public Velravex.DroppedItemView Value;
+    }
+}
