@@ -84,3 +84,11 @@ namespace Pathfinding
     {
     }
 }
+
+namespace Pathfinding.Util
+{
+    /// <summary>Keeps the namespace (only named by a using directive).</summary>
+    internal static class Placeholder
+    {
+    }
+}

@@ -26,3 +26,17 @@ namespace Analytics
     {
     }
 }
+
+namespace Velravex.Utils
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Velravex.Languages
+{
+    internal static class Placeholder
+    {
+    }
+}

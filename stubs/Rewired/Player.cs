@@ -71,6 +71,28 @@ namespace Rewired
         public IList<InputActionSourceData> GetCurrentInputSources(int actionId) =>
             State(actionId, out var s) ? new List<InputActionSourceData>(s.sources) : new List<InputActionSourceData>();
 
+        /// <summary>Rumbles motor 0 or 1 of every joystick of the player; duration 0 lasts until stopped.</summary>
+        public void SetVibration(int motorIndex, float motorLevel, float duration)
+        {
+            foreach (var joystick in controllers.Joysticks)
+            {
+                if (motorIndex >= 0 && motorIndex < joystick.motorLevels.Length)
+                {
+                    joystick.motorLevels[motorIndex] = Math.Clamp(motorLevel, 0f, 1f);
+                    joystick.motorTimes[motorIndex] = duration;
+                }
+            }
+        }
+
+        public void StopVibration()
+        {
+            foreach (var joystick in controllers.Joysticks)
+            {
+                Array.Clear(joystick.motorLevels);
+                Array.Clear(joystick.motorTimes);
+            }
+        }
+
         public void AddInputEventDelegate(Action<InputActionEventData> callback, UpdateLoopType updateLoop, InputActionEventType eventType, int actionId)
         {
             handlers.Add(new Handler { callback = callback, eventType = eventType, actionId = actionId });

@@ -214,6 +214,9 @@ namespace Rewired
                 ControllerDisconnectedEvent?.Invoke(args);
             }
 
+            /// <summary>Current rumble level (0-1) of motor 0 or 1 of a joystick, as set by Player.SetVibration.</summary>
+            public static float GetVibration(Joystick joystick, int motorIndex) => joystick.motorLevels[motorIndex];
+
             /// <summary>
             /// Advances one frame (call it once per frame before the game's Update). deltaTime is the unscaled frame
             /// time used for held/timed presses and repeats; a negative value takes UnityEngine.Time.unscaledDeltaTime.
@@ -225,6 +228,10 @@ namespace Rewired
                     deltaTime = UnityEngine.Time.unscaledDeltaTime;
                 }
                 Frame++;
+                foreach (var joystick in controllers.joysticks)
+                {
+                    joystick.AdvanceVibration(deltaTime);
+                }
                 foreach (var player in players.AllPlayers)
                 {
                     player.Advance(deltaTime);

@@ -82,8 +82,24 @@ namespace Rewired
 
     public sealed class Joystick : Controller
     {
+        /// <summary>Rumble level and seconds left (0 = until stopped) of the two motors.</summary>
+        internal readonly float[] motorLevels = new float[2];
+        internal readonly float[] motorTimes = new float[2];
+
         internal Joystick(int id, string name) : base(ControllerType.Joystick, id, name)
         {
+        }
+
+        internal void AdvanceVibration(float deltaTime)
+        {
+            for (var i = 0; i < motorLevels.Length; i++)
+            {
+                if (motorTimes[i] > 0f && (motorTimes[i] -= deltaTime) <= 0f)
+                {
+                    motorLevels[i] = 0f;
+                    motorTimes[i] = 0f;
+                }
+            }
         }
     }
 

@@ -18,8 +18,6 @@ namespace Velravex
         /// </summary>
         public LayerMask CollisionLayerMask => collisionLayerMask;
 
-        public bool IsRigidbodyKinematic { get; private set; }
-
         /// <summary>
         /// The holder of the layer, or null when the actor has none for it.
         /// </summary>
@@ -54,8 +52,13 @@ namespace Velravex
         /// </summary>
         public void SetRigidbodyKinematic(bool kinematic)
         {
-            IsRigidbodyKinematic = kinematic;
-            if (kinematic && body != null)
+            if (body == null)
+            {
+                return;
+            }
+
+            body.isKinematic = kinematic;
+            if (kinematic)
             {
                 body.velocity = Vector2.zero;
             }

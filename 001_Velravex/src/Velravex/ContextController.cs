@@ -5,11 +5,12 @@ namespace Velravex
 {
     /// <summary>
     /// Runs one set of systems while its scene object lives: built and initialized in Awake, executed and
-    /// cleaned up every frame, torn down on destroy. The first controller of the process sets the project up.
+    /// cleaned up every frame, torn down on destroy. The first controller to wake on the shared contexts sets the
+    /// project up on them.
     /// </summary>
     public abstract class ContextController : MonoBehaviour
     {
-        private static readonly SettingsRegistryService SettingsRegistryService = new SettingsRegistryService();
+        private static Contexts setUpContexts;
 
         [SerializeField] private SettingsRegistry settingsRegistry;
 
@@ -43,19 +44,20 @@ namespace Velravex
         protected abstract Systems CreateSystems(Contexts contexts);
 
         /// <summary>
-        /// Registers the settings and creates the services kept on the state context, once per process; each
-        /// service's constructor reads only what is created before it, storage first.
+        /// Registers the settings and creates the services kept on the state context, once for the shared
+        /// contexts; each service's constructor reads only what is created before it, storage first.
         /// </summary>
         protected void SetUpProject(Contexts contexts)
         {
-            if (SettingsRegistryService.IsInitialized)
+            if (setUpContexts == contexts)
             {
                 return;
             }
 
+            setUpContexts = contexts;
             StateContext state = contexts.state;
             state.SetStorage(new FileStorage());
-            SettingsRegistryService.RegisterSettings(contexts, settingsRegistry);
+            new SettingsRegistryService().RegisterSettings(contexts, settingsRegistry);
             state.SetAchievementsService(new MockAchievementsService(contexts));
             state.SetGameSettingsService(new GameSettingsService(contexts));
             state.SetAnalyticsService(new AnalyticsService(contexts));

@@ -303,7 +303,7 @@ namespace Velravex
                                                  BindingFlags.DeclaredOnly);
                 foreach (var field in declared)
                 {
-                    if (field.IsNotSerialized || typeof(Delegate).IsAssignableFrom(field.FieldType))
+                    if (field.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(field.FieldType))
                     {
                         continue;
                     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using Velravex.Factory;
 using Velravex.Ui;
 
 namespace Velravex

@@ -1,3 +1,5 @@
+using Velravex.Melee;
+
 namespace Velravex
 {
     /// <summary>

@@ -121,5 +121,26 @@ namespace Velravex
 
             return inventory.inventoryElements.Value.IndexOf(inventory.inventoryCurrent.Value);
         }
+
+        /// <summary>
+        /// Puts an item picked up or bought into the inventory and makes it current; with a full
+        /// inventory the current element is dropped first (its handler drops it on the floor).
+        /// </summary>
+        internal static GameEntity PutIntoInventory(GameEntity inventory, IInventoryElementSettings settings)
+        {
+            var elements = inventory.inventoryElements.Value;
+            if (elements.Count >= inventory.inventoryMaxElementsCount.Value && inventory.hasInventoryCurrent)
+            {
+                var current = inventory.inventoryCurrent.Value;
+                elements.Remove(current);
+                inventory.RemoveInventoryCurrent();
+                inventory.inventoryHandler.Value.HandleDrop(inventory, current);
+                current.isDestroyed = true;
+            }
+
+            var element = inventory.AddElement(settings);
+            inventory.ReplaceCurrentElement(element);
+            return element;
+        }
     }
 }

@@ -4,6 +4,7 @@ namespace Velravex
     {
         public PlayerFightsSystems(Contexts contexts) : base("PlayerFights")
         {
+            Add(new PlayerFightStartSystem(contexts));
             Add(new ResolvePlayersFightSystem(contexts));
         }
     }

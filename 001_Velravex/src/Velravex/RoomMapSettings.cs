@@ -14,6 +14,10 @@ namespace Velravex
         /// <summary>
         /// Chance weight of the room when the map generator picks rooms.
         /// </summary>
-        public float Probability => probability;
+        public float Probability
+        {
+            get => probability;
+            set => probability = value;
+        }
     }
 }

@@ -11,6 +11,11 @@ namespace Velravex
     {
         [SerializeField] private EnemyType enemyType;
 
+        public SpawningPointData(EnemyType enemyType)
+        {
+            this.enemyType = enemyType;
+        }
+
         public EnemyType EnemyType => enemyType;
     }
 }

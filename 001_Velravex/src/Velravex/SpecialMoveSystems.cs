@@ -4,7 +4,9 @@ namespace Velravex
     {
         public SpecialMoveSystems(Contexts contexts) : base("SpecialMove")
         {
+            Add(new SpecialMoveStartSystem(contexts));
             Add(new JumpingSystems(contexts));
+            Add(new SpecialMoveFinishSystem(contexts));
         }
     }
 }

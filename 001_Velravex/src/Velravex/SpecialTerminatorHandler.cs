@@ -45,7 +45,7 @@ namespace Velravex
             var effect = Contexts.sharedInstance.game.CreateEntity();
             effect.AddViewPrefab(specialData.TerminatorEffect.gameObject);
             effect.AddPosition(owner.transform.Value.position);
-            effect.AddFollowingRoot(owner.id.value);
+            effect.AddFollowingRoot(owner.id.value, true, false);
 
             // Expects the created view to be a SpecialEffectAnimationDestroyer; any other type
             // makes this cast null.

@@ -17,7 +17,7 @@ namespace Velravex
             var ownerEntity = specialEntity.GetSpecialOwner();
             // Replace, not Add, so using it again while a tornado is active overwrites the data
             // instead of throwing.
-            ownerEntity.ReplaceTornadoActor(specialData);
+            ownerEntity.ReplaceTornadoActor(specialData, 0f, EntityId.None);
         }
         public override bool IsUseOfSpecialValid(GameEntity specialEntity)
         {

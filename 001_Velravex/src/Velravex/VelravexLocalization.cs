@@ -46,7 +46,7 @@ namespace Velravex
         /// Returns the term's text in the current language. A missing term gives the term itself
         /// when defaultIfNotExists is set, else null.
         /// </summary>
-        public static string GetTranslation(string term, bool defaultIfNotExists = true)
+        public static string GetTranslation(this string term, bool defaultIfNotExists = true)
         {
             if (!string.IsNullOrEmpty(term)
                 && languages.TryGetValue(currentLanguage, out var terms)

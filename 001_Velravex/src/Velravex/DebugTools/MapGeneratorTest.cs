@@ -32,8 +32,8 @@ namespace Velravex.DebugTools
 
             var game = Contexts.sharedInstance.game;
             var room = game.CreateEntity();
-            // dontSpawnObject keeps the room logical only, without spawning its scene object.
-            room.AddRoom(Contexts.sharedInstance.state.runEntity.runCurrentMapNode.Value.Room.Type, dontSpawnObject: true);
+            // Not generated keeps the room logical only, without spawning its scene object.
+            room.AddRoom(Contexts.sharedInstance.state.runEntity.runCurrentMapNode.Value.Room.Type, newIsGenerated: false);
 
             yield return null;
 

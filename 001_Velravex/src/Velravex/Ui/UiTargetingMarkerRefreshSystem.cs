@@ -67,7 +67,7 @@ namespace Velravex.Ui
                 // 2 give (8,0).
                 if (targetEntity.hasTargetingView)
                 {
-                    TargetingView targetingView = targetEntity.targetingView.Value;
+                    ITargetingView targetingView = targetEntity.targetingView.Value;
                     targetingPosition = targetingView.TargetPosition;
 
                     Vector2 offsetDirection = (e.position.Value - targetingPosition).normalized;

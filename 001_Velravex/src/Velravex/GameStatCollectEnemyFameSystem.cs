@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Adds the fame reward of every killed enemy to the run statistic of its rank.
+    /// </summary>
+    public sealed class GameStatCollectEnemyFameSystem : ReactiveSystem<GameEntity>
+    {
+        private readonly StateContext stateContext;
+
+        public GameStatCollectEnemyFameSystem(Contexts contexts) : base(contexts.game)
+        {
+            stateContext = contexts.state;
+        }
+
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
+            context.CreateCollector(GameMatcher.Destroyed.Added());
+
+        protected override bool Filter(GameEntity entity) =>
+            entity.hasFameReward && EnemyHelper.IsEnemyConsideredKilled(entity);
+
+        protected override void Execute(List<GameEntity> entities)
+        {
+            if (!stateContext.hasRunStats)
+            {
+                return;
+            }
+
+            var stats = stateContext.runStats.Value;
+            foreach (var enemy in entities)
+            {
+                stats.AddIntStat(GetStatType(enemy.enemy.Rank), enemy.fameReward.Value);
+            }
+        }
+
+        private static GameplayStatisticsType GetStatType(EnemyRank rank)
+        {
+            switch (rank)
+            {
+                case EnemyRank.Elite:
+                    return GameplayStatisticsType.EliteEnemyFameGain;
+                case EnemyRank.MiniBoss:
+                    return GameplayStatisticsType.MiniBossFameGain;
+                case EnemyRank.Boss:
+                    return GameplayStatisticsType.BossFameGain;
+                default:
+                    return GameplayStatisticsType.EnemyFameGain;
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Velravex
+{
+    public sealed class MerchantSystems : Feature
+    {
+        public MerchantSystems(Contexts contexts) : base("Merchant")
+        {
+            Add(new MerchantProcessSellWeaponRequestSystem(contexts));
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Gives the dispenser's perk to the player it is locked on and uses the dispenser up.
+    /// </summary>
+    public sealed class PerkAwarderResolveSystem : ReactiveSystem<GameEntity>
+    {
+        private readonly GameContext gameContext;
+
+        public PerkAwarderResolveSystem(Contexts contexts) : base(contexts.game)
+        {
+            gameContext = contexts.game;
+        }
+
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
+            context.CreateCollector(GameMatcher.PerkAwarderResolve.Added());
+
+        protected override bool Filter(GameEntity entity) =>
+            entity.isPerkAwarderResolve && entity.hasPerkAwarder && entity.hasPerkAwarderLockOnActor;
+
+        protected override void Execute(List<GameEntity> entities)
+        {
+            foreach (var awarder in entities)
+            {
+                var perkType = awarder.perkAwarder.PerkType;
+                var player = gameContext.GetEntityWithId(awarder.perkAwarderLockOnActor.PlayerEntityId);
+                if (player != null && !player.isDestroyed)
+                {
+                    if (PerksHelper.CanAddPerkForOwner(perkType, player.id.value))
+                    {
+                        PerksHelper.CreatePerk(perkType, player.id.value);
+                    }
+                    player.isActorGotPerkOnThisLevel = true;
+                }
+
+                awarder.isPerkAwarderResolve = false;
+                awarder.ReplacePerkAwarder(true, false, perkType);
+                awarder.isDestroyed = true;
+            }
+        }
+    }
+}
