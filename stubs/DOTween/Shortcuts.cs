@@ -29,6 +29,7 @@ namespace DG.Tweening
 
             hooked = true;
             EngineLoop.Tick += () => ManualUpdate(Time.deltaTime, Time.unscaledDeltaTime);
+            EngineLoop.Resetting += TweenRunner.Clear;
         }
     }
 

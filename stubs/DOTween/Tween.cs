@@ -340,6 +340,11 @@ namespace DG.Tweening
             tweens.Add(tween);
         }
 
+        internal static void Clear()
+        {
+            tweens.Clear();
+        }
+
         internal static void Remove(Tween tween)
         {
             tweens.Remove(tween);

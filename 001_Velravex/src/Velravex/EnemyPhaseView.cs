@@ -92,7 +92,7 @@ namespace Velravex
             skeletonAnimator.Reset();
 
             IsChangingPhase = false;
-            baseAnimator.UnsubscribeForStateEnter(CheckTransitionDone);
+            baseAnimator.UnsubscribeForStateExit(CheckTransitionDone);
         }
 
         /// <summary>

@@ -38,6 +38,9 @@ namespace UnityEngine
 
         public static event Action Tick;
 
+        /// <summary>Raised by Reset, so other stand-ins (the tween runner) drop their running work too.</summary>
+        internal static event Action Resetting;
+
         internal static int AssetDepth;
         private static int deferDepth;
         private static int sequence;
@@ -129,6 +132,7 @@ namespace UnityEngine
             deferDepth = 0;
             Time.Reset();
             SceneManager.Reset();
+            Resetting?.Invoke();
         }
 
         // ---- registry ----

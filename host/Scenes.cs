@@ -1,0 +1,368 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Velravex.DebugTools;
+using Velravex.Ui;
+
+namespace Velravex.Host
+{
+    /// <summary>
+    /// The scenes as Unity would load them: one method per scene name builds that scene's objects with their
+    /// serialized references (settings and prefabs from the data files, the rest blank placeholders).
+    /// </summary>
+    public static class Scenes
+    {
+        public const string Initialization = "Initialization";
+        public const string Loading = "Loading";
+        public const string Tutorial = "Tutorial";
+        public const string Lobby = "Lobby";
+        public const string Gameplay = "Gameplay";
+        public const string Practice = "Practice";
+
+        /// <summary>Set while the host builds a bare Initialization scene (no splash) for a start in another scene.</summary>
+        internal static bool WithoutSplash;
+
+        private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        /// <summary>The SceneManager.SceneLoader hook.</summary>
+        public static void Build(Scene scene)
+        {
+            switch (scene.name)
+            {
+                case Initialization:
+                    BuildInitialization();
+                    break;
+                case Loading:
+                    BuildLoading();
+                    break;
+                case Tutorial:
+                    new GameObject("Tutorial");
+                    break;
+                case Lobby:
+                    BuildLobby();
+                    break;
+                case Gameplay:
+                    BuildGameplay();
+                    break;
+                case Practice:
+                    BuildPractice();
+                    break;
+                default:
+                    Debug.LogError("[host] no scene named " + scene.name);
+                    break;
+            }
+        }
+
+        private static SettingsRegistry Registry => AssetFiles.Load<SettingsRegistry>("SettingsRegistry");
+
+        // ---- scenes ----
+
+        private static void BuildInitialization()
+        {
+            GameObject project = new GameObject("ProjectController");
+            Add<LateProjectController>(project, ("settingsRegistry", Registry));
+            if (WithoutSplash)
+            {
+                return;
+            }
+
+            GameObject splash = new GameObject("Splash");
+            SplashView splashView = Add<SplashView>(splash);
+            AutoFill(splashView);
+            Component logo = Field(splashView, "logoSkeleton").GetValue(splashView).As<Component>();
+            logo.gameObject.AddComponent<SpineStartingAnimation>();
+            logo.gameObject.SetActive(false);
+            Field(splashView, "anyButtonText").GetValue(splashView).As<GameObject>().SetActive(false);
+            Add<InitializationBehaviour>(new GameObject("Initialization"), ("splashView", splashView));
+        }
+
+        private static void BuildLoading()
+        {
+            GameObject loading = new GameObject("Loading");
+            BasicLoadingBehaviour behaviour = Add<BasicLoadingBehaviour>(loading, ("showDoneDelay", 0.5f), ("hideDoneDelay", 0.5f));
+            AutoFill(behaviour);
+        }
+
+        private static void BuildLobby()
+        {
+            GameObject controller = Controller<LobbyController>("LobbyController");
+
+            Stand<PerksStandCreator, PerksStandView>("PerksStand", new Vector3(-6f, 4f, 0f));
+            Stand<ItemCollectionStandCreator, ItemCollectionStandView>("ItemCollectionStand", new Vector3(6f, 4f, 0f));
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject item = new GameObject("ItemCollectionStandItem" + i);
+                item.transform.position = new Vector3(5f + i, 5f, 0f);
+                Add<ItemCollectionStandItemCreator>(item, ("itemIndex", i));
+            }
+
+            int c = 0;
+            foreach (CharacterClassType type in Registry.Settings.OfType<CharacterClassesCatalog>().SelectMany(x => x.Catalog.Keys))
+            {
+                GameObject selector = new GameObject("ClassSelector_" + type);
+                selector.transform.position = new Vector3(-3f + 2f * c++, 6f, 0f);
+                Add<ClassSelectorCreator>(selector, ("characterClass", type));
+                AutoFill(selector.AddComponent<ClassSelectorView>());
+            }
+
+            for (int i = 0; i < 4; i++)
+            {
+                GameObject switcher = new GameObject("SkinSwitcher" + i);
+                switcher.transform.position = new Vector3(-4.5f + 3f * i, 0f, 0f);
+                SkinSwitcherView view = switcher.AddComponent<SkinSwitcherView>();
+                GameObject container = new GameObject("PlayerContainer");
+                container.transform.SetParent(switcher.transform, false);
+                Set(view, "playerContainer", container.transform);
+                Add<SceneEntityCreator>(switcher, ("inputControllerId", i));
+            }
+
+            GameObject readyArea = new GameObject("ReadyArea");
+            readyArea.transform.position = new Vector3(0f, 8f, 0f);
+            AutoFill(readyArea.AddComponent<ReadyAreaView>());
+            readyArea.AddComponent<SceneEntityCreator>();
+
+            GameObject sponsors = new GameObject("SponsorsStand");
+            sponsors.transform.position = new Vector3(0f, -4f, 0f);
+            AutoFill(sponsors.AddComponent<SponsorsStandView>());
+            sponsors.AddComponent<SceneEntityCreator>();
+
+            Presenters(typeof(UiDialoguePresenter), typeof(UiLobbyPausePresenter), typeof(UiItemCollectionPresenter),
+                typeof(UiRewardsSelectionPresenter), typeof(UiSponsorsManagementPresenter), typeof(UiLevelsSelectionPresenter),
+                typeof(UiItemUnlockPresenter), typeof(ControllerLostPresenter));
+        }
+
+        private static void BuildGameplay()
+        {
+            Controller<GameplayController>("GameplayController");
+            GameObject boss = new GameObject("BossDeathSequence");
+            AutoFill(boss.AddComponent<BossDeathSequenceBehaviour>());
+            Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
+                typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
+                typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter));
+        }
+
+        private static void BuildPractice()
+        {
+            Controller<Debug_PracticeRoomController>("PracticeRoomController");
+
+            GameObject player = new GameObject("PlayerCreator");
+            player.transform.position = new Vector3(-2f, 0f, 0f);
+            Add<Debug_PlayerCreator>(player, ("debugWeapon", false), ("playerId", 0),
+                ("playerSettings", Registry.Settings.OfType<PlayerSettings>().First()),
+                ("weapons", new List<PlayerWeaponBaseSettings>()), ("specials", new List<SpecialBaseSettings>()));
+
+            GameObject enemy = new GameObject("EnemyCreator");
+            enemy.transform.position = new Vector3(3f, 0f, 0f);
+            EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
+            Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
+        }
+
+        // ---- building blocks ----
+
+        /// <summary>A GameController with the settings registry, a views root and the two cameras.</summary>
+        private static GameObject Controller<T>(string name) where T : GameController
+        {
+            GameObject viewsRoot = new GameObject("Views");
+            Camera main = new GameObject("MainCamera").AddComponent<Camera>();
+            Camera ui = new GameObject("UiCamera").AddComponent<Camera>();
+            GameObject go = new GameObject(name);
+            Add<T>(go, ("settingsRegistry", Registry), ("viewsRoot", viewsRoot.transform), ("mainCamera", main), ("uiCamera", ui));
+            return go;
+        }
+
+        private static void Stand<TCreator, TView>(string name, Vector3 position) where TCreator : MonoBehaviour where TView : MonoBehaviour
+        {
+            GameObject go = new GameObject(name);
+            go.transform.position = position;
+            AutoFill(go.AddComponent<TView>());
+            go.AddComponent<TCreator>();
+        }
+
+        private static void Presenters(params Type[] types)
+        {
+            GameObject canvas = new GameObject("Canvas");
+            foreach (Type type in types)
+            {
+                GameObject go = new GameObject(type.Name);
+                go.transform.SetParent(canvas.transform, false);
+                AutoFill(go.AddComponent(type));
+            }
+        }
+
+        /// <summary>Adds a behaviour and sets its serialized fields (Awake runs after the scene is built).</summary>
+        public static T Add<T>(GameObject go, params (string Name, object Value)[] fields) where T : Component
+        {
+            T c = go.AddComponent<T>();
+            foreach ((string name, object value) in fields)
+            {
+                Set(c, name, value);
+            }
+
+            return c;
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            FieldInfo f = Field(target, name) ?? throw new MissingFieldException(target.GetType().FullName, name);
+            f.SetValue(target, value);
+        }
+
+        private static FieldInfo Field(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, FieldFlags);
+                if (f != null)
+                {
+                    return f;
+                }
+            }
+
+            return null;
+        }
+
+        private static T As<T>(this object o) where T : class => o as T;
+
+        /// <summary>
+        /// What a scene author would have wired: every unset serialized reference of the component gets a blank of its
+        /// type (a child object with the component, a ScriptableObject, a placeholder asset), empty arrays/lists and
+        /// new [Serializable] values; components made so are filled the same way, a few levels deep.
+        /// </summary>
+        public static void AutoFill(Component component, int depth = 4)
+        {
+            if (depth <= 0 || component == null)
+            {
+                return;
+            }
+
+            AssetFiles.ApplyUnityDefaults(component);
+
+            for (Type t = component.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(Component); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(FieldFlags))
+                {
+                    if (f.IsStatic || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField)) || f.GetCustomAttributes().Any(a => a.GetType().Name == "OdinSerializeAttribute")))
+                    {
+                        continue;
+                    }
+
+                    object value = f.GetValue(component);
+                    if (value is UnityEngine.Object uo ? uo : value != null)
+                    {
+                        continue;
+                    }
+
+                    object blank = Blank(f.FieldType, f.Name, component, depth);
+                    if (blank != null)
+                    {
+                        f.SetValue(component, blank);
+                    }
+                }
+            }
+        }
+
+        private static object Blank(Type type, string name, Component owner, int depth)
+        {
+            if (type == typeof(GameObject))
+            {
+                GameObject go = new GameObject(name);
+                go.transform.SetParent(owner.transform, false);
+                return go;
+            }
+
+            if (type == typeof(Transform) || type == typeof(RectTransform))
+            {
+                GameObject go = new GameObject(name);
+                go.transform.SetParent(owner.transform, false);
+                return type == typeof(RectTransform) ? go.AddComponent<RectTransform>() : go.transform;
+            }
+
+            if (typeof(Component).IsAssignableFrom(type) && type.IsAbstract)
+            {
+                // The scene holds some concrete subclass: take the first one.
+                type = type.Assembly.GetTypes().Where(x => type.IsAssignableFrom(x) && !x.IsAbstract && !x.IsGenericTypeDefinition)
+                    .OrderBy(x => x.FullName, StringComparer.Ordinal).FirstOrDefault();
+                if (type == null)
+                {
+                    return null;
+                }
+            }
+
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject go = new GameObject(name);
+                go.transform.SetParent(owner.transform, false);
+                Component c = go.AddComponent(type);
+                AutoFill(c, depth - 1);
+                return c;
+            }
+
+            if (typeof(UnityEngine.Object).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                return AssetFiles.Placeholder(type, name);
+            }
+
+            if (type == typeof(string))
+            {
+                return string.Empty;
+            }
+
+            if (type.IsArray)
+            {
+                return Array.CreateInstance(type.GetElementType(), 0);
+            }
+
+            if (type.IsGenericType && !type.IsInterface && typeof(IEnumerable).IsAssignableFrom(type))
+            {
+                return Activator.CreateInstance(type);
+            }
+
+            if (type.IsClass && !type.IsAbstract && type.IsSerializable && type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                return Activator.CreateInstance(type);
+            }
+
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Stands for the starting animation set on a Spine component in the scene (the Spine stand-in has no such
+    /// field): plays one non-looping animation when the object starts.
+    /// </summary>
+    public class SpineStartingAnimation : MonoBehaviour
+    {
+        [SerializeField] private string animationName = "animation";
+
+        private void Start()
+        {
+            Spine.Unity.SkeletonGraphic graphic = GetComponent<Spine.Unity.SkeletonGraphic>();
+            graphic?.AnimationState.SetAnimation(0, animationName, false);
+        }
+    }
+
+    /// <summary>
+    /// Stands for a scene object linked to an entity by the Entitas view-link plug-in (no creator in the game code):
+    /// on Start it creates a game entity for this object (ViewInstance, Position, and an InputControllerId when set),
+    /// so ViewCreateSystem links it and adds its view components (SkinSwitcherView, ReadyAreaView, SponsorsStandView).
+    /// </summary>
+    public class SceneEntityCreator : MonoBehaviour
+    {
+        [SerializeField] private int inputControllerId = -1;
+
+        private void Start()
+        {
+            GameEntity entity = Contexts.sharedInstance.game.CreateEntity();
+            entity.AddViewInstance(gameObject);
+            entity.AddPosition(transform.position);
+            if (inputControllerId >= 0)
+            {
+                entity.AddInputControllerId(inputControllerId);
+            }
+        }
+    }
+}
