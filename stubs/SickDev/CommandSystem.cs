@@ -30,7 +30,10 @@ namespace SickDev.CommandSystem
         public static Dictionary<string, List<MethodInfo>> Refresh()
         {
             var found = new Dictionary<string, List<MethodInfo>>(StringComparer.OrdinalIgnoreCase);
-            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            var self = typeof(CommandAttribute).Assembly.GetName().Name;
+            // Only an assembly that references this one can declare commands.
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies()
+                         .Where(a => a.GetReferencedAssemblies().Any(r => r.Name == self)))
             {
                 Type[] types;
                 try
