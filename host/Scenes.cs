@@ -91,7 +91,8 @@ namespace Velravex.Host
         {
             GameObject controller = Controller<LobbyController>("LobbyController");
 
-            Stand<PerksStandCreator, PerksStandView>("PerksStand", new Vector3(-6f, 4f, 0f));
+            // The perks stand bumps when used (its interactable view).
+            Stand<PerksStandCreator, PerksStandView>("PerksStand", new Vector3(-6f, 4f, 0f)).AddComponent<BasicAnimatedInteractableView>();
             Stand<ItemCollectionStandCreator, ItemCollectionStandView>("ItemCollectionStand", new Vector3(6f, 4f, 0f));
             for (int i = 0; i < 3; i++)
             {
@@ -123,6 +124,8 @@ namespace Velravex.Host
             GameObject readyArea = new GameObject("ReadyArea");
             readyArea.transform.position = new Vector3(0f, 8f, 0f);
             AutoFill(readyArea.AddComponent<ReadyAreaView>());
+            // The area the players step into (4 x 2 units).
+            readyArea.AddComponent<BoxCollider2D>().size = new Vector2(4f, 2f);
             readyArea.AddComponent<SceneEntityCreator>();
 
             GameObject sponsors = new GameObject("SponsorsStand");
@@ -132,7 +135,7 @@ namespace Velravex.Host
 
             Presenters(typeof(UiDialoguePresenter), typeof(UiLobbyPausePresenter), typeof(UiItemCollectionPresenter),
                 typeof(UiRewardsSelectionPresenter), typeof(UiSponsorsManagementPresenter), typeof(UiLevelsSelectionPresenter),
-                typeof(UiItemUnlockPresenter), typeof(ControllerLostPresenter));
+                typeof(UiItemUnlockPresenter), typeof(ControllerLostPresenter), typeof(UiPlayersHudsPresenter));
         }
 
         private static void BuildGameplay()
@@ -174,23 +177,106 @@ namespace Velravex.Host
             return go;
         }
 
-        private static void Stand<TCreator, TView>(string name, Vector3 position) where TCreator : MonoBehaviour where TView : MonoBehaviour
+        private static GameObject Stand<TCreator, TView>(string name, Vector3 position) where TCreator : MonoBehaviour where TView : MonoBehaviour
         {
             GameObject go = new GameObject(name);
             go.transform.position = position;
             AutoFill(go.AddComponent<TView>());
             go.AddComponent<TCreator>();
+            return go;
         }
 
         private static void Presenters(params Type[] types)
         {
-            GameObject canvas = new GameObject("Canvas");
+            GameObject canvas = new GameObject("Canvas", typeof(RectTransform));
             foreach (Type type in types)
             {
-                GameObject go = new GameObject(type.Name);
-                go.transform.SetParent(canvas.transform, false);
-                AutoFill(go.AddComponent(type));
+                GameObject go = ChildOf(canvas.transform, type.Name);
+                Component presenter = go.AddComponent(type);
+                AutoFill(presenter);
+                if (presenter is UiLevelsSelectionPresenter)
+                {
+                    // One season panel per difficulty level of the levels catalog.
+                    int seasons = Registry.Settings.OfType<LevelsCatalog>().First().Levels.Max(l => l.DifficultyLevel) + 1;
+                    Set(presenter, "seasonViews", Enumerable.Range(0, seasons).Select(i => Child<UiLevelsSelectionSeasonView>(go, "Season" + i)).ToList());
+                }
+
+                if (presenter is UiRewardsSelectionPresenter)
+                {
+                    // The perks stand's screen shows two reward cards.
+                    Component view = Field(presenter, "rewardsSelectionView").GetValue(presenter).As<Component>();
+                    Set(view, "selectors", Enumerable.Range(0, 2).Select(i => Child<UiRewardSelectorView>(view.gameObject, "Selector" + i)).ToList());
+                }
+
+                if (presenter is UiPausePresenter)
+                {
+                    // The pause screen holds one info slot per possible player.
+                    Set(presenter, "playersInfos", Enumerable.Range(0, 4).Select(i => Child<UiPlayerInfoPresenter>(go, "PlayerInfo" + i)).ToList());
+                    // Its top button opens the settings screen beside it.
+                    SettingsScreen(canvas);
+                }
+
+                if (presenter is UiPlayersHudsPresenter)
+                {
+                    // One HUD slot per possible player.
+                    Set(presenter, "playersHud", Enumerable.Range(0, 4).Select(i => Child<UiPlayerHudPresenter>(go, "PlayerHud" + i)).ToList());
+                    foreach (UiPlayerHealthView health in go.GetComponentsInChildren<UiPlayerHealthView>(true))
+                    {
+                        // The first heart and shield are the templates the view clones.
+                        Set(health, "hearts", new List<UiHeartView> { Child<UiHeartView>(health.gameObject, "Heart") });
+                        Set(health, "protections", new List<GameObject> { ChildOf(health.transform, "Protection") });
+                    }
+                }
             }
+        }
+
+        /// <summary>The settings screen: volume sliders (steps of 0.1) and the full-screen and vibration toggles.</summary>
+        private static void SettingsScreen(GameObject canvas)
+        {
+            GameObject go = new GameObject(nameof(UiSettingsPresenter), typeof(RectTransform));
+            go.transform.SetParent(canvas.transform, false);
+            UiSettingsPresenter presenter = go.AddComponent<UiSettingsPresenter>();
+
+            GameObject viewObject = new GameObject("SettingsView", typeof(RectTransform));
+            viewObject.transform.SetParent(go.transform, false);
+            UiSettingsView view = viewObject.AddComponent<UiSettingsView>();
+            foreach (string container in new[] { "gamepadContainer", "keyboardContainer" })
+            {
+                GameObject c = new GameObject(container, typeof(RectTransform));
+                c.transform.SetParent(viewObject.transform, false);
+                Set(view, container, c.transform);
+            }
+
+            AutoFill(view);
+            List<UiSettingsBasicElement> elements = new List<UiSettingsBasicElement>();
+            foreach (AudioType type in new[] { AudioType.Music, AudioType.Effects })
+            {
+                UiSettingsAudioSliderElement slider = Child<UiSettingsAudioSliderElement>(go, type + "Volume");
+                Set(slider, "type", type);
+                Set(slider, "changeIncrement", 0.1f);
+                elements.Add(slider);
+            }
+
+            elements.Add(Child<UiSettingsFullScreenToggleElement>(go, "FullScreen"));
+            elements.Add(Child<UiSettingsVibrationToggleElement>(go, "Vibration"));
+            Set(presenter, "settingsView", view);
+            Set(presenter, "elements", elements);
+            AutoFill(presenter);
+        }
+
+        private static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            T c = ChildOf(parent.transform, name).AddComponent<T>();
+            AutoFill(c);
+            return c;
+        }
+
+        /// <summary>A child object; under a UI object (RectTransform) it is a UI object too.</summary>
+        private static GameObject ChildOf(Transform parent, string name)
+        {
+            GameObject go = parent is RectTransform ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
+            go.transform.SetParent(parent, false);
+            return go;
         }
 
         /// <summary>Adds a behaviour and sets its serialized fields (Awake runs after the scene is built).</summary>
@@ -269,15 +355,13 @@ namespace Velravex.Host
         {
             if (type == typeof(GameObject))
             {
-                GameObject go = new GameObject(name);
-                go.transform.SetParent(owner.transform, false);
+                GameObject go = ChildOf(owner.transform, name);
                 return go;
             }
 
             if (type == typeof(Transform) || type == typeof(RectTransform))
             {
-                GameObject go = new GameObject(name);
-                go.transform.SetParent(owner.transform, false);
+                GameObject go = ChildOf(owner.transform, name);
                 return type == typeof(RectTransform) ? go.AddComponent<RectTransform>() : go.transform;
             }
 
@@ -294,8 +378,7 @@ namespace Velravex.Host
 
             if (typeof(Component).IsAssignableFrom(type))
             {
-                GameObject go = new GameObject(name);
-                go.transform.SetParent(owner.transform, false);
+                GameObject go = ChildOf(owner.transform, name);
                 Component c = go.AddComponent(type);
                 AutoFill(c, depth - 1);
                 return c;

@@ -511,6 +511,15 @@ public static class ViewLinksComponentsMap
                 }
             },
             {
+                typeof(Velravex.RoomEntranceView),
+                (c, e) =>
+                {
+                    if (!e.hasRoomEntranceView)
+                        e.AddRoomEntranceView(c as Velravex.RoomEntranceView);
+                    return;
+                }
+            },
+            {
                 typeof(Velravex.SkinSwitcherView),
                 (c, e) =>
                 {

@@ -7,11 +7,13 @@ namespace Velravex
     /// Interactable stand that pops up when shown and bumps when used; OnShow is raised each time
     /// it is shown.
     /// </summary>
-    public class BasicAnimatedInteractableView : MonoBehaviour
+    public class BasicAnimatedInteractableView : MonoBehaviour, IInteractableView
     {
         public event Action OnShow;
 
         public int BumpCount { get; private set; }
+
+        public bool IsSomeoneInRange { get; private set; }
 
         private void OnEnable()
         {
@@ -21,6 +23,20 @@ namespace Velravex
         public void DoBumpAnimation()
         {
             BumpCount++;
+        }
+
+        public void SetSomeoneInRange(bool isSomeoneInRange, int inRangeActorId)
+        {
+            IsSomeoneInRange = isSomeoneInRange;
+        }
+
+        public void DoInteraction()
+        {
+            DoBumpAnimation();
+        }
+
+        public void DoAlternativeInteraction()
+        {
         }
     }
 }

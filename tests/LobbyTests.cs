@@ -1,0 +1,251 @@
+using System.IO;
+using System.Linq;
+using Entitas;
+using Rewired;
+using Velravex.Host;
+using Xunit;
+
+namespace Velravex.Tests
+{
+    /// <summary>
+    /// The lobby: joining and leaving, the skin switchers, the stands and the sponsors. No system makes a player walk
+    /// or interact yet (nothing reads the move or interact input), so stand tests call the handler the stand carries,
+    /// as the interaction would.
+    /// </summary>
+    public class LobbyTests
+    {
+        private static GameHost JoinOnePlayer()
+        {
+            GameHost host = GameHost.Start("Lobby", new StringWriter());
+            host.Frames(5);
+            host.Run("connect system");
+            host.Run("press system Join");
+            host.Frames(2);
+            host.Run("release system Join");
+            host.Frames(30);
+            return host;
+        }
+
+        private static void Tap(GameHost host, string player, string action, int framesAfter)
+        {
+            host.Run("press " + player + " " + action);
+            host.Frames(2);
+            host.Run("release " + player + " " + action);
+            host.Frames(framesAfter);
+        }
+
+        private static GameEntity[] Players(GameHost host) =>
+            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetEntities();
+
+        private static GameEntity Switcher(GameHost host, int controllerId) =>
+            host.Contexts.game.GetGroup(GameMatcher.SkinSwitcherView).GetEntities().Single(s => s.inputControllerId.Value == controllerId);
+
+        private static void Interact(GameEntity stand, GameEntity player) =>
+            stand.interactableHandler.Value.HandleInteraction(stand, player);
+
+        // ---- 2. join and leave ----
+
+        [Fact]
+        public void JoinOnANewPadCreatesAUserAndPutsItsPlayerOnThatPadsSkinSwitcher()
+        {
+            GameHost host = JoinOnePlayer();
+
+            StateEntity user = host.Contexts.state.GetGroup(StateMatcher.User).GetEntities().Single();
+            Assert.Equal(0, user.user.Id);
+            GameEntity player = Players(host).Single();
+            Assert.Equal(0, player.player.PlayerId);
+            GameEntity switcher = Switcher(host, 0);
+            Assert.Same(player, switcher.skinSwitcherCurrentPlayer.Player);
+            Assert.Same(switcher.skinSwitcherView.Value.PlayerContainer, player.view.Value.transform.parent);
+        }
+
+        [Fact]
+        public void DisconnectOnTheSkinSwitcherRemovesTheUserAndThePlayerAndFreesTheStand()
+        {
+            GameHost host = JoinOnePlayer();
+
+            Tap(host, "0", "Disconnect", 10);
+
+            Assert.Empty(host.Contexts.state.GetGroup(StateMatcher.User).GetEntities());
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities());
+            GameEntity switcher = Switcher(host, 0);
+            Assert.False(switcher.hasSkinSwitcherCurrentPlayer);
+            Assert.Equal(-1, switcher.skinSwitcherView.Value.PlayerId);
+        }
+
+        [Fact]
+        public void ASecondJoinOnTheSamePadCreatesNoSecondUser()
+        {
+            GameHost host = JoinOnePlayer();
+
+            Tap(host, "system", "Join", 30);
+
+            Assert.Single(host.Contexts.state.GetGroup(StateMatcher.User).GetEntities());
+            Assert.Single(Players(host));
+        }
+
+        [Fact]
+        public void ASecondPadJoinsAsTheNextUserWithASkinNobodyElseWears()
+        {
+            GameHost host = JoinOnePlayer();
+
+            Joystick pad = ReInput.Simulation.ConnectJoystick();
+            host.Frames(2);
+            ReInput.Simulation.Press(pad, RInput.JoinAction);
+            host.Frames(2);
+            ReInput.Simulation.Release(pad, RInput.JoinAction);
+            host.Frames(30);
+
+            Assert.Equal(new[] { 0, 1 }, host.Contexts.state.GetGroup(StateMatcher.User).GetEntities().Select(u => u.user.Id).OrderBy(i => i));
+            GameEntity[] players = Players(host).OrderBy(p => p.player.PlayerId).ToArray();
+            Assert.Equal(2, players.Length);
+            Assert.Same(players[1], Switcher(host, 1).skinSwitcherCurrentPlayer.Player);
+            Assert.NotEqual(players[0].skinCurrent.Value, players[1].skinCurrent.Value);
+        }
+
+        // ---- 3. skin switcher confirm ----
+
+        [Fact]
+        public void ConfirmLocksTheSkinAndTheConfirmedStandNoLongerTakesLeave()
+        {
+            GameHost host = JoinOnePlayer();
+            GameEntity player = Players(host).Single();
+            string skin = player.skinCurrent.Value;
+
+            Tap(host, "0", "Confirm", 90);
+
+            GameEntity switcher = Switcher(host, 0);
+            Assert.True(switcher.isSkinSwitcherConfirm);
+            Assert.True(switcher.isSkinSwitcherConfirmDone);
+            Assert.Equal(skin, ((SkinView)player.skinView.Value).CurrentSkin);
+
+            Tap(host, "0", "Disconnect", 10);
+
+            Assert.Single(host.Contexts.state.GetGroup(StateMatcher.User).GetEntities());
+            Assert.False(player.isDestroyed);
+        }
+
+        // ---- 4. class selector ----
+
+        [Fact]
+        public void InteractingWithAClassSelectorGivesThePlayerThatClass()
+        {
+            GameHost host = JoinOnePlayer();
+            GameEntity player = Players(host).Single();
+            GameEntity medic = host.Contexts.game.GetGroup(GameMatcher.ClassSelector).GetEntities()
+                .Single(e => e.classSelector.CharacterClass == CharacterClassType.Medic);
+
+            Interact(medic, player);
+            host.Frames(2);
+
+            Assert.Equal(CharacterClassType.Medic, player.playerCharacterClass.Value);
+        }
+
+        // ---- 5. perks stand ----
+
+        [Fact]
+        public void ConfirmingARewardAtThePerksStandSpendsACoinAndLevelsUpAnOwnedPerk()
+        {
+            GameHost host = JoinOnePlayer();
+            StateContext state = host.Contexts.state;
+            state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
+            state.perkCoinsService.Value.Add(2);
+
+            Interact(host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single(), Players(host).Single());
+            host.Frames(60);
+            Tap(host, "0", "Confirm", 60);
+
+            Assert.Equal(1, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK));
+            Assert.Equal(1, state.perkCoinsVault.Value);
+        }
+
+        [Fact]
+        public void WithoutCoinsThePerksStandOpensNoOffers()
+        {
+            GameHost host = JoinOnePlayer();
+            StateContext state = host.Contexts.state;
+            state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
+
+            Interact(host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single(), Players(host).Single());
+            host.Frames(60);
+            Tap(host, "0", "Confirm", 60);
+
+            Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
+            Assert.Equal(0, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK));
+        }
+
+        // ---- 7 and 8. trophies, sponsor tiers and their bonuses ----
+
+        [Fact]
+        public void BuyingASponsorTierWithTrophiesGivesTheLobbyPlayerItsExtraHealth()
+        {
+            GameHost host = JoinOnePlayer();
+            GameEntity player = Players(host).Single();
+            int maxHealth = player.healthMax.Value;
+            host.Run("command Trophies.Add 1");
+
+            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
+            host.Frames(2);
+
+            Assert.Equal(0, host.Contexts.state.trophiesService.Value.CurrentAmount);
+            Assert.Equal(0, host.Contexts.state.sponsorsTiers.Value[SponsorType.HpAndSpecialItems]);
+            Assert.Equal(maxHealth + 1, player.healthMax.Value);
+
+            host.Contexts.state.sponsorsService.Value.DropTiers(SponsorType.HpAndSpecialItems, -1);
+            host.Frames(2);
+
+            Assert.Equal(1, host.Contexts.state.trophiesService.Value.CurrentAmount);
+            Assert.Equal(maxHealth, player.healthMax.Value);
+        }
+
+        [Fact]
+        public void ASponsorTierCostingMoreTrophiesThanOwnedIsNotBought()
+        {
+            GameHost host = JoinOnePlayer();
+            GameEntity player = Players(host).Single();
+            int maxHealth = player.healthMax.Value;
+
+            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
+            host.Frames(2);
+
+            Assert.Empty(host.Contexts.state.sponsorsTiers.Value);
+            Assert.Equal(maxHealth, player.healthMax.Value);
+        }
+
+        // ---- 9. ready area and level selection ----
+        // Nothing turns move input into movement yet, so the player is put where walking would take it.
+
+        private static void PutPlayer(GameHost host, UnityEngine.Vector3 position) =>
+            Players(host).Single().transform.Value.position = position;
+
+        private static readonly UnityEngine.Vector3 InReadyArea = new UnityEngine.Vector3(0f, 8f, 0f);
+
+        [Fact]
+        public void ThreeSecondsWithEveryPlayerInTheReadyAreaOpenTheLevelSelection()
+        {
+            GameHost host = JoinOnePlayer();
+
+            PutPlayer(host, InReadyArea);
+            host.Frames(190);
+
+            Assert.True(host.Contexts.game.GetGroup(GameMatcher.ReadyArea).GetSingleEntity().isReadyAreaFullyReady);
+            Assert.Contains(host.Contexts.ui.uiEntity.uiOpenScreens.Value, s => s is Velravex.Ui.UiLevelsSelectionPresenter);
+        }
+
+        [Fact]
+        public void SteppingOutOfTheReadyAreaRestartsTheWait()
+        {
+            GameHost host = JoinOnePlayer();
+
+            PutPlayer(host, InReadyArea);
+            host.Frames(120);
+            PutPlayer(host, UnityEngine.Vector3.zero);
+            host.Frames(2);
+            PutPlayer(host, InReadyArea);
+            host.Frames(120);
+
+            Assert.False(host.Contexts.game.GetGroup(GameMatcher.ReadyArea).GetSingleEntity().isReadyAreaFullyReady);
+            Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
+        }
+    }
+}
