@@ -208,6 +208,16 @@ namespace Velravex.Host
                     Set(view, "selectors", Enumerable.Range(0, 2).Select(i => Child<UiRewardSelectorView>(view.gameObject, "Selector" + i)).ToList());
                 }
 
+                if (presenter is UiItemCollectionPresenter)
+                {
+                    ItemCollectionScreen(presenter);
+                }
+
+                if (presenter is UiSponsorsManagementPresenter)
+                {
+                    SponsorsScreen(presenter);
+                }
+
                 if (presenter is UiPausePresenter)
                 {
                     // The pause screen holds one info slot per possible player.
@@ -228,6 +238,96 @@ namespace Velravex.Host
                     }
                 }
             }
+
+            ScreenTerms(canvas);
+        }
+
+        /// <summary>The localization terms that the screens' [LocalizationTerm] fields name (texts: game/Assets/I2Languages.json).</summary>
+        private static readonly (Type Type, string Field, string Term)[] Terms =
+        {
+            (typeof(UiSponsorsBonusDescriptionView), "costLocalizationTerm", "UI/SPONSOR_BONUS_COST"),
+            (typeof(UiRewardsSelectionView), "titleWeaponLocalization", "UI/REWARDS_TITLE_WEAPON"),
+            (typeof(UiRewardsSelectionView), "titleSpecialLocalization", "UI/REWARDS_TITLE_SPECIAL"),
+            (typeof(UiRewardsSelectionView), "titlePerkLocalization", "UI/REWARDS_TITLE_PERK"),
+            (typeof(UiRewardSelectorView), "emptyLocalization", "UI/REWARD_EMPTY"),
+            (typeof(UiBossPresentationView), "bossRankText", "UI/BOSS_RANK"),
+            (typeof(UiBossPresentationView), "minibossRankText", "UI/MINIBOSS_RANK"),
+            (typeof(UiItemCollectionCategoryWeaponPresenter), "nameLocalizationTerm", "UI/COLLECTION_WEAPONS"),
+            (typeof(UiItemCollectionCategorySpecialsPresenter), "nameLocalizationTerm", "UI/COLLECTION_SPECIALS"),
+            (typeof(UiItemCollectionCategoryPerksPresenter), "nameLocalizationTerm", "UI/COLLECTION_PERKS"),
+            (typeof(UiItemCollectionCategoryPresenter), "levelPrefixText", "UI/LEVEL_FORMAT"),
+        };
+
+        /// <summary>Sets the term fields left empty on the screens under the canvas.</summary>
+        private static void ScreenTerms(GameObject canvas)
+        {
+            foreach (Component c in canvas.GetComponentsInChildren<Component>(true))
+            {
+                foreach ((Type type, string field, string term) in Terms.Where(t => t.Type.IsInstanceOfType(c)))
+                {
+                    if (string.IsNullOrEmpty((string)Field(c, field).GetValue(c)))
+                    {
+                        Set(c, field, term);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The item collection screen: one category panel per tab (weapons, specials, perks) inside the lists view's
+        /// content, each laying its items out in columns made from a column prefab (item and empty-slot node prefabs).
+        /// </summary>
+        private static void ItemCollectionScreen(Component presenter)
+        {
+            Component view = Field(presenter, "collectionView").GetValue(presenter).As<Component>();
+            Component lists = Field(view, "listsView").GetValue(view).As<Component>();
+            Transform content = Field(lists, "contentRect").GetValue(lists).As<Transform>();
+
+            UiCollectionColumnView columnPrefab;
+            using (EngineLoop.AssetScope())
+            {
+                UICollectionItemNodeView item = Prefab<UICollectionItemNodeView>("CollectionItemNode", ("isVisitable", true));
+                UICollectionItemNodeView empty = Prefab<UICollectionItemNodeView>("CollectionEmptyNode");
+                columnPrefab = Prefab<UiCollectionColumnView>("CollectionColumn", ("collectionItemNodeViewPrefab", item), ("emptyItem", empty));
+            }
+
+            List<UiItemCollectionCategoryPresenter> categories = new List<UiItemCollectionCategoryPresenter>();
+            foreach (Type type in new[] { typeof(UiItemCollectionCategoryWeaponPresenter), typeof(UiItemCollectionCategorySpecialsPresenter), typeof(UiItemCollectionCategoryPerksPresenter) })
+            {
+                GameObject go = ChildOf(content, type.Name);
+                UiItemCollectionCategoryView categoryView = Add<UiItemCollectionCategoryView>(ChildOf(go.transform, "CategoryView"), ("columnViewPrefab", columnPrefab));
+                AutoFill(categoryView);
+                UiItemCollectionCategoryPresenter category = (UiItemCollectionCategoryPresenter)go.AddComponent(type);
+                Set(category, "collectionCategoryView", categoryView);
+                AutoFill(category);
+                categories.Add(category);
+            }
+
+            Set(presenter, "categoryPresenters", categories);
+        }
+
+        /// <summary>
+        /// The sponsors screen: one column per sponsor made from a column prefab (rows from the even and odd row
+        /// prefabs).
+        /// </summary>
+        private static void SponsorsScreen(Component presenter)
+        {
+            Component view = Field(presenter, "managementView").GetValue(presenter).As<Component>();
+            UnityEngine.Object.DestroyImmediate(Field(view, "tiersViewPrefab").GetValue(view).As<Component>().gameObject);
+            using (EngineLoop.AssetScope())
+            {
+                UiSponsorBonusView row = Prefab<UiSponsorBonusView>("SponsorBonus");
+                UiSponsorBonusView oddRow = Prefab<UiSponsorBonusView>("SponsorBonusOdd");
+                Set(view, "tiersViewPrefab", Prefab<UiSponsorTiersView>("SponsorTiers", ("sponsorBonusViewPrefab", row), ("sponsorBonusViewOddPrefab", oddRow)));
+            }
+        }
+
+        /// <summary>A UI prefab (make it inside EngineLoop.AssetScope) with the given serialized fields, the rest blank.</summary>
+        private static T Prefab<T>(string name, params (string Name, object Value)[] fields) where T : Component
+        {
+            T c = Add<T>(new GameObject(name, typeof(RectTransform)), fields);
+            AutoFill(c);
+            return c;
         }
 
         /// <summary>The settings screen: volume sliders (steps of 0.1) and the full-screen and vibration toggles.</summary>
@@ -362,7 +462,8 @@ namespace Velravex.Host
             if (type == typeof(Transform) || type == typeof(RectTransform))
             {
                 GameObject go = ChildOf(owner.transform, name);
-                return type == typeof(RectTransform) ? go.AddComponent<RectTransform>() : go.transform;
+                // Under a UI object the child already is one (a second RectTransform would hang outside the hierarchy).
+                return type == typeof(RectTransform) ? go.transform as RectTransform ?? go.AddComponent<RectTransform>() : go.transform;
             }
 
             if (typeof(Component).IsAssignableFrom(type) && type.IsAbstract)

@@ -174,6 +174,40 @@ namespace Velravex.Tests
             Assert.Equal(0, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK));
         }
 
+        // ---- 6. item collection stands ----
+
+        private static string[] Texts(UnityEngine.Component panel) =>
+            panel.GetComponentsInChildren<TMPro.TextMeshProUGUI>(true).Select(t => t.text).ToArray();
+
+        [Fact]
+        public void TheItemCollectionStandOpensOnItsTabShowsTheUnlockedPerkSwitchesTabsAndClosesOnCancel()
+        {
+            GameHost host = JoinOnePlayer();
+            PerksService perks = host.Contexts.state.perksService.Value;
+            perks.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
+            GameEntity perksTabStand = host.Contexts.game.GetGroup(GameMatcher.InteractableHandler).GetEntities()
+                .Single(e => e.interactableHandler.Value is ItemCollectionStandInteractionHandler && e.view.Value.gameObject.name == "ItemCollectionStandItem2");
+
+            Interact(perksTabStand, Players(host).Single());
+            host.Frames(30);
+
+            Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
+            string[] perksTab = Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategoryPerksPresenter>());
+            Assert.Contains("1/1", perksTab);
+            Assert.Contains(((PerkSettings)perks.GetAllLevelableItems().Single()).InShopName, perksTab);
+            Assert.False(perks.HasAnyNewItems);
+
+            Tap(host, "0", "UICHANGETABLEFT", 30);
+
+            // The specials tab now shows its visited (still locked) special.
+            Assert.Contains("???", Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategorySpecialsPresenter>()));
+
+            Tap(host, "0", "UICANCEL", 10);
+
+            Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
+            Assert.DoesNotContain("[exception]", host.Output.ToString());
+        }
+
         // ---- 7 and 8. trophies, sponsor tiers and their bonuses ----
 
         [Fact]
@@ -184,15 +218,15 @@ namespace Velravex.Tests
             int maxHealth = player.healthMax.Value;
             host.Run("command Trophies.Add 1");
 
-            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
-            host.Frames(2);
+            Interact(host.Contexts.game.GetGroup(GameMatcher.SponsorsStand).GetEntities().Single(), player);
+            host.Frames(60);
+            Tap(host, "0", "Confirm", 2);
 
             Assert.Equal(0, host.Contexts.state.trophiesService.Value.CurrentAmount);
             Assert.Equal(0, host.Contexts.state.sponsorsTiers.Value[SponsorType.HpAndSpecialItems]);
             Assert.Equal(maxHealth + 1, player.healthMax.Value);
 
-            host.Contexts.state.sponsorsService.Value.DropTiers(SponsorType.HpAndSpecialItems, -1);
-            host.Frames(2);
+            Tap(host, "0", "Confirm", 2);
 
             Assert.Equal(1, host.Contexts.state.trophiesService.Value.CurrentAmount);
             Assert.Equal(maxHealth, player.healthMax.Value);
