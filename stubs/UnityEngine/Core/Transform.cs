@@ -25,7 +25,7 @@ namespace UnityEngine
         public Quaternion localRotation
         {
             get { return localRotationValue; }
-            set { localRotationValue = QMath.Normalize(value); }
+            set { localRotationValue = value.Normalized(); }
         }
 
         public Vector3 localScale
@@ -42,24 +42,24 @@ namespace UnityEngine
 
         public Quaternion rotation
         {
-            get { return parentTransform == null ? localRotationValue : QMath.Mul(parentTransform.rotation, localRotationValue); }
+            get { return parentTransform == null ? localRotationValue : parentTransform.rotation * localRotationValue; }
             set
             {
-                Quaternion q = QMath.Normalize(value);
-                localRotationValue = parentTransform == null ? q : QMath.Mul(QMath.Inverse(parentTransform.rotation), q);
+                Quaternion q = value.Normalized();
+                localRotationValue = parentTransform == null ? q : Quaternion.Inverse(parentTransform.rotation) * q;
             }
         }
 
         public Vector3 eulerAngles
         {
-            get { return QMath.ToEuler(rotation); }
-            set { rotation = QMath.FromEuler(value.x, value.y, value.z); }
+            get { return rotation.eulerAngles; }
+            set { rotation = Quaternion.Euler(value); }
         }
 
         public Vector3 localEulerAngles
         {
-            get { return QMath.ToEuler(localRotationValue); }
-            set { localRotationValue = QMath.FromEuler(value.x, value.y, value.z); }
+            get { return localRotationValue.eulerAngles; }
+            set { localRotationValue = Quaternion.Euler(value); }
         }
 
         public Vector3 lossyScale
@@ -78,25 +78,25 @@ namespace UnityEngine
 
         public Vector3 up
         {
-            get { return QMath.Rotate(rotation, new Vector3(0f, 1f, 0f)); }
-            set { rotation = QMath.FromTo(new Vector3(0f, 1f, 0f), value); }
+            get { return rotation * Vector3.up; }
+            set { rotation = FromTo(Vector3.up, value); }
         }
 
         public Vector3 right
         {
-            get { return QMath.Rotate(rotation, new Vector3(1f, 0f, 0f)); }
-            set { rotation = QMath.FromTo(new Vector3(1f, 0f, 0f), value); }
+            get { return rotation * Vector3.right; }
+            set { rotation = FromTo(Vector3.right, value); }
         }
 
         public Vector3 forward
         {
-            get { return QMath.Rotate(rotation, new Vector3(0f, 0f, 1f)); }
+            get { return rotation * Vector3.forward; }
         }
 
         public Vector3 TransformPoint(Vector3 point)
         {
             Vector3 scaled = new Vector3(point.x * localScaleValue.x, point.y * localScaleValue.y, point.z * localScaleValue.z);
-            Vector3 r = QMath.Rotate(localRotationValue, scaled);
+            Vector3 r = localRotationValue * scaled;
             Vector3 local = new Vector3(r.x + localPositionValue.x, r.y + localPositionValue.y, r.z + localPositionValue.z);
             return parentTransform == null ? local : parentTransform.TransformPoint(local);
         }
@@ -105,13 +105,34 @@ namespace UnityEngine
         {
             Vector3 local = parentTransform == null ? point : parentTransform.InverseTransformPoint(point);
             Vector3 d = new Vector3(local.x - localPositionValue.x, local.y - localPositionValue.y, local.z - localPositionValue.z);
-            Vector3 r = QMath.Rotate(QMath.Inverse(localRotationValue), d);
+            Vector3 r = Quaternion.Inverse(localRotationValue) * d;
             return new Vector3(Div(r.x, localScaleValue.x), Div(r.y, localScaleValue.y), Div(r.z, localScaleValue.z));
         }
 
         private static float Div(float a, float b)
         {
             return b == 0f ? 0f : a / b;
+        }
+
+        /// <summary>The shortest rotation taking direction from to direction to (up and right setters).</summary>
+        private static Quaternion FromTo(Vector3 from, Vector3 to)
+        {
+            float fl = from.magnitude;
+            float tl = to.magnitude;
+            if (fl == 0f || tl == 0f)
+            {
+                return Quaternion.identity;
+            }
+
+            Vector3 c = Vector3.Cross(from, to);
+            float w = fl * tl + Vector3.Dot(from, to);
+            if (w < 1e-6f * fl * tl)
+            {
+                // Opposite directions: half turn about z (the game is 2D) or x.
+                return System.Math.Abs(from.z) < 0.9f * fl ? new Quaternion(0f, 0f, 1f, 0f) : new Quaternion(1f, 0f, 0f, 0f);
+            }
+
+            return new Quaternion(c.x, c.y, c.z, w).Normalized();
         }
 
         // ---- hierarchy ----
@@ -332,109 +353,6 @@ namespace UnityEngine
                 anchorMin = rt.anchorMin;
                 anchorMax = rt.anchorMax;
             }
-        }
-    }
-
-    /// <summary>Quaternion arithmetic used by Transform (Unity's Euler order: z, then x, then y).</summary>
-    internal static class QMath
-    {
-        private const float Deg = 57.29578f;
-
-        public static Quaternion Mul(Quaternion a, Quaternion b)
-        {
-            return new Quaternion(
-                a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
-                a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
-                a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
-                a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
-        }
-
-        public static Quaternion Inverse(Quaternion q)
-        {
-            float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
-            if (n <= 0f)
-            {
-                return new Quaternion(0f, 0f, 0f, 1f);
-            }
-
-            return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
-        }
-
-        public static Quaternion Normalize(Quaternion q)
-        {
-            float n = (float)System.Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-            if (n <= 1e-12f)
-            {
-                return new Quaternion(0f, 0f, 0f, 1f);
-            }
-
-            return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
-        }
-
-        public static Vector3 Rotate(Quaternion q, Vector3 v)
-        {
-            float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
-            float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
-            float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
-            float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
-            return new Vector3(
-                (1f - (yy + zz)) * v.x + (xy - wz) * v.y + (xz + wy) * v.z,
-                (xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
-                (xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
-        }
-
-        private static Quaternion Axis(float degrees, float ax, float ay, float az)
-        {
-            double half = degrees / Deg * 0.5;
-            float s = (float)System.Math.Sin(half);
-            return new Quaternion(ax * s, ay * s, az * s, (float)System.Math.Cos(half));
-        }
-
-        public static Quaternion FromEuler(float x, float y, float z)
-        {
-            return Mul(Axis(y, 0f, 1f, 0f), Mul(Axis(x, 1f, 0f, 0f), Axis(z, 0f, 0f, 1f)));
-        }
-
-        public static Vector3 ToEuler(Quaternion q)
-        {
-            float m12 = 2f * (q.y * q.z - q.w * q.x);
-            float m02 = 2f * (q.x * q.z + q.w * q.y);
-            float m22 = 1f - 2f * (q.x * q.x + q.y * q.y);
-            float m10 = 2f * (q.x * q.y + q.w * q.z);
-            float m11 = 1f - 2f * (q.x * q.x + q.z * q.z);
-            float sx = System.Math.Max(-1f, System.Math.Min(1f, -m12));
-            float x = (float)System.Math.Asin(sx) * Deg;
-            float y = (float)System.Math.Atan2(m02, m22) * Deg;
-            float z = (float)System.Math.Atan2(m10, m11) * Deg;
-            return new Vector3(Wrap(x), Wrap(y), Wrap(z));
-        }
-
-        private static float Wrap(float a)
-        {
-            a %= 360f;
-            return a < 0f ? a + 360f : a + 0f;
-        }
-
-        public static Quaternion FromTo(Vector3 from, Vector3 to)
-        {
-            float fl = (float)System.Math.Sqrt(from.x * from.x + from.y * from.y + from.z * from.z);
-            float tl = (float)System.Math.Sqrt(to.x * to.x + to.y * to.y + to.z * to.z);
-            if (fl == 0f || tl == 0f)
-            {
-                return new Quaternion(0f, 0f, 0f, 1f);
-            }
-
-            float cx = from.y * to.z - from.z * to.y;
-            float cy = from.z * to.x - from.x * to.z;
-            float cz = from.x * to.y - from.y * to.x;
-            float w = fl * tl + (from.x * to.x + from.y * to.y + from.z * to.z);
-            if (w < 1e-6f * fl * tl)
-            {
-                // Opposite directions: half turn about z (the game is 2D) or x.
-                return System.Math.Abs(from.z) < 0.9f * fl ? new Quaternion(0f, 0f, 1f, 0f) : new Quaternion(1f, 0f, 0f, 0f);
-            }
-
-            return Normalize(new Quaternion(cx, cy, cz, w));
         }
     }
 }

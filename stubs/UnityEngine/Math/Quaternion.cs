@@ -156,7 +156,7 @@ namespace UnityEngine
             return angle == 0f ? to : SlerpUnclamped(from, to, Math.Min(1f, maxDegreesDelta / angle));
         }
 
-        private Quaternion Normalized()
+        internal Quaternion Normalized()
         {
             float m = (float)Math.Sqrt(Dot(this, this));
             return m < Mathf.Epsilon ? identity : new Quaternion(x / m, y / m, z / m, w / m);
