@@ -82,7 +82,7 @@ namespace Velravex
         /// enemy that will spawn children on death never counts. A spawned child counts only when
         /// it is the last of its siblings.
         /// </summary>
-        public static bool IsEnemyConsideredKilled(GameEntity enemy)
+        public static bool IsEnemyConsideredKilled(this GameEntity enemy)
         {
             bool IsKilled = enemy.hasEnemy && enemy.isDestroyed;
 
