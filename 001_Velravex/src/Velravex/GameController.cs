@@ -31,6 +31,7 @@ namespace Velravex
             game.SetBuffFactory(new BuffFactory());
             game.SetSpecialsFactory(new SpecialFactory());
             game.SetCharacterClassFactory(new CharacterClassFactory());
+            game.SetPlayerMobFactory(new PlayerMobFactory());
             game.SetCameraMainCamera(mainCamera);
             game.SetCameraUi(uiCamera);
 

@@ -3,14 +3,19 @@ using Velravex.Melee;
 namespace Velravex
 {
     /// <summary>
-    /// The scene-independent simulation: input first, then views for entities created last frame, combat,
-    /// movement and translation, the collision sweep, invincibility, traps and lines.
+    /// The scene-independent simulation: input first, with the inventories and specials it drives, then views for
+    /// entities created last frame, combat, movement and translation, the collision sweep, invincibility, specials
+    /// used on death, traps and lines.
     /// </summary>
     public sealed class GameplaySystems : Feature
     {
         public GameplaySystems(Contexts contexts) : base("Gameplay")
         {
             Add(new InputSystems(contexts));
+            Add(new InventoryProcessInputSystem(contexts));
+            Add(new InventoryProcessRequestsSystem(contexts));
+            Add(new SpecialHandleOwnerChangeSystem(contexts));
+            Add(new SpecialUseSystem(contexts));
 
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
@@ -25,6 +30,7 @@ namespace Velravex
             Add(new ViewCheckCollisionSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
+            Add(new SpecialAutoUseOnDeathSystem(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));
         }

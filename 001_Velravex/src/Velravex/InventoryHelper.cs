@@ -123,6 +123,21 @@ namespace Velravex
         }
 
         /// <summary>
+        /// Takes the current element out of the inventory, lets the handler drop it on the floor and destroys the
+        /// element; no element is current afterwards.
+        /// </summary>
+        internal static void DropCurrentElement(this GameEntity inventory)
+        {
+            var elements = inventory.inventoryElements.Value;
+            var current = inventory.inventoryCurrent.Value;
+            elements.Remove(current);
+            inventory.RemoveInventoryCurrent();
+            inventory.inventoryHandler.Value.HandleDrop(inventory, current);
+            current.isDestroyed = true;
+            inventory.ReplaceInventoryElements(elements);
+        }
+
+        /// <summary>
         /// Puts an item picked up or bought into the inventory and makes it current; with a full
         /// inventory the current element is dropped first (its handler drops it on the floor).
         /// </summary>
@@ -131,11 +146,7 @@ namespace Velravex
             var elements = inventory.inventoryElements.Value;
             if (elements.Count >= inventory.inventoryMaxElementsCount.Value && inventory.hasInventoryCurrent)
             {
-                var current = inventory.inventoryCurrent.Value;
-                elements.Remove(current);
-                inventory.RemoveInventoryCurrent();
-                inventory.inventoryHandler.Value.HandleDrop(inventory, current);
-                current.isDestroyed = true;
+                inventory.DropCurrentElement();
             }
 
             var element = inventory.AddElement(settings);

@@ -16,6 +16,7 @@ namespace Velravex
             Add(new RoomProcessBossPresentationFinishedSystem(contexts));
             Add(new RoomActivateSystem(contexts));
             Add(new RoomActivateInitialEnemiesSystem(contexts));
+            Add(new SpecialsRefreshRoomRestrictionsSystem(contexts));
 
             Add(new EnemiesSpawningSystems(contexts));
 
