@@ -28,6 +28,7 @@ namespace Velravex
                     v.lootView.Value.Drop(dropSettingsData);
                 }
             });
+            weapon.AddInteractableHandler(new WeaponPickupHandler(weaponSettings));
             weapon.isInteractable = true;
             return weapon;
         }

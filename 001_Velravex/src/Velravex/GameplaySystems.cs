@@ -24,6 +24,10 @@ namespace Velravex
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
 
+            Add(new InteractableSelectTargetSystem(contexts));
+            Add(new InteractionProcessInputSystem(contexts));
+            Add(new InteractableAutoInteractSystem(contexts));
+
             Add(new InvincibilitySystems(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));

@@ -10,6 +10,7 @@ namespace Velravex
         {
             Add(new SkinSwitcherProcessPlayerAddedSystem(contexts));
             Add(new SkinSwitcherProcessLeftRightInputSystem(contexts));
+            Add(new SkinSwitcherSwitchSkinSystem(contexts));
             Add(new SkinSwitcherProcessConfirmInputSystem(contexts));
             Add(new SkinSwitcherProcessCancelInputSystem(contexts));
             Add(new SkinSwitcherDeletePlayerSystem(contexts));
