@@ -15,6 +15,8 @@ namespace Velravex
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
             Add(new ViewAssignBehaviourSystem(contexts));
+            Add(new ViewSyncPositionSystem(contexts));
+            Add(new CooldownUpdateSystem(contexts));
 
             Add(new AttackMeleeAffectSystem(contexts));
             Add(new GrowBulletSystem(contexts));
@@ -23,6 +25,7 @@ namespace Velravex
             Add(new TranslationSystems(contexts));
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
+            Add(new ViewUpdatePositionSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new TrapSystems(contexts));

@@ -11,6 +11,7 @@ namespace Velravex
             Add(new SkinSwitcherProcessPlayerAddedSystem(contexts));
             Add(new SkinSwitcherProcessLeftRightInputSystem(contexts));
             Add(new SkinSwitcherProcessConfirmInputSystem(contexts));
+            Add(new SkinSwitcherReleasePlayerSystem(contexts));
             Add(new SkinSwitcherProcessCancelInputSystem(contexts));
             Add(new SkinSwitcherDeletePlayerSystem(contexts));
             Add(new SkinSwitcherCreatePlayersForExistingUsersSystem(contexts));
