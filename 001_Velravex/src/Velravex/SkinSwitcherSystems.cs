@@ -12,6 +12,7 @@ namespace Velravex
             Add(new SkinSwitcherProcessLeftRightInputSystem(contexts));
             Add(new SkinSwitcherSwitchSkinSystem(contexts));
             Add(new SkinSwitcherProcessConfirmInputSystem(contexts));
+            Add(new SkinSwitcherReleasePlayerSystem(contexts));
             Add(new SkinSwitcherProcessCancelInputSystem(contexts));
             Add(new SkinSwitcherDeletePlayerSystem(contexts));
             Add(new SkinSwitcherCreatePlayersForExistingUsersSystem(contexts));
