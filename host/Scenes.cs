@@ -92,12 +92,15 @@ namespace Velravex.Host
             GameObject controller = Controller<LobbyController>("LobbyController");
 
             // The perks stand bumps when used (its interactable view).
-            Stand<PerksStandCreator, PerksStandView>("PerksStand", new Vector3(-6f, 4f, 0f)).AddComponent<BasicAnimatedInteractableView>();
+            GameObject perksStand = Stand<PerksStandCreator, PerksStandView>("PerksStand", new Vector3(-6f, 4f, 0f));
+            perksStand.AddComponent<BasicAnimatedInteractableView>();
+            InteractionRange(perksStand, 2f);
             Stand<ItemCollectionStandCreator, ItemCollectionStandView>("ItemCollectionStand", new Vector3(6f, 4f, 0f));
             for (int i = 0; i < 3; i++)
             {
                 GameObject item = new GameObject("ItemCollectionStandItem" + i);
                 item.transform.position = new Vector3(5f + i, 5f, 0f);
+                InteractionRange(item, 1f);
                 Add<ItemCollectionStandItemCreator>(item, ("itemIndex", i));
             }
 
@@ -108,6 +111,7 @@ namespace Velravex.Host
                 selector.transform.position = new Vector3(-3f + 2f * c++, 6f, 0f);
                 Add<ClassSelectorCreator>(selector, ("characterClass", type));
                 AutoFill(selector.AddComponent<ClassSelectorView>());
+                InteractionRange(selector, 1.5f);
             }
 
             for (int i = 0; i < 4; i++)
@@ -131,6 +135,7 @@ namespace Velravex.Host
             GameObject sponsors = new GameObject("SponsorsStand");
             sponsors.transform.position = new Vector3(0f, -4f, 0f);
             AutoFill(sponsors.AddComponent<SponsorsStandView>());
+            InteractionRange(sponsors, 2f);
             sponsors.AddComponent<SceneEntityCreator>();
 
             Presenters(typeof(UiDialoguePresenter), typeof(UiLobbyPausePresenter), typeof(UiItemCollectionPresenter),
@@ -184,6 +189,14 @@ namespace Velravex.Host
             AutoFill(go.AddComponent<TView>());
             go.AddComponent<TCreator>();
             return go;
+        }
+
+        /// <summary>A stand's interaction range: a square trigger on its own object that a player steps into.</summary>
+        private static void InteractionRange(GameObject stand, float size)
+        {
+            BoxCollider2D range = stand.AddComponent<BoxCollider2D>();
+            range.size = new Vector2(size, size);
+            range.isTrigger = true;
         }
 
         private static void Presenters(params Type[] types)

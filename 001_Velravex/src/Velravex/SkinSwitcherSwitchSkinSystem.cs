@@ -5,7 +5,7 @@ namespace Velravex
 {
     /// <summary>
     /// A switch direction on a stand moves its player to the next skin of the catalog in that direction that no
-    /// other player wears; the stand shows the arrow, the skin view shows the skin, and the direction is used up.
+    /// other player wears; the stand shows the arrow (cleared on release), the skin view shows the skin, and the direction is used up.
     /// </summary>
     public sealed class SkinSwitcherSwitchSkinSystem : ReactiveSystem<GameEntity>
     {
@@ -24,6 +24,8 @@ namespace Velravex
             {
                 var direction = switcher.skinSwitchDirection.Value;
                 switcher.RemoveSkinSwitchDirection();
+                // Letting go (NONE) only clears the arrow.
+                switcher.skinSwitcherView.Value.ShowSwitchDirection(direction);
                 if (direction == LeftRightDirection.NONE || !switcher.hasSkinSwitcherCurrentPlayer)
                 {
                     continue;
@@ -36,8 +38,6 @@ namespace Velravex
                     player.ReplaceSkinCurrent(nextSkin);
                     player.skinView.Value.UpdateSkin(nextSkin);
                 }
-
-                switcher.skinSwitcherView.Value.ShowSwitchDirection(direction);
             }
         }
 
