@@ -4,7 +4,7 @@ namespace Velravex
 {
     /// <summary>
     /// The scene-independent simulation: input first, then views for entities created last frame, combat,
-    /// movement and translation, the collision sweep, invincibility, traps and lines.
+    /// movement and translation, the collision sweep, hits, health and daze, invincibility, traps and lines.
     /// </summary>
     public sealed class GameplaySystems : Feature
     {
@@ -23,6 +23,15 @@ namespace Velravex
             Add(new TranslationSystems(contexts));
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
+
+            // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
+            Add(new HittingProcessTriggerEnterSystem(contexts));
+            Add(new AffectResolveRequestSystem(contexts));
+            Add(new HealthApplyChangeRequestSystem(contexts));
+            Add(new DazedStartSystem(contexts));
+            Add(new DazedUpdateTimerSystem(contexts));
+            Add(new DazedWakeUpSystem(contexts));
+            Add(new DazedEndSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new TrapSystems(contexts));

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using Entitas;
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Resolves affect requests into health change requests. An attack with an area reaches the
+    /// entities whose colliders lie within its range of the hit point (the request's hit position,
+    /// else the target's or the attack's position); any other attack reaches its target. Damage
+    /// lowers the health of an entity of its targeted team and Healing raises it. The cause is the
+    /// attack, with the weapon type when a player weapon made it.
+    /// </summary>
+    public class AffectResolveRequestSystem : ReactiveSystem<GameEntity>
+    {
+        private readonly GameContext gameContext;
+
+        public AffectResolveRequestSystem(Contexts contexts) : base(contexts.game)
+        {
+            gameContext = contexts.game;
+        }
+
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.AffectRequest.Added());
+        }
+
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasAffectRequest;
+        }
+
+        protected override void Execute(List<GameEntity> entities)
+        {
+            foreach (var request in entities)
+            {
+                var attack = request.affectRequest.Owner;
+                if (attack != null)
+                {
+                    var cause = CreateCause(attack);
+                    foreach (var target in GetTargets(request, attack))
+                    {
+                        Affect(attack, target, cause);
+                    }
+                }
+
+                request.isDestroyed = true;
+            }
+        }
+
+        private IEnumerable<GameEntity> GetTargets(GameEntity request, GameEntity attack)
+        {
+            var target = request.affectRequest.Target;
+            if (!attack.hasAffectingArea)
+            {
+                return target != null ? new[] { target } : new GameEntity[0];
+            }
+
+            var center = request.hasAffectHitFromPosition ? request.affectHitFromPosition.value
+                : target != null && target.hasPosition ? target.position.Value
+                : attack.hasPosition ? attack.position.Value : Vector2.zero;
+            var area = attack.affectingArea.Value;
+            var targets = new HashSet<GameEntity>();
+            foreach (var collider in Physics2D.OverlapCircleAll(center, area.Range, area.LayerMask))
+            {
+                var entity = gameContext.TryGetGameEntityFromObject(collider.gameObject);
+                if (entity != null)
+                {
+                    targets.Add(entity);
+                }
+            }
+
+            return targets;
+        }
+
+        private static void Affect(GameEntity attack, GameEntity target, HealthChangeCause cause)
+        {
+            if (target.isDestroyed || !target.hasHealthCurrent || !target.hasTeam)
+            {
+                return;
+            }
+
+            var amount = 0;
+            if (attack.hasDamage && attack.damage.TargetedTeam == target.team.Value)
+            {
+                amount -= attack.damage.Value;
+            }
+
+            if (attack.hasHealing && attack.healing.TargetedTeam == target.team.Value)
+            {
+                amount += attack.healing.Value;
+            }
+
+            if (amount != 0)
+            {
+                Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(target.id.value, cause, amount);
+            }
+        }
+
+        private static HealthChangeCause CreateCause(GameEntity attack)
+        {
+            var weapon = AttackHelper.GetWeaponForAttack(attack);
+            if (weapon != null && weapon.hasWeaponSettings)
+            {
+                return new WeaponHealthChangeCause(attack.id.value, weapon.weaponSettings.Value.BaseSettings.WeaponType);
+            }
+
+            return new HealthChangeCause(attack.id.value, null);
+        }
+    }
+}
