@@ -4,8 +4,8 @@ namespace Velravex
 {
     /// <summary>
     /// The scene-independent simulation: input first, with the inventories and specials it drives, then views for
-    /// entities created last frame, combat, movement and translation, the collision sweep, invincibility, specials
-    /// used on death, traps and lines.
+    /// entities created last frame, combat, movement and translation, the collision sweep, hits, health and daze,
+    /// invincibility, specials used on death, traps and lines.
     /// </summary>
     public sealed class GameplaySystems : Feature
     {
@@ -35,6 +35,15 @@ namespace Velravex
             Add(new InteractableSelectTargetSystem(contexts));
             Add(new InteractionProcessInputSystem(contexts));
             Add(new InteractableAutoInteractSystem(contexts));
+
+            // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
+            Add(new HittingProcessTriggerEnterSystem(contexts));
+            Add(new AffectResolveRequestSystem(contexts));
+            Add(new HealthApplyChangeRequestSystem(contexts));
+            Add(new DazedStartSystem(contexts));
+            Add(new DazedUpdateTimerSystem(contexts));
+            Add(new DazedWakeUpSystem(contexts));
+            Add(new DazedEndSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new SpecialAutoUseOnDeathSystem(contexts));
