@@ -124,13 +124,13 @@ namespace Velravex.Host
                         Frames(parts.Length > 1 ? int.Parse(parts[1], CultureInfo.InvariantCulture) : 1);
                         break;
                     case "press":
-                        ReInput.Simulation.Press(PlayerId(parts[1]), ActionId(parts[2]), Source(parts[1]));
+                        SetAxis(parts[1], ActionId(parts[2]), 1f);
                         break;
                     case "release":
-                        ReInput.Simulation.Release(PlayerId(parts[1]), ActionId(parts[2]));
+                        SetAxis(parts[1], ActionId(parts[2]), 0f);
                         break;
                     case "axis":
-                        ReInput.Simulation.SetAxis(PlayerId(parts[1]), ActionId(parts[2]), float.Parse(parts[3], CultureInfo.InvariantCulture), Source(parts[1]));
+                        SetAxis(parts[1], ActionId(parts[2]), float.Parse(parts[3], CultureInfo.InvariantCulture));
                         break;
                     case "connect":
                         Connect(PlayerId(parts[1]));
@@ -253,6 +253,22 @@ namespace Velravex.Host
         {
             int id = PlayerId(player);
             return joysticks.TryGetValue(id, out Joystick j) ? j : null;
+        }
+
+        /// <summary>
+        /// An action of player P. A pad connected with "connect P" takes it on the device, so it goes to whichever
+        /// player holds that pad (the system player until P has joined, as pressing Join on a new pad does).
+        /// </summary>
+        private void SetAxis(string player, int actionId, float value)
+        {
+            int id = PlayerId(player);
+            if (id != ReInput.SystemPlayerId && joysticks.TryGetValue(id, out Joystick pad))
+            {
+                ReInput.Simulation.SetAxis(pad, actionId, value);
+                return;
+            }
+
+            ReInput.Simulation.SetAxis(id, actionId, value, Source(player));
         }
 
         private void Connect(int playerId)
