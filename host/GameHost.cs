@@ -17,7 +17,8 @@ namespace Velravex.Host
     /// Runs the game headless, doing Unity's part: loads scenes by name (built by <see cref="Scenes"/>), runs frames
     /// in Unity's order with a fixed delta time, and takes script lines (input, console commands, dumps).
     /// Script lines: "frames N", "press P ACTION", "release P ACTION", "axis P ACTION VALUE" (P = 0-3 or "system",
-    /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P", "disconnect P", "command LINE",
+    /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P" ("connect system" again after a join plugs in
+    /// another pad), "disconnect P", "command LINE",
     /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "# comment".
     /// </summary>
     public sealed class GameHost
@@ -257,7 +258,9 @@ namespace Velravex.Host
 
         private void Connect(int playerId)
         {
-            if (joysticks.ContainsKey(playerId))
+            // A pad connected for the system player that a join has since taken leaves room for another new pad.
+            if (joysticks.TryGetValue(playerId, out Joystick connected)
+                && (playerId != ReInput.SystemPlayerId || ReInput.players.GetSystemPlayer().controllers.Joysticks.Contains(connected)))
             {
                 return;
             }
