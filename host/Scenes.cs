@@ -191,9 +191,13 @@ namespace Velravex.Host
             return go;
         }
 
-        /// <summary>A stand's interaction range: a square trigger on its own object that a player steps into.</summary>
+        /// <summary>
+        /// A stand's interaction range: a square trigger on its own object that a player steps into, on the layer that
+        /// physics queries skip.
+        /// </summary>
         private static void InteractionRange(GameObject stand, float size)
         {
+            stand.layer = 2;
             BoxCollider2D range = stand.AddComponent<BoxCollider2D>();
             range.size = new Vector2(size, size);
             range.isTrigger = true;
