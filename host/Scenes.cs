@@ -167,6 +167,7 @@ namespace Velravex.Host
             enemy.transform.position = new Vector3(3f, 0f, 0f);
             EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
             Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
+            Presenters(typeof(UiPlayersHudsPresenter));
         }
 
         // ---- building blocks ----
@@ -454,6 +455,11 @@ namespace Velravex.Host
                     }
 
                     object value = f.GetValue(component);
+                    if (value != null && !(value is UnityEngine.Object) && f.FieldType.IsDefined(typeof(SerializableAttribute), false))
+                    {
+                        AutoFillNested(value, component, depth - 1);
+                    }
+
                     if (value is UnityEngine.Object uo ? uo : value != null)
                     {
                         continue;
@@ -463,6 +469,23 @@ namespace Velravex.Host
                     if (blank != null)
                     {
                         f.SetValue(component, blank);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The unset scene references (components, objects) of a [Serializable] class a component holds.</summary>
+        private static void AutoFillNested(object holder, Component owner, int depth)
+        {
+            foreach (FieldInfo f in holder.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)
+                    && !(f.GetValue(holder) is UnityEngine.Object o && o))
+                {
+                    object blank = Blank(f.FieldType, f.Name, owner, depth);
+                    if (blank != null)
+                    {
+                        f.SetValue(holder, blank);
                     }
                 }
             }
