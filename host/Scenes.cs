@@ -199,6 +199,8 @@ namespace Velravex.Host
                     // One season panel per difficulty level of the levels catalog.
                     int seasons = Registry.Settings.OfType<LevelsCatalog>().First().Levels.Max(l => l.DifficultyLevel) + 1;
                     Set(presenter, "seasonViews", Enumerable.Range(0, seasons).Select(i => Child<UiLevelsSelectionSeasonView>(go, "Season" + i)).ToList());
+                    // The screen's view is the presenter's own object: showing it opens the screen the presenter hid on Awake.
+                    Set(presenter, "levelsSelectionView", go.AddComponent<UiLevelsSelectionView>());
                 }
 
                 if (presenter is UiRewardsSelectionPresenter)

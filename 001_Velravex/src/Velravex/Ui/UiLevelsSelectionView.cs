@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DG.Tweening;
 using UnityEngine;
 
 namespace Velravex.Ui
@@ -34,8 +35,19 @@ namespace Velravex.Ui
             ScrolledTo = selectedView;
         }
 
+        [SerializeField] private float hideDuration = 0.2f;
+
         public void Show() => gameObject.SetActive(true);
 
-        public void Hide() => gameObject.SetActive(false);
+        /// <summary>
+        /// The screen turns off after its hide time, so the presenter on it still runs its select wait.
+        /// </summary>
+        public void Hide() => DOVirtual.DelayedCall(hideDuration, () =>
+        {
+            if (this != null)
+            {
+                gameObject.SetActive(false);
+            }
+        });
     }
 }
