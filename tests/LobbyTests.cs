@@ -8,9 +8,9 @@ using Xunit;
 namespace Velravex.Tests
 {
     /// <summary>
-    /// The lobby: joining and leaving, the skin switchers, the stands and the sponsors. No system makes a player walk
-    /// or interact yet (nothing reads the move or interact input), so stand tests call the handler the stand carries,
-    /// as the interaction would.
+    /// The lobby: joining and leaving, the skin switchers, the stands and the sponsors. No system makes a player
+    /// interact yet (nothing reads the interact input), so stand tests call the handler the stand carries, as the
+    /// interaction would.
     /// </summary>
     public class LobbyTests
     {
@@ -247,7 +247,6 @@ namespace Velravex.Tests
         }
 
         // ---- 9. ready area and level selection ----
-        // Nothing turns move input into movement yet, so the player is put where walking would take it.
 
         private static void PutPlayer(GameHost host, UnityEngine.Vector3 position) =>
             Players(host).Single().transform.Value.position = position;
@@ -258,8 +257,15 @@ namespace Velravex.Tests
         public void ThreeSecondsWithEveryPlayerInTheReadyAreaOpenTheLevelSelection()
         {
             GameHost host = JoinOnePlayer();
+            Tap(host, "0", "Confirm", 90);
 
-            PutPlayer(host, InReadyArea);
+            // From the first stand (-4.5, 0) to the ready area at (0, 8), at movement force 5.
+            host.Run("axis 0 MoveHorizontal 1");
+            host.Frames(55);
+            host.Run("axis 0 MoveHorizontal 0");
+            host.Run("axis 0 MoveVertical 1");
+            host.Frames(97);
+            host.Run("axis 0 MoveVertical 0");
             host.Frames(190);
 
             Assert.True(host.Contexts.game.GetGroup(GameMatcher.ReadyArea).GetSingleEntity().isReadyAreaFullyReady);
