@@ -13,6 +13,7 @@ namespace Velravex
             Add(new RoomCreateInitialEnemiesSystem(contexts));
             Add(new RoomSpawnPlayersSystem(contexts));
             Add(new RoomActivateEntranceSystem(contexts));
+            Add(new RoomMarkPlayersEnteredSystem(contexts));
             Add(new RoomProcessBossPresentationFinishedSystem(contexts));
             Add(new RoomActivateSystem(contexts));
             Add(new RoomActivateInitialEnemiesSystem(contexts));
@@ -21,6 +22,8 @@ namespace Velravex
 
             Add(new RoomHandleBossKilledSystem(contexts));
             Add(new RoomMarkCompletedSystem(contexts));
+            Add(new RoomOpenExitsSystem(contexts));
+            Add(new RoomMarkLeavingSystem(contexts));
             Add(new RoomMarkFailedSystem(contexts));
             Add(new RoomCompleteEffectSystem(contexts));
             Add(new RoomDestroyOnCompletedSystem(contexts));

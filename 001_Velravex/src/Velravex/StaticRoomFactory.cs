@@ -10,6 +10,7 @@ namespace Velravex
             // A static room is ready at once, so it is flagged generated right after
             // instantiation.
             StaticRoom room = Object.Instantiate(staticRoomLayout.Room, viewsRoot);
+            roomEntity.AddRoomActivationRange(staticRoomLayout.ActivationRadius);
             roomEntity.ReplaceRoom(roomEntity.room.Type, true);
         }
     }

@@ -35,6 +35,12 @@ namespace Velravex
                         continue;
                     }
 
+                    // A player who picked no class plays the class an unassigned field reads as (Assault).
+                    if (!player.hasPlayerCharacterClass)
+                    {
+                        Contexts.sharedInstance.game.characterClassFactory.Value.AssignCharacterClass(player, default(CharacterClassType));
+                    }
+
                     var playerData = player.GetPlayerDataFromEntity();
                     user.ReplaceUserPlayerData(playerData);
                     // Kept apart from the running data, so a quick restart starts the run over with it.
