@@ -41,6 +41,7 @@ namespace Velravex
             Add(new EnemiesSpawningActivateSystem(contexts));
             Add(new EnemiesSpawningDecideOnNextWaveSystem(contexts));
             Add(new EnemiesSpawningSpawnSystem(contexts));
+            Add(new EnemiesSpawningCreateEnemiesSystem(contexts));
         }
     }
 }
