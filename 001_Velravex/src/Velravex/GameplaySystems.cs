@@ -27,6 +27,10 @@ namespace Velravex
             Add(new ViewCheckCollisionSystem(contexts));
             Add(new ViewUpdatePositionSystem(contexts));
 
+            Add(new InteractableSelectTargetSystem(contexts));
+            Add(new InteractionProcessInputSystem(contexts));
+            Add(new InteractableAutoInteractSystem(contexts));
+
             Add(new InvincibilitySystems(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));
