@@ -1,3 +1,4 @@
+using Velravex.ManualAttacking;
 using Velravex.Melee;
 
 namespace Velravex
@@ -16,6 +17,12 @@ namespace Velravex
             Add(new ViewCreateCallbackSystem(contexts));
             Add(new ViewAssignBehaviourSystem(contexts));
 
+            // Targets and aim first, then the shoot input asks the weapon to attack, and the attack is made.
+            Add(new TargetingProcessChangeTargetInputSystem(contexts));
+            Add(new TargetingSelectTargetSystem(contexts));
+            Add(new AimingUpdateAimPositionSystem(contexts));
+            Add(new ManualAttackingProcessShootInputSystem(contexts));
+            Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
             Add(new GrowBulletSystem(contexts));
 

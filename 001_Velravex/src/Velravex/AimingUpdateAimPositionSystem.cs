@@ -1,0 +1,40 @@
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// An actor allowed to aim points its weapon at its current target; when it may also update its view, the
+    /// attacking view aims there too.
+    /// </summary>
+    public sealed class AimingUpdateAimPositionSystem : IExecuteSystem
+    {
+        private readonly IGroup<GameEntity> actors;
+
+        public AimingUpdateAimPositionSystem(Contexts contexts)
+        {
+            actors = contexts.game.GetGroup(GameMatcher
+                .AllOf(GameMatcher.AttackingActor, GameMatcher.AimingActorAimAllowed, GameMatcher.TargetingCurrentTarget)
+                .NoneOf(GameMatcher.Destroyed));
+        }
+
+        public void Execute()
+        {
+            foreach (var actor in actors.GetEntities())
+            {
+                var weapon = AttackingHelper.GetWeaponForAttackingActor(actor);
+                var target = TargetingHelper.GetCurrentTarget(actor);
+                if (weapon == null || target == null || !target.hasPosition)
+                {
+                    continue;
+                }
+
+                var aimPosition = target.position.Value;
+                weapon.ReplaceAimingCurrentPosition(aimPosition);
+                if (actor.isAimingActorUpdateViewAllowed && actor.hasAttackingActorView)
+                {
+                    actor.attackingActorView.Value.UpdateAimTarget(aimPosition);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using Entitas;
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// A weapon asked to perform an attack makes an attack entity once its cooldown is done, then restarts the
+    /// cooldown. The attack belongs to the weapon (Owner) and to its actor (ActorOwnerId) and carries the
+    /// weapon's damage against the team the actor targets. A projectile flies as the weapon's bullet view
+    /// towards the aim position (or along the targeting direction) over the weapon's range, and goes on a hit
+    /// or at its end; a melee attack is resolved by AttackMeleeAffectSystem. Only these two types are made here.
+    /// </summary>
+    public sealed class AttackingPerformAttackSystem : IExecuteSystem
+    {
+        private readonly GameContext gameContext;
+        private readonly IGroup<GameEntity> weapons;
+
+        public AttackingPerformAttackSystem(Contexts contexts)
+        {
+            gameContext = contexts.game;
+            weapons = contexts.game.GetGroup(GameMatcher
+                .AllOf(GameMatcher.AttackingPerformAttack, GameMatcher.AttackingAttackType, GameMatcher.Owner)
+                .NoneOf(GameMatcher.Destroyed));
+        }
+
+        public void Execute()
+        {
+            foreach (var weapon in weapons.GetEntities())
+            {
+                // A request for this frame: the attacking systems ask again while they want to attack.
+                weapon.isAttackingPerformAttack = false;
+
+                var type = weapon.attackingAttackType.Value;
+                var actor = AttackHelper.GetWeaponOwnerForWeapon(weapon);
+                if ((type != AttackType.Projectile && type != AttackType.Melee) || actor == null || actor.isDestroyed || !actor.hasPosition || !IsCooldownReady(weapon))
+                {
+                    continue;
+                }
+
+                var attack = CreateAttack(weapon, actor);
+                if (type == AttackType.Projectile)
+                {
+                    DefineProjectile(attack, weapon, actor);
+                }
+
+                if (weapon.hasCooldownTime)
+                {
+                    weapon.isCooldownReset = true;
+                }
+
+                if (actor.hasAttackingActorView)
+                {
+                    actor.attackingActorView.Value.DoAttack(0);
+                }
+            }
+        }
+
+        private GameEntity CreateAttack(GameEntity weapon, GameEntity actor)
+        {
+            var attack = gameContext.CreateEntity();
+            attack.AddAttack(weapon.attackingAttackType.Value);
+            attack.AddOwner(weapon.id.value);
+            attack.AddActorOwnerId(actor.id.value);
+            attack.AddPosition(actor.position.Value);
+
+            var targetedTeam = actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
+            attack.AddDamage(weapon.attackingDamage.Value, targetedTeam);
+            AttackHelper.TryDecorateWithShotByEnemy(actor, attack);
+            return attack;
+        }
+
+        private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor)
+        {
+            var origin = actor.position.Value;
+            var direction = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value - origin : Vector2.zero;
+            if (direction == Vector2.zero && actor.hasTargetingCurrentDirection)
+            {
+                direction = actor.targetingCurrentDirection.Value;
+            }
+
+            var range = AttackingHelper.GetWeaponRange(weapon);
+            attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
+            attack.AddTranslationToPoint(origin + direction.normalized * range, weapon.attackingRanged.Velocity, range);
+            attack.isTranslationToPointDestroyOnEnd = true;
+            attack.isHittingActor = true;
+            attack.isHittingDestroyOnHit = true;
+        }
+
+        /// <summary>
+        /// A weapon without a cooldown (zero cooldown in its settings) is always ready.
+        /// </summary>
+        private static bool IsCooldownReady(GameEntity weapon) =>
+            !weapon.hasCooldownTime || (weapon.isCooldownDone && !weapon.isCooldownReset);
+    }
+}
