@@ -16,6 +16,8 @@ namespace Velravex
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
             Add(new ViewAssignBehaviourSystem(contexts));
+            Add(new ViewSyncPositionSystem(contexts));
+            Add(new CooldownUpdateSystem(contexts));
 
             // Targets and aim first, then the shoot input asks the weapon to attack, and the attack is made.
             Add(new TargetingProcessChangeTargetInputSystem(contexts));
@@ -30,6 +32,7 @@ namespace Velravex
             Add(new TranslationSystems(contexts));
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
+            Add(new ViewUpdatePositionSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new TrapSystems(contexts));
