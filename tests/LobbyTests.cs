@@ -2,15 +2,15 @@ using System.IO;
 using System.Linq;
 using Entitas;
 using Rewired;
+using UnityEngine;
 using Velravex.Host;
 using Xunit;
 
 namespace Velravex.Tests
 {
     /// <summary>
-    /// The lobby: joining and leaving, the skin switchers, the stands and the sponsors. No system makes a player walk
-    /// or interact yet (nothing reads the move or interact input), so stand tests call the handler the stand carries,
-    /// as the interaction would.
+    /// The lobby: joining and leaving, the skin switchers, the stands and the sponsors. Stand tests confirm the skin,
+    /// walk to the stand and press Interact.
     /// </summary>
     public class LobbyTests
     {
@@ -40,8 +40,29 @@ namespace Velravex.Tests
         private static GameEntity Switcher(GameHost host, int controllerId) =>
             host.Contexts.game.GetGroup(GameMatcher.SkinSwitcherView).GetEntities().Single(s => s.inputControllerId.Value == controllerId);
 
-        private static void Interact(GameEntity stand, GameEntity player) =>
-            stand.interactableHandler.Value.HandleInteraction(stand, player);
+        /// <summary>Player 0 confirms its skin, walks to the stand (along x, then y) and presses Interact.</summary>
+        private static void InteractAt(GameHost host, GameEntity stand)
+        {
+            Tap(host, "0", "Confirm", 90);
+            GameEntity player = Players(host).Single();
+            Vector2 target = stand.position.Value;
+            WalkAlong(host, "MoveHorizontal", () => target.x - player.position.Value.x);
+            WalkAlong(host, "MoveVertical", () => target.y - player.position.Value.y);
+            Tap(host, "0", "Interact", 2);
+        }
+
+        private static void WalkAlong(GameHost host, string axis, System.Func<float> left)
+        {
+            float sign = Mathf.Sign(left());
+            host.Run("axis 0 " + axis + " " + sign);
+            for (int f = 0; f < 600 && left() * sign > 0.05f; f++)
+            {
+                host.Frames(1);
+            }
+
+            host.Run("axis 0 " + axis + " 0");
+            host.Frames(2);
+        }
 
         // ---- 2. join and leave ----
 
@@ -135,8 +156,7 @@ namespace Velravex.Tests
             GameEntity medic = host.Contexts.game.GetGroup(GameMatcher.ClassSelector).GetEntities()
                 .Single(e => e.classSelector.CharacterClass == CharacterClassType.Medic);
 
-            Interact(medic, player);
-            host.Frames(2);
+            InteractAt(host, medic);
 
             Assert.Equal(CharacterClassType.Medic, player.playerCharacterClass.Value);
         }
@@ -151,7 +171,7 @@ namespace Velravex.Tests
             state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
             state.perkCoinsService.Value.Add(2);
 
-            Interact(host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single(), Players(host).Single());
+            InteractAt(host, host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single());
             host.Frames(60);
             Tap(host, "0", "Confirm", 60);
 
@@ -166,7 +186,7 @@ namespace Velravex.Tests
             StateContext state = host.Contexts.state;
             state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
 
-            Interact(host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single(), Players(host).Single());
+            InteractAt(host, host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single());
             host.Frames(60);
             Tap(host, "0", "Confirm", 60);
 
@@ -188,7 +208,7 @@ namespace Velravex.Tests
             GameEntity perksTabStand = host.Contexts.game.GetGroup(GameMatcher.InteractableHandler).GetEntities()
                 .Single(e => e.interactableHandler.Value is ItemCollectionStandInteractionHandler && e.view.Value.gameObject.name == "ItemCollectionStandItem2");
 
-            Interact(perksTabStand, Players(host).Single());
+            InteractAt(host, perksTabStand);
             host.Frames(30);
 
             Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
@@ -218,7 +238,7 @@ namespace Velravex.Tests
             int maxHealth = player.healthMax.Value;
             host.Run("command Trophies.Add 1");
 
-            Interact(host.Contexts.game.GetGroup(GameMatcher.SponsorsStand).GetEntities().Single(), player);
+            InteractAt(host, host.Contexts.game.GetGroup(GameMatcher.SponsorsStand).GetEntities().Single());
             host.Frames(60);
             Tap(host, "0", "Confirm", 2);
 
