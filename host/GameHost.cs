@@ -17,8 +17,7 @@ namespace Velravex.Host
     /// Runs the game headless, doing Unity's part: loads scenes by name (built by <see cref="Scenes"/>), runs frames
     /// in Unity's order with a fixed delta time, and takes script lines (input, console commands, dumps).
     /// Script lines: "frames N", "press P ACTION", "release P ACTION", "axis P ACTION VALUE" (P = 0-3 or "system",
-    /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P" ("connect system" again after a join plugs in
-    /// another pad), "disconnect P", "command LINE",
+    /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P", "disconnect P", "command LINE",
     /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "# comment".
     /// </summary>
     public sealed class GameHost
@@ -125,13 +124,13 @@ namespace Velravex.Host
                         Frames(parts.Length > 1 ? int.Parse(parts[1], CultureInfo.InvariantCulture) : 1);
                         break;
                     case "press":
-                        ReInput.Simulation.Press(PlayerId(parts[1]), ActionId(parts[2]), Source(parts[1]));
+                        SetAxis(parts[1], ActionId(parts[2]), 1f);
                         break;
                     case "release":
-                        ReInput.Simulation.Release(PlayerId(parts[1]), ActionId(parts[2]));
+                        SetAxis(parts[1], ActionId(parts[2]), 0f);
                         break;
                     case "axis":
-                        ReInput.Simulation.SetAxis(PlayerId(parts[1]), ActionId(parts[2]), float.Parse(parts[3], CultureInfo.InvariantCulture), Source(parts[1]));
+                        SetAxis(parts[1], ActionId(parts[2]), float.Parse(parts[3], CultureInfo.InvariantCulture));
                         break;
                     case "connect":
                         Connect(PlayerId(parts[1]));
@@ -256,11 +255,25 @@ namespace Velravex.Host
             return joysticks.TryGetValue(id, out Joystick j) ? j : null;
         }
 
+        /// <summary>
+        /// An action of player P. A pad connected with "connect P" takes it on the device, so it goes to whichever
+        /// player holds that pad (the system player until P has joined, as pressing Join on a new pad does).
+        /// </summary>
+        private void SetAxis(string player, int actionId, float value)
+        {
+            int id = PlayerId(player);
+            if (id != ReInput.SystemPlayerId && joysticks.TryGetValue(id, out Joystick pad))
+            {
+                ReInput.Simulation.SetAxis(pad, actionId, value);
+                return;
+            }
+
+            ReInput.Simulation.SetAxis(id, actionId, value, Source(player));
+        }
+
         private void Connect(int playerId)
         {
-            // A pad connected for the system player that a join has since taken leaves room for another new pad.
-            if (joysticks.TryGetValue(playerId, out Joystick connected)
-                && (playerId != ReInput.SystemPlayerId || ReInput.players.GetSystemPlayer().controllers.Joysticks.Contains(connected)))
+            if (joysticks.ContainsKey(playerId))
             {
                 return;
             }
