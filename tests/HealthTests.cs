@@ -1,0 +1,160 @@
+using System.IO;
+using System.Linq;
+using Entitas;
+using UnityEngine;
+using Velravex.Host;
+using Xunit;
+
+namespace Velravex.Tests
+{
+    /// <summary>
+    /// Health: contact hits, health change requests, invincibility, shields, daze, revive and death.
+    /// </summary>
+    public class HealthTests
+    {
+        private static GameHost Practice()
+        {
+            GameHost host = GameHost.Start(Scenes.Practice, new StringWriter());
+            host.Frames(5);
+            return host;
+        }
+
+        private static GameEntity Player(GameHost host, int id) =>
+            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed))
+                .GetEntities().Single(p => p.player.PlayerId == id);
+
+        /// <summary>A health change as the heart, medkit and station handlers make it.</summary>
+        private static void Change(GameHost host, GameEntity target, int amount)
+        {
+            host.Contexts.game.CreateEntity().AddHealthChangeRequest(target.id.value, new HealthChangeCause(HealthChangeCause.NoEntity, "test"), amount);
+            host.Frames(1);
+        }
+
+        // ---- job: walking into the toad ----
+
+        [Fact]
+        public void WalkingIntoTheToadHurtsThePlayerOnceThenItIsInvincibleForItsTime()
+        {
+            GameHost host = Practice();
+            GameEntity player = Player(host, 0);
+
+            host.Run("axis 0 MoveHorizontal 1");
+            host.Frames(60);
+
+            Assert.Equal(4, player.healthCurrent.Value);
+            Assert.True(player.isTimedInvincible);
+            Assert.True(player.position.Value.x > 3f);
+
+            host.Run("axis 0 MoveHorizontal -1");
+            host.Frames(50);
+
+            Assert.Equal(4, player.healthCurrent.Value);
+            Assert.True(player.position.Value.x < 2f);
+        }
+
+        // ---- rules ----
+
+        [Fact]
+        public void HealthStaysWithinZeroAndItsMaximum()
+        {
+            GameHost host = Practice();
+            GameEntity player = Player(host, 0);
+
+            Change(host, player, 3);
+            Assert.Equal(5, player.healthCurrent.Value);
+            Assert.False(player.hasHealthLastCause);
+
+            Change(host, player, -2);
+            Change(host, player, 0);
+            host.Frames(120);
+            Change(host, player, 4);
+            Assert.Equal(5, player.healthCurrent.Value);
+
+            Change(host, player, -9);
+            Assert.Equal(0, player.healthCurrent.Value);
+            Assert.True(player.isDazed);
+        }
+
+        [Fact]
+        public void AnInvinciblePlayerTakesNoHitAndAShieldTemporaryFirstTakesAHitInsteadOfHealth()
+        {
+            GameHost host = Practice();
+            GameEntity player = Player(host, 0);
+            player.ReplaceProtectionAmount(1, 1);
+
+            Change(host, player, -1);
+            Assert.Equal(new[] { 1, 0, 5 }, new[] { player.protectionAmount.PersistantValue, player.protectionAmount.TemporaryValue, player.healthCurrent.Value });
+            Assert.True(player.isTimedInvincible);
+
+            Change(host, player, -1);
+            Assert.Equal(new[] { 1, 0, 5 }, new[] { player.protectionAmount.PersistantValue, player.protectionAmount.TemporaryValue, player.healthCurrent.Value });
+
+            host.Frames(120);
+            Change(host, player, -1);
+            host.Frames(120);
+            Change(host, player, -1);
+            Assert.Equal(new[] { 0, 0, 4 }, new[] { player.protectionAmount.PersistantValue, player.protectionAmount.TemporaryValue, player.healthCurrent.Value });
+        }
+
+        [Fact]
+        public void ADazedPlayerIsRevivedByATeammateStandingInItsDazeArea()
+        {
+            GameHost host = Practice();
+            GameEntity player = Player(host, 0);
+            PlayerSettings settings = host.Contexts.state.settingsEntity.playerSettings.Value;
+            GameEntity teammate = host.Contexts.game.playerFactory.Value.CreatePlayer(settings, 1, true);
+            teammate.ReplacePosition(new Vector2(-2f, 5f));
+
+            Change(host, player, -5);
+            host.Run("axis 0 MoveHorizontal 1");
+            host.Frames(60);
+            Assert.True(player.isDazed);
+            Assert.False(player.hasControllable);
+            Assert.Equal(new Vector2(-2f, 0f), player.position.Value);
+
+            teammate.ReplacePosition(new Vector2(-1.5f, 0f));
+            host.Frames(100);
+
+            Assert.False(player.isDazed);
+            Assert.False(player.isHealthDead);
+            Assert.Equal(3, player.healthCurrent.Value);
+            Assert.Equal(0, player.controllable.ControllerId);
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.DazedPlayerId).NoneOf(GameMatcher.Destroyed)).GetEntities());
+        }
+
+        [Fact]
+        public void ALoneDazedPlayerDiesWhenItsTimerRunsOutAndTheRunIsLost()
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
+            host.Frames(5);
+            host.Run("connect system");
+            host.Run("press system Join");
+            host.Frames(2);
+            host.Run("release system Join");
+            host.Frames(30);
+            GameEntity lobbyPlayer = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
+            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(lobbyPlayer, CharacterClassType.Assault);
+            RunHelper.CreateRun();
+            for (int i = 0; i < 600 && !host.Contexts.game.hasRoom; i++)
+            {
+                host.Frames(1);
+            }
+
+            host.Frames(2);
+            GameEntity player = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+
+            Change(host, player, -5);
+            host.Frames(60);
+            Assert.True(player.isDazed);
+            Assert.False(host.Contexts.game.roomEntity.isRoomFailed);
+
+            host.Frames(150);
+            Assert.True(player.isHealthDead);
+            Assert.True(host.Contexts.game.roomEntity.isRoomFailed);
+            Assert.Equal(RunResult.Failed, host.Contexts.state.runEntity.runFinished.Value);
+
+            host.Frames(70);
+            Assert.Contains(host.Contexts.ui.uiEntity.uiOpenScreens.Value, screen => screen is Velravex.Ui.UiGameOverPresenter);
+        }
+    }
+}
