@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace Velravex
 {
     /// <summary>
@@ -42,6 +44,7 @@ namespace Velravex
             // Sets current and max health to the same value, so every enemy starts at full health.
             RecalculateEnemyHp(enemy, enemySettings);
             SetupEnemyEntity(enemy, enemySettings);
+            DefineJumping(enemy, enemySettings);
                 
             return enemy;
         }
@@ -66,6 +69,28 @@ namespace Velravex
             enemy.isStunResistant = enemySettings.IsStunResistant;
         }
         
+        /// <summary>
+        /// Jumping extras give the enemy a jumping special move entity owned by it, which its behaviour tree's
+        /// jump tasks drive.
+        /// </summary>
+        private void DefineJumping(GameEntity enemy, IEnemySettings enemySettings)
+        {
+            if (enemySettings.Extras == null)
+            {
+                return;
+            }
+
+            foreach (var jumpingSettings in enemySettings.Extras.OfType<EnemyJumpingSettings>())
+            {
+                var jumping = Contexts.sharedInstance.game.CreateEntity();
+                jumping.AddSpecialMove(jumpingSettings.JumpingData);
+                jumping.AddSpecialMoveJumping(jumpingSettings.JumpingData);
+                jumping.AddOwner(enemy.id.value);
+                jumping.isDestroyOnOwnerDestroyed = true;
+                enemy.AddSpecialMoveToActor(jumping);
+            }
+        }
+
         private void RecalculateEnemyHp(GameEntity enemy, IEnemySettings settings)
         {
             int totalHealth = EnemyHelper.CalculateEnemyHp(settings);
