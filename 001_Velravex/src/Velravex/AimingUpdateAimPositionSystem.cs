@@ -4,7 +4,8 @@ namespace Velravex
 {
     /// <summary>
     /// An actor allowed to aim points its weapon at its current target; when it may also update its view, the
-    /// attacking view aims there too.
+    /// attacking view aims there too. Without a target the weapon has no aim position, so it attacks along the
+    /// targeting direction.
     /// </summary>
     public sealed class AimingUpdateAimPositionSystem : IExecuteSystem
     {
@@ -13,7 +14,7 @@ namespace Velravex
         public AimingUpdateAimPositionSystem(Contexts contexts)
         {
             actors = contexts.game.GetGroup(GameMatcher
-                .AllOf(GameMatcher.AttackingActor, GameMatcher.AimingActorAimAllowed, GameMatcher.TargetingCurrentTarget)
+                .AllOf(GameMatcher.AttackingActor, GameMatcher.AimingActorAimAllowed)
                 .NoneOf(GameMatcher.Destroyed));
         }
 
@@ -23,8 +24,18 @@ namespace Velravex
             {
                 var weapon = AttackingHelper.GetWeaponForAttackingActor(actor);
                 var target = TargetingHelper.GetCurrentTarget(actor);
-                if (weapon == null || target == null || !target.hasPosition)
+                if (weapon == null)
                 {
+                    continue;
+                }
+
+                if (target == null || !target.hasPosition)
+                {
+                    if (weapon.hasAimingCurrentPosition)
+                    {
+                        weapon.RemoveAimingCurrentPosition();
+                    }
+
                     continue;
                 }
 
