@@ -34,6 +34,10 @@ namespace Velravex
             Add(new ViewCheckCollisionSystem(contexts));
             Add(new ViewUpdatePositionSystem(contexts));
 
+            Add(new InteractableSelectTargetSystem(contexts));
+            Add(new InteractionProcessInputSystem(contexts));
+            Add(new InteractableAutoInteractSystem(contexts));
+
             // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
             Add(new HittingProcessTriggerEnterSystem(contexts));
             Add(new AffectResolveRequestSystem(contexts));
