@@ -214,6 +214,19 @@ namespace Velravex.Host
                     Set(presenter, "seasonViews", Enumerable.Range(0, seasons).Select(i => Child<UiLevelsSelectionSeasonView>(go, "Season" + i)).ToList());
                 }
 
+                if (presenter is UiRoomSelectionPresenter)
+                {
+                    // The selectable room's player slots: one group of slots for each number of players voting for it.
+                    Component room = Field(presenter, "selectableRoomPrefab").GetValue(presenter).As<Component>();
+                    Set(room, "selectionContainers", Enumerable.Range(1, 4)
+                        .Select(n => Enumerable.Range(0, n).Select(i => ChildOf(room.transform, "Slot" + n + "_" + i).transform).ToList()).ToList());
+                    // The hide animation is the Spine graphic's starting animation; it stays off until the view hides.
+                    Component view = Field(presenter, "view").GetValue(presenter).As<Component>();
+                    Behaviour hideSpine = Field(view, "hideSpine").GetValue(view).As<Behaviour>();
+                    hideSpine.gameObject.AddComponent<SpineStartingAnimation>();
+                    hideSpine.enabled = false;
+                }
+
                 if (presenter is UiRewardsSelectionPresenter)
                 {
                     // The perks stand's screen shows two reward cards.
