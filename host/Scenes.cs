@@ -269,19 +269,6 @@ namespace Velravex.Host
                         Set(health, "hearts", new List<UiHeartView> { Child<UiHeartView>(health.gameObject, "Heart") });
                         Set(health, "protections", new List<GameObject> { ChildOf(health.transform, "Protection") });
                     }
-
-                    foreach (UiPlayerSpecialView special in go.GetComponentsInChildren<UiPlayerSpecialView>(true))
-                    {
-                        // Its cooldown, count and info parts are plain serialized classes whose objects, images and texts are children.
-                        foreach (string part in new[] { "cooldownView", "countView", "infoView" })
-                        {
-                            object view = Field(special, part).GetValue(special);
-                            foreach (FieldInfo f in view.GetType().GetFields(FieldFlags).Where(f => f.GetValue(view) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType))))
-                            {
-                                f.SetValue(view, Blank(f.FieldType, f.Name, special, 2));
-                            }
-                        }
-                    }
                 }
             }
 
