@@ -268,24 +268,28 @@ namespace Velravex.Tests
 
         // ---- 9. ready area and level selection ----
 
-        private static void PutPlayer(GameHost host, UnityEngine.Vector3 position) =>
-            Players(host).Single().transform.Value.position = position;
+        /// <summary>Holds pad 0's move axis for some frames, then lets go.</summary>
+        private static void Walk(GameHost host, string axis, int value, int frames)
+        {
+            host.Run("axis 0 " + axis + " " + value);
+            host.Frames(frames);
+            host.Run("axis 0 " + axis + " 0");
+        }
 
-        private static readonly UnityEngine.Vector3 InReadyArea = new UnityEngine.Vector3(0f, 8f, 0f);
+        /// <summary>Confirms the skin, then walks from the first stand (-4.5, 0) into the ready area at (0, 8).</summary>
+        private static GameHost WalkIntoTheReadyArea()
+        {
+            GameHost host = JoinOnePlayer();
+            Tap(host, "0", "Confirm", 90);
+            Walk(host, "MoveHorizontal", 1, 55);
+            Walk(host, "MoveVertical", 1, 97);
+            return host;
+        }
 
         [Fact]
         public void ThreeSecondsWithEveryPlayerInTheReadyAreaOpenTheLevelSelection()
         {
-            GameHost host = JoinOnePlayer();
-            Tap(host, "0", "Confirm", 90);
-
-            // From the first stand (-4.5, 0) to the ready area at (0, 8), at movement force 5.
-            host.Run("axis 0 MoveHorizontal 1");
-            host.Frames(55);
-            host.Run("axis 0 MoveHorizontal 0");
-            host.Run("axis 0 MoveVertical 1");
-            host.Frames(97);
-            host.Run("axis 0 MoveVertical 0");
+            GameHost host = WalkIntoTheReadyArea();
             host.Frames(190);
 
             Assert.True(host.Contexts.game.GetGroup(GameMatcher.ReadyArea).GetSingleEntity().isReadyAreaFullyReady);
@@ -295,13 +299,10 @@ namespace Velravex.Tests
         [Fact]
         public void SteppingOutOfTheReadyAreaRestartsTheWait()
         {
-            GameHost host = JoinOnePlayer();
-
-            PutPlayer(host, InReadyArea);
-            host.Frames(120);
-            PutPlayer(host, UnityEngine.Vector3.zero);
-            host.Frames(2);
-            PutPlayer(host, InReadyArea);
+            GameHost host = WalkIntoTheReadyArea();
+            host.Frames(90);
+            Walk(host, "MoveVertical", -1, 30);
+            Walk(host, "MoveVertical", 1, 30);
             host.Frames(120);
 
             Assert.False(host.Contexts.game.GetGroup(GameMatcher.ReadyArea).GetSingleEntity().isReadyAreaFullyReady);
