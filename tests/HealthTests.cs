@@ -19,6 +19,36 @@ namespace Velravex.Tests
             return host;
         }
 
+        /// <summary>The lobby (no enemies) with pads 0..count-1 joined, then their skins confirmed.</summary>
+        private static GameHost Lobby(int count)
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
+            host.Frames(5);
+            for (int i = 0; i < count; i++)
+            {
+                string pad = i == 0 ? "system" : i.ToString();
+                host.Run("connect " + pad);
+                host.Run("press " + pad + " Join");
+                host.Frames(2);
+                host.Run("release " + pad + " Join");
+                host.Frames(30);
+            }
+
+            for (int i = 0; i < count; i++)
+            {
+                host.Run("press " + i + " Confirm");
+            }
+
+            host.Frames(2);
+            for (int i = 0; i < count; i++)
+            {
+                host.Run("release " + i + " Confirm");
+            }
+
+            host.Frames(90);
+            return host;
+        }
+
         private static GameEntity Player(GameHost host, int id) =>
             host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed))
                 .GetEntities().Single(p => p.player.PlayerId == id);
@@ -57,7 +87,7 @@ namespace Velravex.Tests
         [Fact]
         public void HealthStaysWithinZeroAndItsMaximum()
         {
-            GameHost host = Practice();
+            GameHost host = Lobby(1);
             GameEntity player = Player(host, 0);
 
             Change(host, player, 3);
@@ -78,7 +108,7 @@ namespace Velravex.Tests
         [Fact]
         public void AnInvinciblePlayerTakesNoHitAndAShieldTemporaryFirstTakesAHitInsteadOfHealth()
         {
-            GameHost host = Practice();
+            GameHost host = Lobby(1);
             GameEntity player = Player(host, 0);
             player.ReplaceProtectionAmount(1, 1);
 
@@ -99,41 +129,36 @@ namespace Velravex.Tests
         [Fact]
         public void ADazedPlayerIsRevivedByATeammateStandingInItsDazeArea()
         {
-            GameHost host = Practice();
-            GameEntity player = Player(host, 0);
-            PlayerSettings settings = host.Contexts.state.settingsEntity.playerSettings.Value;
-            GameEntity teammate = host.Contexts.game.playerFactory.Value.CreatePlayer(settings, 1, true);
-            teammate.ReplacePosition(new Vector2(-2f, 5f));
+            GameHost host = Lobby(2);
+            GameEntity player = Player(host, 1);
+            Vector2 lyingAt = player.position.Value;
 
             Change(host, player, -5);
-            host.Run("axis 0 MoveHorizontal 1");
-            host.Frames(60);
+            host.Run("axis 1 MoveHorizontal 1");
+            host.Frames(20);
             Assert.True(player.isDazed);
             Assert.False(player.hasControllable);
-            Assert.Equal(new Vector2(-2f, 0f), player.position.Value);
+            Assert.Equal(lyingAt, player.position.Value);
+            Assert.Equal(2.5f, player.dazedTimer.Value);
 
-            teammate.ReplacePosition(new Vector2(-1.5f, 0f));
+            host.Run("axis 1 MoveHorizontal 0");
+            host.Run("axis 0 MoveHorizontal 1");
+            host.Frames(24);
+            host.Run("axis 0 MoveHorizontal 0");
             host.Frames(100);
 
             Assert.False(player.isDazed);
             Assert.False(player.isHealthDead);
             Assert.Equal(3, player.healthCurrent.Value);
-            Assert.Equal(0, player.controllable.ControllerId);
+            Assert.Equal(1, player.controllable.ControllerId);
             Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.DazedPlayerId).NoneOf(GameMatcher.Destroyed)).GetEntities());
         }
 
         [Fact]
         public void ALoneDazedPlayerDiesWhenItsTimerRunsOutAndTheRunIsLost()
         {
-            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
-            host.Frames(5);
-            host.Run("connect system");
-            host.Run("press system Join");
-            host.Frames(2);
-            host.Run("release system Join");
-            host.Frames(30);
-            GameEntity lobbyPlayer = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
-            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(lobbyPlayer, CharacterClassType.Assault);
+            GameHost host = Lobby(1);
+            // As the level selection's confirm starts it.
             RunHelper.CreateRun();
             for (int i = 0; i < 600 && !host.Contexts.game.hasRoom; i++)
             {
