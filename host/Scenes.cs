@@ -40,7 +40,7 @@ namespace Velravex.Host
                     BuildLoading();
                     break;
                 case Tutorial:
-                    new GameObject("Tutorial");
+                    Controller<TutorialController>("TutorialController");
                     break;
                 case Lobby:
                     BuildLobby();
@@ -240,6 +240,7 @@ namespace Velravex.Host
             }
 
             ScreenTerms(canvas);
+            ScreenAnimators(canvas);
         }
 
         /// <summary>The localization terms that the screens' [LocalizationTerm] fields name (texts: game/Assets/I2Languages.json).</summary>
@@ -268,6 +269,52 @@ namespace Velravex.Host
                     if (string.IsNullOrEmpty((string)Field(c, field).GetValue(c)))
                     {
                         Set(c, field, term);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The Animator Controller (game/Assets/Animators.json) of each screen's animator field.</summary>
+        private static readonly (Type Type, string Field, string Controller)[] Animators =
+        {
+            (typeof(UiScreenView), "animator", "UiScreenAnimator"),
+            (typeof(UiPausePresenter), "animator", "UiPauseAnimator"),
+            (typeof(UiSettingsView), "animator", "UiPauseAnimator"),
+            (typeof(UiBaseRunEndView), "animator", "UiRunEndAnimator"),
+            (typeof(UiDialogueView), "animator", "UiDialogueAnimator"),
+            (typeof(UiItemUnlockNotificationView), "animator", "UiItemUnlockNotificationAnimator"),
+            (typeof(UiRewardSelectorView), "animator", "UiRewardSelectorAnimator"),
+            (typeof(UiBossPresentationView), "animator", "UiBossPresentationAnimator"),
+        };
+
+        /// <summary>The state event names that the screens wait for, as their controllers report them.</summary>
+        private static readonly (Type Type, string Field, string EventName)[] StateEvents =
+        {
+            (typeof(UiPausePresenter), "hiddenEventName", "hidden"),
+            (typeof(UiSettingsView), "hiddenEventName", "hidden"),
+            (typeof(UiBaseRunEndView), "showStatsEventName", "show_stats"),
+        };
+
+        /// <summary>
+        /// Gives the screens' animators under the canvas their controllers (run on unscaled time, so they play while
+        /// the game is paused) and sets the state event names left empty.
+        /// </summary>
+        private static void ScreenAnimators(GameObject canvas)
+        {
+            foreach (Component c in canvas.GetComponentsInChildren<Component>(true))
+            {
+                foreach ((Type type, string field, string controller) in Animators.Where(a => a.Type.IsInstanceOfType(c)))
+                {
+                    Animator animator = (Animator)Field(c, field).GetValue(c);
+                    animator.runtimeAnimatorController = AssetFiles.Load<RuntimeAnimatorController>(controller);
+                    animator.updateMode = AnimatorUpdateMode.UnscaledTime;
+                }
+
+                foreach ((Type type, string field, string eventName) in StateEvents.Where(e => e.Type.IsInstanceOfType(c)))
+                {
+                    if (string.IsNullOrEmpty((string)Field(c, field).GetValue(c)))
+                    {
+                        Set(c, field, eventName);
                     }
                 }
             }
@@ -330,7 +377,10 @@ namespace Velravex.Host
             return c;
         }
 
-        /// <summary>The settings screen: volume sliders (steps of 0.1) and the full-screen and vibration toggles.</summary>
+        /// <summary>
+        /// The settings screen: volume sliders (steps of 0.1), the language and resolution scrolls, and the full-screen
+        /// and vibration toggles.
+        /// </summary>
         private static void SettingsScreen(GameObject canvas)
         {
             GameObject go = new GameObject(nameof(UiSettingsPresenter), typeof(RectTransform));
@@ -357,11 +407,29 @@ namespace Velravex.Host
                 elements.Add(slider);
             }
 
+            UiSettingsItem item;
+            using (EngineLoop.AssetScope())
+            {
+                item = Prefab<UiSettingsItem>("SettingsItem");
+            }
+
+            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(go, "Language", item));
+            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(go, "Resolution", item));
             elements.Add(Child<UiSettingsFullScreenToggleElement>(go, "FullScreen"));
             elements.Add(Child<UiSettingsVibrationToggleElement>(go, "Vibration"));
             Set(presenter, "settingsView", view);
             Set(presenter, "elements", elements);
             AutoFill(presenter);
+        }
+
+        /// <summary>A settings row that scrolls through options: its snap scroll's ScrollRect content gets an item per option.</summary>
+        private static T ScrollElement<T>(GameObject parent, string name, UiSettingsItem itemPrefab) where T : UiSettingsBasicElement
+        {
+            T element = Add<T>(ChildOf(parent.transform, name), ("itemPrefab", itemPrefab));
+            AutoFill(element);
+            Component scroll = Field(element, "scroll").GetValue(element).As<Component>();
+            scroll.gameObject.AddComponent<UnityEngine.UI.ScrollRect>().content = ChildOf(scroll.transform, "Content").transform as RectTransform;
+            return element;
         }
 
         private static T Child<T>(GameObject parent, string name) where T : Component

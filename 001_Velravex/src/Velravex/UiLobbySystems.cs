@@ -3,7 +3,8 @@ using Velravex.Ui;
 namespace Velravex
 {
     /// <summary>
-    /// Lobby-only UI: the sponsors management screen and the level selection's confirmation.
+    /// Lobby-only UI: the sponsors management screen, the level selection's confirmation and the tutorial
+    /// dialogues.
     /// </summary>
     public sealed class UiLobbySystems : Feature
     {
@@ -11,6 +12,7 @@ namespace Velravex
         {
             Add(new UiSponsorsManagementRefreshSystem(contexts));
             Add(new UiLevelsSelectionConfirmSystem(contexts));
+            Add(new UiDialogueRefreshSystem(contexts));
         }
     }
 }

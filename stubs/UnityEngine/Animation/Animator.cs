@@ -1,10 +1,53 @@
-// Stand-in for UnityEngine.Animator, Animation and ParticleSystem (Unity engine): inert state holders that record what is set.
+// Stand-in for UnityEngine.Animator, RuntimeAnimatorController, StateMachineBehaviour, Animation and ParticleSystem
+// (Unity engine): an Animator runs the states of its controller (given as data); the others are inert state holders
+// that record what is set.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class RuntimeAnimatorController : Object
+    /// <summary>
+    /// An Animator Controller's states, given as data (a ScriptableObject here, so the asset files can hold one). The
+    /// first state is the default one.
+    /// </summary>
+    public class RuntimeAnimatorController : ScriptableObject
     {
+        [SerializeField] private List<AnimatorControllerState> states = new List<AnimatorControllerState>();
+
+        public List<AnimatorControllerState> States => states;
+    }
+
+    /// <summary>
+    /// One state: its name, the trigger that enters it from any state (empty: none), its length in seconds, the state
+    /// that follows when the length has passed (empty: it stays), and the behaviours told on enter and exit.
+    /// </summary>
+    [Serializable]
+    public class AnimatorControllerState
+    {
+        public string name;
+        public string trigger;
+        public float length;
+        public string next;
+        public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
+    }
+
+    /// <summary>A script on a controller's state; the Animator calls it when the state is entered and left.</summary>
+    public abstract class StateMachineBehaviour : ScriptableObject
+    {
+        public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+        {
+        }
+
+        public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+        {
+        }
+    }
+
+    public enum AnimatorUpdateMode
+    {
+        Normal,
+        AnimatePhysics,
+        UnscaledTime,
     }
 
     public struct AnimatorStateInfo
@@ -18,18 +61,41 @@ namespace UnityEngine
         public bool IsName(string name) => Animator.StringToHash(name) == shortNameHash || Animator.StringToHash(name) == fullPathHash;
     }
 
-    /// <summary>Parameters are kept per hash; triggers are bools that stay set until ResetTrigger. No state machine runs.</summary>
+    /// <summary>
+    /// Parameters are kept per hash; triggers are bools that stay set until a state takes them or ResetTrigger. With a
+    /// controller, each frame (after Update, as the engine does) an active animator starts in the default state, goes
+    /// to a state whose trigger is set, else to the next state once the current one's length has passed; on a change
+    /// it calls the behaviours' OnStateExit of the state left, then OnStateEnter of the state entered. An animator
+    /// that stops being active starts again from the default state with its parameters cleared.
+    /// </summary>
     public class Animator : Behaviour
     {
+        private static readonly List<Animator> all = new List<Animator>();
+
         private Dictionary<int, bool> bools = new Dictionary<int, bool>();
         private Dictionary<int, float> floats = new Dictionary<int, float>();
         private Dictionary<int, int> ints = new Dictionary<int, int>();
         private Dictionary<int, int> stateByLayer = new Dictionary<int, int>();
 
+        private AnimatorControllerState current;
+        private float stateTime;
+
+        static Animator()
+        {
+            EngineLoop.Tick += UpdateAll;
+            EngineLoop.Resetting += all.Clear;
+        }
+
+        public Animator()
+        {
+            all.Add(this);
+        }
+
         public static int StringToHash(string name) => NameHash.Of(name);
 
         public float speed { get; set; } = 1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public AnimatorUpdateMode updateMode { get; set; }
         public bool applyRootMotion { get; set; }
 
         public void SetTrigger(int id) => bools[id] = true;
@@ -58,12 +124,101 @@ namespace UnityEngine
             floats.Clear();
             ints.Clear();
             stateByLayer.Clear();
+            current = null;
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             stateByLayer.TryGetValue(layerIndex, out int hash);
             return new AnimatorStateInfo { shortNameHash = hash, fullPathHash = hash, speed = speed, length = 1f };
+        }
+
+        internal override void OnCloned()
+        {
+            base.OnCloned();
+            current = null;
+            all.Add(this);
+        }
+
+        private static void UpdateAll()
+        {
+            all.RemoveAll(a => a.destroyed);
+            foreach (Animator animator in all.ToArray())
+            {
+                animator.UpdateStates();
+            }
+        }
+
+        private void UpdateStates()
+        {
+            RuntimeAnimatorController controller = runtimeAnimatorController;
+            if (destroyed || controller == null || controller.States.Count == 0 || gameObjectRef == null || gameObjectRef.isAsset)
+            {
+                return;
+            }
+
+            if (!isActiveAndEnabled)
+            {
+                if (current != null)
+                {
+                    Rebind();
+                }
+
+                return;
+            }
+
+            if (current == null)
+            {
+                ChangeState(controller.States[0]);
+                return;
+            }
+
+            AnimatorControllerState triggered = controller.States.Find(s => !string.IsNullOrEmpty(s.trigger) && GetBool(s.trigger));
+            if (triggered != null)
+            {
+                ResetTrigger(triggered.trigger);
+                ChangeState(triggered);
+                return;
+            }
+
+            stateTime += (updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime) * speed;
+            if (!string.IsNullOrEmpty(current.next) && stateTime >= current.length)
+            {
+                ChangeState(controller.States.Find(s => s.name == current.next)
+                    ?? throw new InvalidOperationException(controller.name + ": no state named " + current.next));
+            }
+        }
+
+        private void ChangeState(AnimatorControllerState next)
+        {
+            AnimatorControllerState left = current;
+            current = next;
+            stateTime = 0f;
+            stateByLayer[0] = StringToHash(next.name);
+            if (left != null)
+            {
+                foreach (StateMachineBehaviour behaviour in left.behaviours)
+                {
+                    behaviour.OnStateExit(this, Info(left), 0);
+                }
+            }
+
+            // A behaviour of the state left may have switched this animator off (its object hidden).
+            if (current != next || !isActiveAndEnabled)
+            {
+                return;
+            }
+
+            foreach (StateMachineBehaviour behaviour in next.behaviours)
+            {
+                behaviour.OnStateEnter(this, Info(next), 0);
+            }
+        }
+
+        private AnimatorStateInfo Info(AnimatorControllerState state)
+        {
+            int hash = StringToHash(state.name);
+            return new AnimatorStateInfo { shortNameHash = hash, fullPathHash = hash, speed = speed, length = state.length };
         }
     }
 
