@@ -18,7 +18,7 @@ namespace Velravex.Host
     /// in Unity's order with a fixed delta time, and takes script lines (input, console commands, dumps).
     /// Script lines: "frames N", "press P ACTION", "release P ACTION", "axis P ACTION VALUE" (P = 0-3 or "system",
     /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P", "disconnect P", "command LINE",
-    /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "# comment".
+    /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "objects PATH [DEPTH]", "saved KEY", "# comment".
     /// </summary>
     public sealed class GameHost
     {
@@ -151,6 +151,12 @@ namespace Velravex.Host
                     case "load":
                         Load(parts[1]);
                         break;
+                    case "objects":
+                        Output.Write(Objects(parts[1], parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 1));
+                        break;
+                    case "saved":
+                        Output.Write(Saved(parts[1]));
+                        break;
                     default:
                         Output.WriteLine("[host] unknown command: " + parts[0]);
                         break;
@@ -194,6 +200,57 @@ namespace Velravex.Host
             }
 
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// What is on screen under a scene object: the object at PATH (a root object's name, then child names, split by
+        /// '/'), with its children to DEPTH levels, each with its text (a TextMesh Pro text) and inactive ones marked.
+        /// </summary>
+        public string Objects(string path, int depth)
+        {
+            string[] names = path.Split('/');
+            GameObject found = Enumerable.Range(0, SceneManager.sceneCount).SelectMany(i => SceneManager.GetSceneAt(i).GetRootGameObjects())
+                .FirstOrDefault(g => g.name == names[0]);
+            foreach (string name in names.Skip(1))
+            {
+                found = found?.transform.Find(name)?.gameObject;
+            }
+
+            if (found == null)
+            {
+                throw new ArgumentException("No object at '" + path + "'");
+            }
+
+            StringBuilder sb = new StringBuilder("[objects " + path + "]\n");
+            AppendObject(sb, found, 1, depth);
+            return sb.ToString();
+        }
+
+        private static void AppendObject(StringBuilder sb, GameObject go, int indent, int depth)
+        {
+            sb.Append(' ', indent * 2).Append(go.name).Append(go.activeSelf ? "" : "(inactive)");
+            string text = go.GetComponent<TMPro.TMP_Text>()?.text;
+            if (!string.IsNullOrEmpty(text))
+            {
+                sb.Append(" \"").Append(text).Append('"');
+            }
+
+            sb.Append('\n');
+            if (depth > 0)
+            {
+                for (int i = 0; i < go.transform.childCount; i++)
+                {
+                    AppendObject(sb, go.transform.GetChild(i).gameObject, indent + 1, depth - 1);
+                }
+            }
+        }
+
+        /// <summary>A saved file (Application.persistentDataPath/Saves) by its key, as the game wrote it.</summary>
+        public string Saved(string key)
+        {
+            string file = Directory.GetFiles(Path.Combine(DataPath, "Saves"), key + ".*").FirstOrDefault()
+                ?? throw new ArgumentException("Nothing saved under '" + key + "'");
+            return "[saved " + key + "] " + File.ReadAllText(file) + "\n";
         }
 
         /// <summary>The entities of a context (game, input, ui, state), one per line; only those with the component when one is named.</summary>
@@ -255,9 +312,13 @@ namespace Velravex.Host
             return joysticks.TryGetValue(id, out Joystick j) ? j : null;
         }
 
+        /// <summary>
+        /// A pad for player P; "connect system" plugs in one more new pad each time (its presses are the ones the
+        /// system player gets), so a second pad can join.
+        /// </summary>
         private void Connect(int playerId)
         {
-            if (joysticks.ContainsKey(playerId))
+            if (joysticks.ContainsKey(playerId) && playerId != ReInput.SystemPlayerId)
             {
                 return;
             }

@@ -24,7 +24,9 @@ namespace Velravex
 
     public void Execute()
     {
-      foreach (var inputEntity in controllersGroup)
+      // In player order, so a join takes the lowest free player (the group's order changes once the
+      // input context is emptied with a scene and its entities are made again).
+      foreach (var inputEntity in controllersGroup.GetEntities().OrderBy(x => x.inputControllerId.Value))
       {
         var player = ReInput.players.GetPlayer(inputEntity.inputControllerId.Value);
         var hasController = player.controllers.Joysticks.Any() || player.controllers.hasKeyboard;
