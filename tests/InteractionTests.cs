@@ -18,10 +18,11 @@ namespace Velravex.Tests
             host.Frames(5);
             for (int i = 0; i < pads; i++)
             {
-                host.Run("connect system");
-                host.Run("press system Join");
+                string pad = i == 0 ? "system" : i.ToString();
+                host.Run("connect " + pad);
+                host.Run("press " + pad + " Join");
                 host.Frames(2);
-                host.Run("release system Join");
+                host.Run("release " + pad + " Join");
                 host.Frames(30);
             }
 
