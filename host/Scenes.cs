@@ -393,8 +393,8 @@ namespace Velravex.Host
         }
 
         /// <summary>
-        /// The settings screen: volume sliders (steps of 0.1), the language and resolution scrolls, and the full-screen
-        /// and vibration toggles.
+        /// The settings screen: its view holds the volume sliders (steps of 0.1), the language and resolution scrolls,
+        /// and the full-screen and vibration toggles.
         /// </summary>
         private static void SettingsScreen(GameObject canvas)
         {
@@ -403,7 +403,7 @@ namespace Velravex.Host
             UiSettingsPresenter presenter = go.AddComponent<UiSettingsPresenter>();
 
             GameObject viewObject = new GameObject("SettingsView", typeof(RectTransform));
-            viewObject.transform.SetParent(go.transform, false);
+            viewObject.transform.SetParent(canvas.transform, false);
             UiSettingsView view = viewObject.AddComponent<UiSettingsView>();
             foreach (string container in new[] { "gamepadContainer", "keyboardContainer" })
             {
@@ -416,7 +416,7 @@ namespace Velravex.Host
             List<UiSettingsBasicElement> elements = new List<UiSettingsBasicElement>();
             foreach (AudioType type in new[] { AudioType.Music, AudioType.Effects })
             {
-                UiSettingsAudioSliderElement slider = Child<UiSettingsAudioSliderElement>(go, type + "Volume");
+                UiSettingsAudioSliderElement slider = Child<UiSettingsAudioSliderElement>(viewObject, type + "Volume");
                 Set(slider, "type", type);
                 Set(slider, "changeIncrement", 0.1f);
                 elements.Add(slider);
@@ -428,13 +428,16 @@ namespace Velravex.Host
                 item = Prefab<UiSettingsItem>("SettingsItem");
             }
 
-            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(go, "Language", item));
-            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(go, "Resolution", item));
-            elements.Add(Child<UiSettingsFullScreenToggleElement>(go, "FullScreen"));
-            elements.Add(Child<UiSettingsVibrationToggleElement>(go, "Vibration"));
+            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(viewObject, "Language", item));
+            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(viewObject, "Resolution", item));
+            elements.Add(Child<UiSettingsFullScreenToggleElement>(viewObject, "FullScreen"));
+            elements.Add(Child<UiSettingsVibrationToggleElement>(viewObject, "Vibration"));
             Set(presenter, "settingsView", view);
             Set(presenter, "elements", elements);
             AutoFill(presenter);
+            // The presenter switches its own object off when it wakes: the view, with the rows, sits beside it and
+            // starts hidden until the presenter shows it.
+            viewObject.SetActive(false);
         }
 
         /// <summary>A settings row that scrolls through options: its snap scroll's ScrollRect content gets an item per option.</summary>

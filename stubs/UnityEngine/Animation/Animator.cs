@@ -66,7 +66,7 @@ namespace UnityEngine
     /// controller, each frame (after Update, as the engine does) an active animator starts in the default state, goes
     /// to a state whose trigger is set, else to the next state once the current one's length has passed; on a change
     /// it calls the behaviours' OnStateExit of the state left, then OnStateEnter of the state entered. An animator
-    /// that stops being active starts again from the default state with its parameters cleared.
+    /// that is not active keeps no parameters set and starts again from the default state.
     /// </summary>
     public class Animator : Behaviour
     {
@@ -159,11 +159,8 @@ namespace UnityEngine
 
             if (!isActiveAndEnabled)
             {
-                if (current != null)
-                {
-                    Rebind();
-                }
-
+                // As the engine's animator, an inactive one plays nothing and keeps no parameters set meanwhile.
+                Rebind();
                 return;
             }
 
