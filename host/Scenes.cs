@@ -147,7 +147,17 @@ namespace Velravex.Host
         {
             Controller<GameplayController>("GameplayController");
             GameObject boss = new GameObject("BossDeathSequence");
-            AutoFill(boss.AddComponent<BossDeathSequenceBehaviour>());
+            BossDeathSequenceBehaviour deathSequence = boss.AddComponent<BossDeathSequenceBehaviour>();
+            // The boss and mini boss death cutscenes: no actions, over after a second.
+            foreach (string name in new[] { "bossSequence", "miniBossSequence" })
+            {
+                BossDeathSequence sequence = new BossDeathSequence();
+                Set(sequence, "endSequenceDelay", 1f);
+                Set(sequence, "actions", new List<BossDeathSequenceAction>());
+                Set(deathSequence, name, sequence);
+            }
+
+            AutoFill(deathSequence);
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter));
