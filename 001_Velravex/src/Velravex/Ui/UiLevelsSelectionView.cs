@@ -10,6 +10,8 @@ namespace Velravex.Ui
     /// </summary>
     public class UiLevelsSelectionView : MonoBehaviour
     {
+        [SerializeField] private float hideDuration = 0.2f;
+
         public UiLevelsSelectionLevelView ScrolledTo { get; private set; }
 
         public List<UiLevelsSelectionLevelView> SetupView(LevelsCatalog catalog, UiLevelsSelectionLevelView levelViewPrefab,
@@ -34,8 +36,6 @@ namespace Velravex.Ui
         {
             ScrolledTo = selectedView;
         }
-
-        [SerializeField] private float hideDuration = 0.2f;
 
         public void Show() => gameObject.SetActive(true);
 
