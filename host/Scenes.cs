@@ -147,7 +147,17 @@ namespace Velravex.Host
         {
             Controller<GameplayController>("GameplayController");
             GameObject boss = new GameObject("BossDeathSequence");
-            AutoFill(boss.AddComponent<BossDeathSequenceBehaviour>());
+            BossDeathSequenceBehaviour deathSequence = boss.AddComponent<BossDeathSequenceBehaviour>();
+            // The boss and mini boss death cutscenes: no actions, over after a second.
+            foreach (string name in new[] { "bossSequence", "miniBossSequence" })
+            {
+                BossDeathSequence sequence = new BossDeathSequence();
+                Set(sequence, "endSequenceDelay", 1f);
+                Set(sequence, "actions", new List<BossDeathSequenceAction>());
+                Set(deathSequence, name, sequence);
+            }
+
+            AutoFill(deathSequence);
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter));
@@ -167,6 +177,7 @@ namespace Velravex.Host
             enemy.transform.position = new Vector3(3f, 0f, 0f);
             EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
             Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
+            Presenters(typeof(UiPlayersHudsPresenter));
         }
 
         // ---- building blocks ----
@@ -191,9 +202,13 @@ namespace Velravex.Host
             return go;
         }
 
-        /// <summary>A stand's interaction range: a square trigger on its own object that a player steps into.</summary>
+        /// <summary>
+        /// A stand's interaction range: a square trigger on its own object that a player steps into, on the layer that
+        /// physics queries skip.
+        /// </summary>
         private static void InteractionRange(GameObject stand, float size)
         {
+            stand.layer = 2;
             BoxCollider2D range = stand.AddComponent<BoxCollider2D>();
             range.size = new Vector2(size, size);
             range.isTrigger = true;
@@ -214,6 +229,19 @@ namespace Velravex.Host
                     Set(presenter, "seasonViews", Enumerable.Range(0, seasons).Select(i => Child<UiLevelsSelectionSeasonView>(go, "Season" + i)).ToList());
                     // The screen's view is the presenter's own object: showing it opens the screen the presenter hid on Awake.
                     Set(presenter, "levelsSelectionView", go.AddComponent<UiLevelsSelectionView>());
+                }
+
+                if (presenter is UiRoomSelectionPresenter)
+                {
+                    // The selectable room's player slots: one group of slots for each number of players voting for it.
+                    Component room = Field(presenter, "selectableRoomPrefab").GetValue(presenter).As<Component>();
+                    Set(room, "selectionContainers", Enumerable.Range(1, 4)
+                        .Select(n => Enumerable.Range(0, n).Select(i => ChildOf(room.transform, "Slot" + n + "_" + i).transform).ToList()).ToList());
+                    // The hide animation is the Spine graphic's starting animation; it stays off until the view hides.
+                    Component view = Field(presenter, "view").GetValue(presenter).As<Component>();
+                    Behaviour hideSpine = Field(view, "hideSpine").GetValue(view).As<Behaviour>();
+                    hideSpine.gameObject.AddComponent<SpineStartingAnimation>();
+                    hideSpine.enabled = false;
                 }
 
                 if (presenter is UiRewardsSelectionPresenter)
@@ -523,6 +551,11 @@ namespace Velravex.Host
                     }
 
                     object value = f.GetValue(component);
+                    if (value != null && !(value is UnityEngine.Object) && f.FieldType.IsDefined(typeof(SerializableAttribute), false))
+                    {
+                        AutoFillNested(value, component, depth - 1);
+                    }
+
                     if (value is UnityEngine.Object uo ? uo : value != null)
                     {
                         continue;
@@ -532,6 +565,23 @@ namespace Velravex.Host
                     if (blank != null)
                     {
                         f.SetValue(component, blank);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The unset scene references (components, objects) of a [Serializable] class a component holds.</summary>
+        private static void AutoFillNested(object holder, Component owner, int depth)
+        {
+            foreach (FieldInfo f in holder.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)
+                    && !(f.GetValue(holder) is UnityEngine.Object o && o))
+                {
+                    object blank = Blank(f.FieldType, f.Name, owner, depth);
+                    if (blank != null)
+                    {
+                        f.SetValue(holder, blank);
                     }
                 }
             }
