@@ -15,6 +15,11 @@ namespace Velravex.Tests
         private static GameHost Lobby(int pads)
         {
             GameHost host = GameHost.Start("Lobby", new StringWriter());
+            // A player who has seen the tutorial dialogues (ScreenTests shows the lobby's to a new one).
+            foreach (TutorialDialogueType dialogue in System.Enum.GetValues(typeof(TutorialDialogueType)))
+            {
+                host.Contexts.state.tutorialService.Value.MarkDialogueCompleted(dialogue);
+            }
             host.Frames(5);
             for (int i = 0; i < pads; i++)
             {

@@ -17,6 +17,11 @@ namespace Velravex.Tests
         private static GameHost JoinOnePlayer()
         {
             GameHost host = GameHost.Start("Lobby", new StringWriter());
+            // A player who has seen the tutorial dialogues (ScreenTests shows the lobby's to a new one).
+            foreach (TutorialDialogueType dialogue in System.Enum.GetValues(typeof(TutorialDialogueType)))
+            {
+                host.Contexts.state.tutorialService.Value.MarkDialogueCompleted(dialogue);
+            }
             host.Frames(5);
             host.Run("connect system");
             host.Run("press system Join");

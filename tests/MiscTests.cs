@@ -15,6 +15,11 @@ namespace Velravex.Tests
         private static GameHost LobbyWithPlayer(StringWriter log)
         {
             GameHost host = GameHost.Start("Lobby", log);
+            // A player who has seen the tutorial dialogues (ScreenTests shows the lobby's to a new one).
+            foreach (TutorialDialogueType dialogue in System.Enum.GetValues(typeof(TutorialDialogueType)))
+            {
+                host.Contexts.state.tutorialService.Value.MarkDialogueCompleted(dialogue);
+            }
             host.Frames(10);
             host.Run("connect system");
             host.Run("press system Join");
@@ -45,7 +50,8 @@ namespace Velravex.Tests
 
             Assert.True(host.Contexts.state.isPause);
             Assert.Equal(0f, Time.timeScale);
-            Assert.True(Presenter<UiLobbyPausePresenter>().gameObject.activeSelf);
+            GameObject pause = Presenter<UiLobbyPausePresenter>().gameObject;
+            Assert.True(pause.activeSelf);
             Assert.Contains("pause-screen", player.controllableLocks.Value);
 
             Tap(host, "0", "UICANCEL");
@@ -53,6 +59,9 @@ namespace Velravex.Tests
             Assert.False(host.Contexts.state.isPause);
             Assert.Equal(1f, Time.timeScale);
             Assert.DoesNotContain("pause-screen", player.controllableLocks.Value);
+            // The screen goes once its hide state reaches "hidden".
+            host.Frames(20);
+            Assert.False(pause.activeSelf);
 
             Tap(host, "0", "Options");
             host.Run("press 0 UICANCEL");
@@ -112,20 +121,7 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void AJoiningPlayerGetsTheLobbyDialogueRequestedAfterTheDelay()
-        {
-            StringWriter log = new StringWriter();
-            GameHost host = LobbyWithPlayer(log);
-            Assert.Empty(host.Contexts.state.GetGroup(StateMatcher.ShowTutorialDialogueRequest).GetEntities());
-
-            host.Frames(60);
-
-            StateEntity request = host.Contexts.state.GetGroup(StateMatcher.ShowTutorialDialogueRequest).GetSingleEntity();
-            Assert.Equal(TutorialDialogueType.LOBBY, request.showTutorialDialogueRequest.Value);
-        }
-
-        [Fact]
-        public void AnUnlockedItemSlidesInANotificationWithItsName()
+        public void AnUnlockedItemSlidesInANotificationWithItsNameThatGoesWhenItsShowStateEnds()
         {
             StringWriter log = new StringWriter();
             GameHost host = LobbyWithPlayer(log);
@@ -138,6 +134,11 @@ namespace Velravex.Tests
             Assert.True(view.IsShowing);
             PlayerWeaponBaseSettings weapon = host.Contexts.state.settingsEntity.playerWeaponsCatalog.Value.Weapons.Values.First(x => x.Rarity == Rarity.Common);
             Assert.Equal(weapon.Name, Field<TMPro.TextMeshProUGUI>(view, "nameText").text);
+
+            host.Frames(200);
+
+            Assert.False(view.IsShowing);
+            Assert.False(view.gameObject.activeSelf);
             Assert.DoesNotContain("[exception]", log.ToString());
         }
 
