@@ -118,7 +118,8 @@ namespace Velravex.Tests
             StringWriter log = new StringWriter();
             GameHost host = StartRun(log);
             GameEntity room = host.Contexts.game.roomEntity;
-            Assert.False(room.hasRoomSpawningStrategy);
+            // The first room of the level has waves: its wave plan is taken away.
+            room.RemoveRoomSpawningStrategy();
             Assert.False(room.isRoomCompleted);
 
             // What RoomActivateSystem sets once a player walks away from the entrance.
