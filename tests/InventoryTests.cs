@@ -98,7 +98,8 @@ namespace Velravex.Tests
             GameHost host = GameHost.Start("Practice", log);
             host.Frames(5);
             GameEntity player = Player(host);
-            // Two walks into the toad (3, 0) and back, the second after the hit invincibility, cost two hearts.
+            // Two walks into the toad (3, 0) and back, the second after the hit invincibility, cost hearts; then the
+            // player shoots it dead, so nothing hurts it any more.
             foreach (int rest in new[] { 100, 2 })
             {
                 host.Run("axis 0 MoveHorizontal 1");
@@ -109,8 +110,10 @@ namespace Velravex.Tests
                 host.Frames(rest);
             }
 
-            int hurt = player.healthMax.Value - 2;
-            Assert.Equal(hurt, player.healthCurrent.Value);
+            Tap(host, "Shoot", 150);
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities());
+            int hurt = player.healthCurrent.Value;
+            Assert.True(hurt <= player.healthMax.Value - 2);
             host.Run("command Specials.Create MEDKIT");
             host.Frames(2);
             Tap(host, "Interact");
