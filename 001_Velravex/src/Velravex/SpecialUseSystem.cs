@@ -24,17 +24,18 @@ namespace Velravex
 
         protected override bool Filter(GameEntity entity)
         {
-            return entity.isSpecialUse && entity.hasSpecialHandler && entity.hasOwner;
+            return entity.isSpecialUse;
         }
 
         protected override void Execute(List<GameEntity> entities)
         {
             foreach (var special in entities)
             {
-                var handler = special.specialHandler.Value;
-                if (IsUseAllowed(special) && handler.IsUseOfSpecialValid(special))
+                // A special without a handler or an owner cannot be used.
+                if (special.hasSpecialHandler && special.hasOwner && IsUseAllowed(special)
+                    && special.specialHandler.Value.IsUseOfSpecialValid(special))
                 {
-                    handler.UseSpecial(special);
+                    special.specialHandler.Value.UseSpecial(special);
                     CountUse(special);
                     stateContext.analyticsService.Value.NotifySpecialUsed(special.specialsSettings.Value.BaseSettings.ItemType);
                 }
