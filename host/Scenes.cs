@@ -145,7 +145,8 @@ namespace Velravex.Host
             AutoFill(boss.AddComponent<BossDeathSequenceBehaviour>());
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
-                typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter));
+                typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
+                typeof(UiPlayersFightPresenter));
         }
 
         private static void BuildPractice()

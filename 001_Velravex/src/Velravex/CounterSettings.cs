@@ -10,6 +10,10 @@ namespace Velravex
     [Serializable]
     public class CounterSettings
     {
+        [SerializeField] private float seconds;
+        [SerializeField] private int minReward;
+        [SerializeField] private int maxReward;
+
         [NonSerialized] private float multiplier = 1f;
 
         public float Multiplier
@@ -17,5 +21,14 @@ namespace Velravex
             get => multiplier;
             set => multiplier = value;
         }
+
+        /// <summary>
+        /// How long the reward takes to fall from MaxReward to MinReward once the waves start.
+        /// </summary>
+        public float Seconds => seconds;
+
+        public int MinReward => minReward;
+
+        public int MaxReward => maxReward;
     }
 }

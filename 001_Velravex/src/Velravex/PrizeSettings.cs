@@ -10,7 +10,13 @@ namespace Velravex
     public class PrizeSettings
     {
         [SerializeField] private RewardPlacement rewardPlacement;
+        [SerializeField] private GameObject prizeCreatorPrefab;
 
         public RewardPlacement RewardPlacement => rewardPlacement;
+
+        /// <summary>
+        /// The object the room's prize handler places: a machine, a counter or a container.
+        /// </summary>
+        public GameObject PrizeCreatorPrefab => prizeCreatorPrefab;
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -14,10 +15,54 @@ namespace Velravex
             => StateContext.settingsEntity.roomPrizesSettings.Value.GetSettingForRewardType(rewardType) as T;
 
         /// <summary>
-        /// Handler that builds the prize of a room. No room prize handler exists in this code, so
-        /// rooms get none.
+        /// Handler that builds the prize of a room, one a reward type; Social and Fame share the
+        /// counter.
         /// </summary>
-        public static IRoomPrizeHandler GetRoomPrizeHandler(RoomRewardType rewardType) => null;
+        public static IRoomPrizeHandler GetRoomPrizeHandler(RoomRewardType rewardType)
+        {
+            switch (rewardType)
+            {
+                case RoomRewardType.Weapon:
+                    return new WeaponPrizeHandler();
+                case RoomRewardType.SpecialItem:
+                    return new SpecialItemPrizeHandler();
+                case RoomRewardType.Social:
+                    return new CounterPrizeHandler(CounterCurrencyReward.LIKE);
+                case RoomRewardType.Fame:
+                    return new CounterPrizeHandler(CounterCurrencyReward.FAME);
+                case RoomRewardType.Healing:
+                    return new HealingPrizeHandler();
+                case RoomRewardType.Blessing:
+                    return new BlessingPrizeHandler();
+                case RoomRewardType.Perks:
+                    return new PerksPrizeHandler();
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Where the index-th prize object of a room stands: its reward spawning points in turn, or
+        /// the room's center when it has none (static rooms).
+        /// </summary>
+        public static Vector2 GetPrizePosition(GameEntity roomEntity, int index = 0)
+        {
+            if (roomEntity.hasRoomRewardSpawningPoints && roomEntity.roomRewardSpawningPoints.Value.Count > 0)
+            {
+                var points = roomEntity.roomRewardSpawningPoints.Value;
+                return points[index % points.Count].position;
+            }
+
+            return roomEntity.roomDimensions.Center;
+        }
+
+        /// <summary>
+        /// ParameterA of an unlocked sponsor bonus rounded to a whole number; 0 when locked.
+        /// </summary>
+        public static int GetSponsorBonusCount(SponsorBonusType bonusType)
+            => StateContext.sponsorsService.Value.TryGetBonusIfUnlocked(bonusType, out SponsorBonusSettings bonus)
+                ? Mathf.RoundToInt(bonus.ParameterA)
+                : 0;
 
         /// <summary>
         /// Up to count different items for a prize, picked at random: items of the wanted rarity

@@ -24,6 +24,11 @@ namespace Velravex
             Add(new RoomMarkFailedSystem(contexts));
             Add(new RoomCompleteEffectSystem(contexts));
             Add(new RoomDestroyOnCompletedSystem(contexts));
+            Add(new RoomCreatePrizeSystem(contexts));
+            Add(new RoomPrizeCreatorReadySystem(contexts));
+            Add(new CounterStartSystem(contexts));
+            Add(new CounterTickSystem(contexts));
+            Add(new CounterGiveRewardSystem(contexts));
 
             Add(new ShopSystems(contexts));
             Add(new RoomTearDownSystem(contexts));

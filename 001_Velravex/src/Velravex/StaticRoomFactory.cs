@@ -1,4 +1,6 @@
+using System.Linq;
 using UnityEngine;
+using Velravex.View;
 
 namespace Velravex
 {
@@ -11,6 +13,13 @@ namespace Velravex
             // instantiation.
             StaticRoom room = Object.Instantiate(staticRoomLayout.Room, viewsRoot);
             roomEntity.ReplaceRoom(roomEntity.room.Type, true);
+
+            // A hand-built shop room holds its stands; ShopElementsCreateSystem fills them.
+            var standViews = room.GetComponentsInChildren<ShopStandView>(true);
+            if (standViews.Length > 0)
+            {
+                roomEntity.AddRoomShopStands(standViews.Select(view => new ShopStand(view)).ToList());
+            }
         }
     }
 }

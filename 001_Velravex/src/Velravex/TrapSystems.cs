@@ -7,6 +7,7 @@ namespace Velravex
             // Order within this feature follows the list below.
             Add(new WearSteelShoesSystem(contexts));
             Add(new SpikeDeactivateSystem(contexts));
+            Add(new ShapePathMoveSystem(contexts));
             Add(new SawDeactivateSystem(contexts));
         }
     }

@@ -1,0 +1,29 @@
+using System.Linq;
+
+namespace Velravex
+{
+    /// <summary>
+    /// A blessing room's prize: a single-use machine offering one boost picked at random from the
+    /// boosts settings.
+    /// </summary>
+    public class BlessingPrizeHandler : IRoomPrizeHandler
+    {
+        public GameEntity CreatePrizeCreator(GameEntity roomEntity)
+        {
+            var settings = RoomPrizeHelper.GetPrizeSettings<PrizeSettings>(RoomRewardType.Blessing);
+            var boosts = Contexts.sharedInstance.state.settingsEntity.boostSettings.Value.Boosts;
+            var boostType = boosts.Keys.ToList().GetRandomElementFromList();
+            var boostSettings = boosts[boostType];
+
+            var machine = Contexts.sharedInstance.game.CreateEntity();
+            machine.AddViewPrefab(settings.PrizeCreatorPrefab);
+            machine.AddPosition(RoomPrizeHelper.GetPrizePosition(roomEntity));
+            machine.AddBlessingMachine(false, boostType);
+            machine.AddAnotherViewCreatedCallback(v =>
+                v.blessingMachineView.Value.Setup(boostType, boostSettings.Name, boostSettings.Description));
+            machine.AddInteractableHandler(new BlessingMachineInteractionHandler());
+            machine.isInteractable = true;
+            return machine;
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+
+namespace Velravex.Ui
+{
+    /// <summary>
+    /// Runs a players' fight: it shows one random fight action at a time, the fighters press fight
+    /// buttons, a right one scores the correct answer points and shows a new action, a wrong one
+    /// scores the wrong answer points; the first fighter to reach the points to win wins the fight.
+    /// Game controls are locked meanwhile.
+    /// </summary>
+    public class UiPlayersFightPresenter : UiPresenter, IAnyUiPlayersFightListener
+    {
+        private const string LOCK_REASON = "players-fight";
+
+        [SerializeField] private GameObject fightRoot;
+        [SerializeField] private TextMeshProUGUI actionText;
+        [SerializeField] private UiPlayerFighterOnomatopoeiaView onomatopoeiaView;
+
+        private readonly Dictionary<int, int> points = new Dictionary<int, int>();
+        private readonly List<Action> unsubscribes = new List<Action>();
+        private PlayersFightData fight;
+        private PlayersFightAction currentAction;
+
+        protected override void RegisterListeners()
+        {
+            CreateListener().AddAnyUiPlayersFightListener(this);
+        }
+
+        private void Start()
+        {
+            fightRoot.SetActive(false);
+        }
+
+        public void OnAnyUiPlayersFight(UiEntity entity, PlayersFightData fightData)
+        {
+            fight = fightData;
+            points.Clear();
+            foreach (var playerId in fightData.PlayersToFight)
+            {
+                points[playerId] = 0;
+                Subscribe(GetUiInputForPlayer(playerId), playerId);
+            }
+
+            DisableGameControlsForPlayers(LOCK_REASON);
+            fightRoot.SetActive(true);
+            ShowNextAction();
+        }
+
+        private void Subscribe(IInputUiController input, int playerId)
+        {
+            Action fight0 = () => Answer(playerId, PlayersFightAction.FIGHT_0);
+            Action fight1 = () => Answer(playerId, PlayersFightAction.FIGHT_1);
+            Action fight2 = () => Answer(playerId, PlayersFightAction.FIGHT_2);
+            Action fight3 = () => Answer(playerId, PlayersFightAction.FIGHT_3);
+            input.OnFight0 += fight0;
+            input.OnFight1 += fight1;
+            input.OnFight2 += fight2;
+            input.OnFight3 += fight3;
+            unsubscribes.Add(() =>
+            {
+                input.OnFight0 -= fight0;
+                input.OnFight1 -= fight1;
+                input.OnFight2 -= fight2;
+                input.OnFight3 -= fight3;
+            });
+        }
+
+        private void ShowNextAction()
+        {
+            currentAction = (PlayersFightAction)UnityEngine.Random.Range(0, 4);
+            actionText.text = currentAction.ToString();
+        }
+
+        private void Answer(int playerId, PlayersFightAction action)
+        {
+            if (!points.ContainsKey(playerId))
+            {
+                return;
+            }
+
+            var settings = StateContext.settingsEntity.playersFightSettings.Value;
+            if (action == currentAction)
+            {
+                points[playerId] += settings.CorrectAnswerPoints;
+                onomatopoeiaView.ShowOnomatopoeia();
+                ShowNextAction();
+            }
+            else
+            {
+                points[playerId] += settings.WrongAnswerPoints;
+            }
+
+            if (points[playerId] >= settings.PointsToWin)
+            {
+                EndFight(playerId);
+            }
+        }
+
+        private void EndFight(int winnerPlayerId)
+        {
+            unsubscribes.ForEach(unsubscribe => unsubscribe());
+            unsubscribes.Clear();
+            points.Clear();
+            fightRoot.SetActive(false);
+            EnableGameControlsForPlayers(LOCK_REASON);
+            fight.FightWon(winnerPlayerId);
+        }
+    }
+}
