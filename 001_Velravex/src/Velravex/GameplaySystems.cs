@@ -1,11 +1,12 @@
+using Velravex.ManualAttacking;
 using Velravex.Melee;
 
 namespace Velravex
 {
     /// <summary>
     /// The scene-independent simulation: input first, with the inventories and specials it drives, then views for
-    /// entities created last frame, combat, movement and translation, the collision sweep, invincibility, specials
-    /// used on death, traps and lines.
+    /// entities created last frame, combat, movement and translation, the collision sweep, hits, health and daze,
+    /// invincibility, specials used on death, traps and lines.
     /// </summary>
     public sealed class GameplaySystems : Feature
     {
@@ -20,7 +21,15 @@ namespace Velravex
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
             Add(new ViewAssignBehaviourSystem(contexts));
+            Add(new ViewSyncPositionSystem(contexts));
+            Add(new CooldownUpdateSystem(contexts));
 
+            // Targets and aim first, then the shoot input asks the weapon to attack, and the attack is made.
+            Add(new TargetingProcessChangeTargetInputSystem(contexts));
+            Add(new TargetingSelectTargetSystem(contexts));
+            Add(new AimingUpdateAimPositionSystem(contexts));
+            Add(new ManualAttackingProcessShootInputSystem(contexts));
+            Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
             Add(new GrowBulletSystem(contexts));
 
@@ -28,10 +37,20 @@ namespace Velravex
             Add(new TranslationSystems(contexts));
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
+            Add(new ViewUpdatePositionSystem(contexts));
 
             Add(new InteractableSelectTargetSystem(contexts));
             Add(new InteractionProcessInputSystem(contexts));
             Add(new InteractableAutoInteractSystem(contexts));
+
+            // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
+            Add(new HittingProcessTriggerEnterSystem(contexts));
+            Add(new AffectResolveRequestSystem(contexts));
+            Add(new HealthApplyChangeRequestSystem(contexts));
+            Add(new DazedStartSystem(contexts));
+            Add(new DazedUpdateTimerSystem(contexts));
+            Add(new DazedWakeUpSystem(contexts));
+            Add(new DazedEndSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new SpecialAutoUseOnDeathSystem(contexts));
