@@ -4,19 +4,15 @@ using Entitas;
 using UnityEngine;
 using Velravex.Host;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Velravex.Tests
 {
     public class RoomRewardTests
     {
-        private readonly ITestOutputHelper output;
-
-        public RoomRewardTests(ITestOutputHelper output)
-        {
-            this.output = output;
-        }
-
+        /// <summary>
+        /// Pads join the lobby, their players take the Assault class and the first level starts as RewardTests starts
+        /// it; the level's map begins in the given room of the settings data.
+        /// </summary>
         private static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1)
         {
             GameHost host = GameHost.Start(Scenes.Lobby, log);
@@ -41,28 +37,103 @@ namespace Velravex.Tests
             return host;
         }
 
-        [Fact]
-        public void Probe()
+        private static void Walk(GameHost host, string axis, int value, int frames)
         {
-            StringWriter log = new StringWriter();
-            GameHost host = StartRun("SawRoom", log);
-            int start = log.ToString().Length;
-            output.WriteLine(host.Dump("game", "Trap"));
-            host.Run("axis 0 MoveVertical 1");
-            host.Frames(48);
-            host.Run("axis 0 MoveVertical 0");
-            host.Frames(60);
-            output.WriteLine(host.Dump("game", "Room"));
-            output.WriteLine(host.Dump("game", "Trap"));
-            output.WriteLine(host.Dump("game", "HealingMachine"));
-            output.WriteLine(host.Dump("game", "Player"));
+            host.Run($"axis 0 {axis} {value}");
+            host.Frames(frames);
+            host.Run($"axis 0 {axis} 0");
+            host.Frames(2);
+        }
+
+        private static void Interact(GameHost host)
+        {
             host.Run("press 0 Interact");
             host.Frames(2);
             host.Run("release 0 Interact");
             host.Frames(2);
-            output.WriteLine(host.Dump("game", "HealingMachine"));
-            output.WriteLine(host.Dump("game", "Player"));
-            output.WriteLine(log.ToString().Substring(start));
+        }
+
+        private static GameEntity Player(GameHost host) =>
+            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+
+        // ---- jobs ----
+
+        [Fact]
+        public void TheSawRoomHurtsAWalkerCompletesAndItsHealingMachineHealsOnce()
+        {
+            StringWriter log = new StringWriter();
+            GameHost host = StartRun("SawRoom", log);
+            GameEntity saw = host.Contexts.game.GetGroup(GameMatcher.Trap).GetSingleEntity();
+            Assert.True(saw.hasShapePathSettings);
+
+            // Walking up crosses the saw's path and activates the room, which completes: the saw stops.
+            Walk(host, "MoveVertical", 1, 48);
+            host.Frames(60);
+            GameEntity player = Player(host);
+            Assert.Equal(player.healthMax.Value - 1, player.healthCurrent.Value);
+            Assert.True(host.Contexts.game.roomEntity.isRoomCompleted);
+            Assert.False(saw.hasShapePath);
+            Assert.DoesNotContain("[exception]", log.ToString().Split("> axis")[1]);
+
+            GameEntity machine = host.Contexts.game.GetGroup(GameMatcher.HealingMachine).GetSingleEntity();
+            Interact(host);
+            Assert.Equal(player.healthMax.Value, player.healthCurrent.Value);
+            Assert.True(machine.healingMachine.IsDepleted);
+            Assert.False(machine.isInteractable);
+        }
+
+        [Fact]
+        public void TheWeaponRoomsMachineDropsAWeaponThePlayerPicksUp()
+        {
+            GameHost host = StartRun("WeaponRoom", new StringWriter());
+            Walk(host, "MoveVertical", 1, 54);
+            host.Frames(60);
+
+            GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetSingleEntity();
+            Assert.Equal(PlayerWeaponType.BASIC_SHOTGUN, drop.weaponSettings.Value.BaseSettings.WeaponType);
+            Interact(host);
+            host.Frames(10);
+            Assert.Contains(PlayerWeaponType.BASIC_SHOTGUN, Player(host).weaponsInventory.Value.inventoryElements.Value
+                .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType));
+        }
+
+        [Fact]
+        public void TheLikesRoomsCounterStartsTheWavesAfterItsCountdown()
+        {
+            GameHost host = StartRun("LikesRoom", new StringWriter());
+            GameEntity counter = host.Contexts.game.GetGroup(GameMatcher.Counter).GetSingleEntity();
+            Walk(host, "MoveVertical", 1, 48);
+            Assert.True(host.Contexts.game.roomEntity.isRoomActivated);
+            Assert.False(host.Contexts.game.roomEntity.hasEnemiesSpawningData);
+
+            host.Frames(200);
+            Assert.True(host.Contexts.game.roomEntity.isRoomCounterStartSpawning);
+            Assert.True(host.Contexts.game.roomEntity.hasEnemiesSpawningData);
+            Assert.True(counter.counter.timeElapsed > 0f);
+        }
+
+        [Fact]
+        public void TheShopSellsItsFreePerkOnInteractAndRefusesTheWeaponItsLikesCannotPay()
+        {
+            GameHost host = StartRun("ShopRoom", new StringWriter());
+            GameEntity[] stands = host.Contexts.game.GetGroup(GameMatcher.ShopStand).GetEntities()
+                .OrderBy(s => s.position.Value.x).ToArray();
+            Assert.Equal(0, stands[0].likeCost.Value);
+            Assert.Equal(10, stands[1].likeCost.Value);
+
+            // The first stand (-3, 1) sells the mandatory perk for free.
+            Walk(host, "MoveVertical", 1, 60);
+            Walk(host, "MoveHorizontal", -1, 18);
+            Interact(host);
+            Assert.Single(host.Contexts.game.GetGroup(GameMatcher.Perk).GetEntities());
+
+            // The weapon stand (0, 1) asks 10 likes of a player who has none: nothing is bought.
+            Walk(host, "MoveHorizontal", 1, 36);
+            Interact(host);
+            Assert.Equal(0, host.Contexts.state.likeVault.Value);
+            Assert.Equal(10, stands[1].likeCost.Value);
+            Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Player(host).weaponsInventory.Value.inventoryElements.Value
+                .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType));
         }
     }
 }
