@@ -40,7 +40,7 @@ namespace Velravex.Host
                     BuildLoading();
                     break;
                 case Tutorial:
-                    new GameObject("Tutorial");
+                    Controller<TutorialController>("TutorialController");
                     break;
                 case Lobby:
                     BuildLobby();
@@ -168,6 +168,7 @@ namespace Velravex.Host
             enemy.transform.position = new Vector3(3f, 0f, 0f);
             EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
             Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
+            Presenters(typeof(UiPlayersHudsPresenter));
         }
 
         // ---- building blocks ----
@@ -192,9 +193,13 @@ namespace Velravex.Host
             return go;
         }
 
-        /// <summary>A stand's interaction range: a square trigger on its own object that a player steps into.</summary>
+        /// <summary>
+        /// A stand's interaction range: a square trigger on its own object that a player steps into, on the layer that
+        /// physics queries skip.
+        /// </summary>
         private static void InteractionRange(GameObject stand, float size)
         {
+            stand.layer = 2;
             BoxCollider2D range = stand.AddComponent<BoxCollider2D>();
             range.size = new Vector2(size, size);
             range.isTrigger = true;
@@ -213,6 +218,21 @@ namespace Velravex.Host
                     // One season panel per difficulty level of the levels catalog.
                     int seasons = Registry.Settings.OfType<LevelsCatalog>().First().Levels.Max(l => l.DifficultyLevel) + 1;
                     Set(presenter, "seasonViews", Enumerable.Range(0, seasons).Select(i => Child<UiLevelsSelectionSeasonView>(go, "Season" + i)).ToList());
+                    // The screen's view is the presenter's own object: showing it opens the screen the presenter hid on Awake.
+                    Set(presenter, "levelsSelectionView", go.AddComponent<UiLevelsSelectionView>());
+                }
+
+                if (presenter is UiRoomSelectionPresenter)
+                {
+                    // The selectable room's player slots: one group of slots for each number of players voting for it.
+                    Component room = Field(presenter, "selectableRoomPrefab").GetValue(presenter).As<Component>();
+                    Set(room, "selectionContainers", Enumerable.Range(1, 4)
+                        .Select(n => Enumerable.Range(0, n).Select(i => ChildOf(room.transform, "Slot" + n + "_" + i).transform).ToList()).ToList());
+                    // The hide animation is the Spine graphic's starting animation; it stays off until the view hides.
+                    Component view = Field(presenter, "view").GetValue(presenter).As<Component>();
+                    Behaviour hideSpine = Field(view, "hideSpine").GetValue(view).As<Behaviour>();
+                    hideSpine.gameObject.AddComponent<SpineStartingAnimation>();
+                    hideSpine.enabled = false;
                 }
 
                 if (presenter is UiRewardsSelectionPresenter)
@@ -254,6 +274,7 @@ namespace Velravex.Host
             }
 
             ScreenTerms(canvas);
+            ScreenAnimators(canvas);
         }
 
         /// <summary>The localization terms that the screens' [LocalizationTerm] fields name (texts: game/Assets/I2Languages.json).</summary>
@@ -282,6 +303,52 @@ namespace Velravex.Host
                     if (string.IsNullOrEmpty((string)Field(c, field).GetValue(c)))
                     {
                         Set(c, field, term);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The Animator Controller (game/Assets/Animators.json) of each screen's animator field.</summary>
+        private static readonly (Type Type, string Field, string Controller)[] Animators =
+        {
+            (typeof(UiScreenView), "animator", "UiScreenAnimator"),
+            (typeof(UiPausePresenter), "animator", "UiPauseAnimator"),
+            (typeof(UiSettingsView), "animator", "UiPauseAnimator"),
+            (typeof(UiBaseRunEndView), "animator", "UiRunEndAnimator"),
+            (typeof(UiDialogueView), "animator", "UiDialogueAnimator"),
+            (typeof(UiItemUnlockNotificationView), "animator", "UiItemUnlockNotificationAnimator"),
+            (typeof(UiRewardSelectorView), "animator", "UiRewardSelectorAnimator"),
+            (typeof(UiBossPresentationView), "animator", "UiBossPresentationAnimator"),
+        };
+
+        /// <summary>The state event names that the screens wait for, as their controllers report them.</summary>
+        private static readonly (Type Type, string Field, string EventName)[] StateEvents =
+        {
+            (typeof(UiPausePresenter), "hiddenEventName", "hidden"),
+            (typeof(UiSettingsView), "hiddenEventName", "hidden"),
+            (typeof(UiBaseRunEndView), "showStatsEventName", "show_stats"),
+        };
+
+        /// <summary>
+        /// Gives the screens' animators under the canvas their controllers (run on unscaled time, so they play while
+        /// the game is paused) and sets the state event names left empty.
+        /// </summary>
+        private static void ScreenAnimators(GameObject canvas)
+        {
+            foreach (Component c in canvas.GetComponentsInChildren<Component>(true))
+            {
+                foreach ((Type type, string field, string controller) in Animators.Where(a => a.Type.IsInstanceOfType(c)))
+                {
+                    Animator animator = (Animator)Field(c, field).GetValue(c);
+                    animator.runtimeAnimatorController = AssetFiles.Load<RuntimeAnimatorController>(controller);
+                    animator.updateMode = AnimatorUpdateMode.UnscaledTime;
+                }
+
+                foreach ((Type type, string field, string eventName) in StateEvents.Where(e => e.Type.IsInstanceOfType(c)))
+                {
+                    if (string.IsNullOrEmpty((string)Field(c, field).GetValue(c)))
+                    {
+                        Set(c, field, eventName);
                     }
                 }
             }
@@ -344,7 +411,10 @@ namespace Velravex.Host
             return c;
         }
 
-        /// <summary>The settings screen: volume sliders (steps of 0.1) and the full-screen and vibration toggles.</summary>
+        /// <summary>
+        /// The settings screen: volume sliders (steps of 0.1), the language and resolution scrolls, and the full-screen
+        /// and vibration toggles.
+        /// </summary>
         private static void SettingsScreen(GameObject canvas)
         {
             GameObject go = new GameObject(nameof(UiSettingsPresenter), typeof(RectTransform));
@@ -371,11 +441,29 @@ namespace Velravex.Host
                 elements.Add(slider);
             }
 
+            UiSettingsItem item;
+            using (EngineLoop.AssetScope())
+            {
+                item = Prefab<UiSettingsItem>("SettingsItem");
+            }
+
+            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(go, "Language", item));
+            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(go, "Resolution", item));
             elements.Add(Child<UiSettingsFullScreenToggleElement>(go, "FullScreen"));
             elements.Add(Child<UiSettingsVibrationToggleElement>(go, "Vibration"));
             Set(presenter, "settingsView", view);
             Set(presenter, "elements", elements);
             AutoFill(presenter);
+        }
+
+        /// <summary>A settings row that scrolls through options: its snap scroll's ScrollRect content gets an item per option.</summary>
+        private static T ScrollElement<T>(GameObject parent, string name, UiSettingsItem itemPrefab) where T : UiSettingsBasicElement
+        {
+            T element = Add<T>(ChildOf(parent.transform, name), ("itemPrefab", itemPrefab));
+            AutoFill(element);
+            Component scroll = Field(element, "scroll").GetValue(element).As<Component>();
+            scroll.gameObject.AddComponent<UnityEngine.UI.ScrollRect>().content = ChildOf(scroll.transform, "Content").transform as RectTransform;
+            return element;
         }
 
         private static T Child<T>(GameObject parent, string name) where T : Component
@@ -451,6 +539,11 @@ namespace Velravex.Host
                     }
 
                     object value = f.GetValue(component);
+                    if (value != null && !(value is UnityEngine.Object) && f.FieldType.IsDefined(typeof(SerializableAttribute), false))
+                    {
+                        AutoFillNested(value, component, depth - 1);
+                    }
+
                     if (value is UnityEngine.Object uo ? uo : value != null)
                     {
                         continue;
@@ -460,6 +553,23 @@ namespace Velravex.Host
                     if (blank != null)
                     {
                         f.SetValue(component, blank);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The unset scene references (components, objects) of a [Serializable] class a component holds.</summary>
+        private static void AutoFillNested(object holder, Component owner, int depth)
+        {
+            foreach (FieldInfo f in holder.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)
+                    && !(f.GetValue(holder) is UnityEngine.Object o && o))
+                {
+                    object blank = Blank(f.FieldType, f.Name, owner, depth);
+                    if (blank != null)
+                    {
+                        f.SetValue(holder, blank);
                     }
                 }
             }
