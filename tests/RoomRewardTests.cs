@@ -1,8 +1,10 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Entitas;
 using UnityEngine;
 using Velravex.Host;
+using Velravex.Ui;
 using Xunit;
 
 namespace Velravex.Tests
@@ -45,16 +47,19 @@ namespace Velravex.Tests
             host.Frames(2);
         }
 
-        private static void Interact(GameHost host)
+        private static void Tap(GameHost host, string player, string action)
         {
-            host.Run("press 0 Interact");
+            host.Run($"press {player} {action}");
             host.Frames(2);
-            host.Run("release 0 Interact");
+            host.Run($"release {player} {action}");
             host.Frames(2);
         }
 
         private static GameEntity Player(GameHost host) =>
             host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+
+        private static PlayerWeaponType[] Weapons(GameEntity player) => player.weaponsInventory.Value.inventoryElements.Value
+            .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType).ToArray();
 
         // ---- jobs ----
 
@@ -76,10 +81,60 @@ namespace Velravex.Tests
             Assert.DoesNotContain("[exception]", log.ToString().Split("> axis")[1]);
 
             GameEntity machine = host.Contexts.game.GetGroup(GameMatcher.HealingMachine).GetSingleEntity();
-            Interact(host);
+            Tap(host, "0", "Interact");
             Assert.Equal(player.healthMax.Value, player.healthCurrent.Value);
             Assert.True(machine.healingMachine.IsDepleted);
             Assert.False(machine.isInteractable);
+        }
+
+        [Fact]
+        public void TheBlessingMachinesBoostShowsInTheNextRoom()
+        {
+            GameHost host = StartRun("BlessingRoom", new StringWriter());
+            Walk(host, "MoveVertical", 1, 66);
+            host.Frames(60);
+            Tap(host, "0", "Interact");
+            Assert.Equal(1, host.Contexts.state.runEntity.activeBoosts.Value[BoostType.LikeMultiplier]);
+
+            // Through the open exit (10, 11) and the room vote into the boss room: its player carries the boost.
+            Walk(host, "MoveVertical", 1, 54);
+            Walk(host, "MoveHorizontal", 1, 18);
+            Tap(host, "0", "Interact");
+            host.Frames(120);
+            Tap(host, "0", "Confirm");
+            host.Frames(400);
+            Assert.Equal(RoomType.Boss, host.Contexts.game.roomEntity.room.Type);
+            Assert.Equal(2f, host.Contexts.game.GetGroup(GameMatcher.BoostLikeMultiplier).GetSingleEntity().boostLikeMultiplier.Value);
+        }
+
+        [Fact]
+        public void TwoPlayersAtThePerksRoomsDispenserFightAndTheWinnerGetsThePerk()
+        {
+            GameHost host = StartRun("PerksRoom", new StringWriter(), 2);
+            // The saved collection holds one perk (as after the perks stand); dispensers offer only unlocked perks.
+            host.Contexts.state.perksService.Value.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
+            GameEntity[] players = host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities().OrderBy(p => p.player.PlayerId).ToArray();
+
+            // Both walk up together: the room completes and the dispenser appears between them, so they fight.
+            host.Run("axis 0 MoveVertical 1");
+            host.Run("axis 1 MoveVertical 1");
+            host.Frames(66);
+            host.Run("axis 0 MoveVertical 0");
+            host.Run("axis 1 MoveVertical 0");
+            host.Frames(10);
+            Assert.True(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetSingleEntity().perkAwarder.IsResolvingFight);
+
+            // Player 1 presses the fight button the screen shows, three times (PointsToWin 3).
+            UiPlayersFightPresenter fight = Object.FindObjectOfType<UiPlayersFightPresenter>();
+            FieldInfo actionText = typeof(UiPlayersFightPresenter).GetField("actionText", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < 3; i++)
+            {
+                Tap(host, "1", "UI" + ((TMPro.TextMeshProUGUI)actionText.GetValue(fight)).text.Replace("_", ""));
+            }
+
+            host.Frames(5);
+            Assert.Equal(players[1].id.value, host.Contexts.game.GetGroup(GameMatcher.Perk).GetSingleEntity().owner.OwnerId);
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetEntities());
         }
 
         [Fact]
@@ -91,14 +146,13 @@ namespace Velravex.Tests
 
             GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetSingleEntity();
             Assert.Equal(PlayerWeaponType.BASIC_SHOTGUN, drop.weaponSettings.Value.BaseSettings.WeaponType);
-            Interact(host);
+            Tap(host, "0", "Interact");
             host.Frames(10);
-            Assert.Contains(PlayerWeaponType.BASIC_SHOTGUN, Player(host).weaponsInventory.Value.inventoryElements.Value
-                .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType));
+            Assert.Contains(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
         }
 
         [Fact]
-        public void TheLikesRoomsCounterStartsTheWavesAfterItsCountdown()
+        public void TheLikesRoomsCounterStartsTheWavesAfterItsCountdownAndPaysLikesWhenTheRoomCompletes()
         {
             GameHost host = StartRun("LikesRoom", new StringWriter());
             GameEntity counter = host.Contexts.game.GetGroup(GameMatcher.Counter).GetSingleEntity();
@@ -109,7 +163,18 @@ namespace Velravex.Tests
             host.Frames(200);
             Assert.True(host.Contexts.game.roomEntity.isRoomCounterStartSpawning);
             Assert.True(host.Contexts.game.roomEntity.hasEnemiesSpawningData);
-            Assert.True(counter.counter.timeElapsed > 0f);
+
+            // Shooting down the toads completes the room: the counter pays what is left of its reward.
+            host.Run("press 0 Shoot");
+            for (int i = 0; i < 40 && !host.Contexts.game.roomEntity.isRoomCompleted; i++)
+            {
+                host.Frames(30);
+            }
+
+            Assert.True(host.Contexts.game.roomEntity.isRoomCompleted);
+            int paid = counter.counterRewardGiven.Value;
+            Assert.InRange(paid, counter.counterReward.MinValue, counter.counterReward.MaxValue - 1);
+            Assert.True(host.Contexts.state.likeVault.Value >= paid);
         }
 
         [Fact]
@@ -124,16 +189,15 @@ namespace Velravex.Tests
             // The first stand (-3, 1) sells the mandatory perk for free.
             Walk(host, "MoveVertical", 1, 60);
             Walk(host, "MoveHorizontal", -1, 18);
-            Interact(host);
+            Tap(host, "0", "Interact");
             Assert.Single(host.Contexts.game.GetGroup(GameMatcher.Perk).GetEntities());
 
             // The weapon stand (0, 1) asks 10 likes of a player who has none: nothing is bought.
             Walk(host, "MoveHorizontal", 1, 36);
-            Interact(host);
+            Tap(host, "0", "Interact");
             Assert.Equal(0, host.Contexts.state.likeVault.Value);
             Assert.Equal(10, stands[1].likeCost.Value);
-            Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Player(host).weaponsInventory.Value.inventoryElements.Value
-                .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType));
+            Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
         }
     }
 }
