@@ -147,7 +147,17 @@ namespace Velravex.Host
         {
             Controller<GameplayController>("GameplayController");
             GameObject boss = new GameObject("BossDeathSequence");
-            AutoFill(boss.AddComponent<BossDeathSequenceBehaviour>());
+            BossDeathSequenceBehaviour deathSequence = boss.AddComponent<BossDeathSequenceBehaviour>();
+            // The boss and mini boss death cutscenes: no actions, over after a second.
+            foreach (string name in new[] { "bossSequence", "miniBossSequence" })
+            {
+                BossDeathSequence sequence = new BossDeathSequence();
+                Set(sequence, "endSequenceDelay", 1f);
+                Set(sequence, "actions", new List<BossDeathSequenceAction>());
+                Set(deathSequence, name, sequence);
+            }
+
+            AutoFill(deathSequence);
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
@@ -269,19 +279,6 @@ namespace Velravex.Host
                         // The first heart and shield are the templates the view clones.
                         Set(health, "hearts", new List<UiHeartView> { Child<UiHeartView>(health.gameObject, "Heart") });
                         Set(health, "protections", new List<GameObject> { ChildOf(health.transform, "Protection") });
-                    }
-
-                    foreach (UiPlayerSpecialView special in go.GetComponentsInChildren<UiPlayerSpecialView>(true))
-                    {
-                        // Its cooldown, count and info parts are plain serialized classes whose objects, images and texts are children.
-                        foreach (string part in new[] { "cooldownView", "countView", "infoView" })
-                        {
-                            object view = Field(special, part).GetValue(special);
-                            foreach (FieldInfo f in view.GetType().GetFields(FieldFlags).Where(f => f.GetValue(view) == null && (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType))))
-                            {
-                                f.SetValue(view, Blank(f.FieldType, f.Name, special, 2));
-                            }
-                        }
                     }
                 }
             }
@@ -425,8 +422,8 @@ namespace Velravex.Host
         }
 
         /// <summary>
-        /// The settings screen: volume sliders (steps of 0.1), the language and resolution scrolls, and the full-screen
-        /// and vibration toggles.
+        /// The settings screen: its view holds the volume sliders (steps of 0.1), the language and resolution scrolls,
+        /// and the full-screen and vibration toggles.
         /// </summary>
         private static void SettingsScreen(GameObject canvas)
         {
@@ -435,7 +432,7 @@ namespace Velravex.Host
             UiSettingsPresenter presenter = go.AddComponent<UiSettingsPresenter>();
 
             GameObject viewObject = new GameObject("SettingsView", typeof(RectTransform));
-            viewObject.transform.SetParent(go.transform, false);
+            viewObject.transform.SetParent(canvas.transform, false);
             UiSettingsView view = viewObject.AddComponent<UiSettingsView>();
             foreach (string container in new[] { "gamepadContainer", "keyboardContainer" })
             {
@@ -448,7 +445,7 @@ namespace Velravex.Host
             List<UiSettingsBasicElement> elements = new List<UiSettingsBasicElement>();
             foreach (AudioType type in new[] { AudioType.Music, AudioType.Effects })
             {
-                UiSettingsAudioSliderElement slider = Child<UiSettingsAudioSliderElement>(go, type + "Volume");
+                UiSettingsAudioSliderElement slider = Child<UiSettingsAudioSliderElement>(viewObject, type + "Volume");
                 Set(slider, "type", type);
                 Set(slider, "changeIncrement", 0.1f);
                 elements.Add(slider);
@@ -460,13 +457,16 @@ namespace Velravex.Host
                 item = Prefab<UiSettingsItem>("SettingsItem");
             }
 
-            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(go, "Language", item));
-            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(go, "Resolution", item));
-            elements.Add(Child<UiSettingsFullScreenToggleElement>(go, "FullScreen"));
-            elements.Add(Child<UiSettingsVibrationToggleElement>(go, "Vibration"));
+            elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(viewObject, "Language", item));
+            elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(viewObject, "Resolution", item));
+            elements.Add(Child<UiSettingsFullScreenToggleElement>(viewObject, "FullScreen"));
+            elements.Add(Child<UiSettingsVibrationToggleElement>(viewObject, "Vibration"));
             Set(presenter, "settingsView", view);
             Set(presenter, "elements", elements);
             AutoFill(presenter);
+            // The presenter switches its own object off when it wakes: the view, with the rows, sits beside it and
+            // starts hidden until the presenter shows it.
+            viewObject.SetActive(false);
         }
 
         /// <summary>A settings row that scrolls through options: its snap scroll's ScrollRect content gets an item per option.</summary>
