@@ -1,4 +1,6 @@
+using System.Linq;
 using UnityEngine;
+using Velravex.View;
 
 namespace Velravex
 {
@@ -12,6 +14,13 @@ namespace Velravex
             StaticRoom room = Object.Instantiate(staticRoomLayout.Room, viewsRoot);
             roomEntity.AddRoomActivationRange(staticRoomLayout.ActivationRadius);
             roomEntity.ReplaceRoom(roomEntity.room.Type, true);
+
+            // A hand-built shop room holds its stands; ShopElementsCreateSystem fills them.
+            var standViews = room.GetComponentsInChildren<ShopStandView>(true);
+            if (standViews.Length > 0)
+            {
+                roomEntity.AddRoomShopStands(standViews.Select(view => new ShopStand(view)).ToList());
+            }
         }
     }
 }

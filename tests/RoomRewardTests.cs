@@ -1,0 +1,203 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Entitas;
+using UnityEngine;
+using Velravex.Host;
+using Velravex.Ui;
+using Xunit;
+
+namespace Velravex.Tests
+{
+    public class RoomRewardTests
+    {
+        /// <summary>
+        /// Pads join the lobby, their players take the Assault class and the first level starts as RewardTests starts
+        /// it; the level's map begins in the given room of the settings data.
+        /// </summary>
+        private static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1)
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, log);
+            for (int i = 0; i < pads; i++)
+            {
+                host.Run("connect system");
+                host.Run("press system Join");
+                host.Frames(2);
+                host.Run("release system Join");
+                host.Frames(30);
+            }
+
+            foreach (GameEntity player in host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities())
+            {
+                host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
+            }
+
+            LevelMapSettings map = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[0].MapSettings;
+            Scenes.Set(map, "startingRoom", AssetFiles.Load<BossRoomSettings>(firstRoom));
+            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
+            host.Frames(300);
+            return host;
+        }
+
+        private static void Walk(GameHost host, string axis, int value, int frames)
+        {
+            host.Run($"axis 0 {axis} {value}");
+            host.Frames(frames);
+            host.Run($"axis 0 {axis} 0");
+            host.Frames(2);
+        }
+
+        private static void Tap(GameHost host, string player, string action)
+        {
+            host.Run($"press {player} {action}");
+            host.Frames(2);
+            host.Run($"release {player} {action}");
+            host.Frames(2);
+        }
+
+        private static GameEntity Player(GameHost host) =>
+            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+
+        private static PlayerWeaponType[] Weapons(GameEntity player) => player.weaponsInventory.Value.inventoryElements.Value
+            .Select(w => w.weaponSettings.Value.BaseSettings.WeaponType).ToArray();
+
+        // ---- jobs ----
+
+        [Fact]
+        public void TheSawRoomHurtsAWalkerCompletesAndItsHealingMachineHealsOnce()
+        {
+            StringWriter log = new StringWriter();
+            GameHost host = StartRun("SawRoom", log);
+            GameEntity saw = host.Contexts.game.GetGroup(GameMatcher.Trap).GetSingleEntity();
+            Assert.True(saw.hasShapePathSettings);
+
+            // Walking up crosses the saw's path and activates the room, which completes: the saw stops.
+            Walk(host, "MoveVertical", 1, 48);
+            host.Frames(60);
+            GameEntity player = Player(host);
+            Assert.Equal(player.healthMax.Value - 1, player.healthCurrent.Value);
+            Assert.True(host.Contexts.game.roomEntity.isRoomCompleted);
+            Assert.False(saw.hasShapePath);
+            Assert.DoesNotContain("[exception]", log.ToString().Split("> axis")[1]);
+
+            GameEntity machine = host.Contexts.game.GetGroup(GameMatcher.HealingMachine).GetSingleEntity();
+            Tap(host, "0", "Interact");
+            Assert.Equal(player.healthMax.Value, player.healthCurrent.Value);
+            Assert.True(machine.healingMachine.IsDepleted);
+            Assert.False(machine.isInteractable);
+        }
+
+        [Fact]
+        public void TheBlessingMachinesBoostShowsInTheNextRoom()
+        {
+            GameHost host = StartRun("BlessingRoom", new StringWriter());
+            Walk(host, "MoveVertical", 1, 66);
+            host.Frames(60);
+            Tap(host, "0", "Interact");
+            Assert.Equal(1, host.Contexts.state.runEntity.activeBoosts.Value[BoostType.LikeMultiplier]);
+
+            // Through the open exit (10, 11) and the room vote into the boss room: its player carries the boost.
+            Walk(host, "MoveVertical", 1, 54);
+            Walk(host, "MoveHorizontal", 1, 18);
+            Tap(host, "0", "Interact");
+            host.Frames(120);
+            Tap(host, "0", "Confirm");
+            host.Frames(400);
+            Assert.Equal(RoomType.Boss, host.Contexts.game.roomEntity.room.Type);
+            Assert.Equal(2f, host.Contexts.game.GetGroup(GameMatcher.BoostLikeMultiplier).GetSingleEntity().boostLikeMultiplier.Value);
+        }
+
+        [Fact]
+        public void TwoPlayersAtThePerksRoomsDispenserFightAndTheWinnerGetsThePerk()
+        {
+            GameHost host = StartRun("PerksRoom", new StringWriter(), 2);
+            // The saved collection holds one perk (as after the perks stand); dispensers offer only unlocked perks.
+            host.Contexts.state.perksService.Value.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
+            GameEntity[] players = host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities().OrderBy(p => p.player.PlayerId).ToArray();
+
+            // Both walk up together: the room completes and the dispenser appears between them, so they fight.
+            host.Run("axis 0 MoveVertical 1");
+            host.Run("axis 1 MoveVertical 1");
+            host.Frames(66);
+            host.Run("axis 0 MoveVertical 0");
+            host.Run("axis 1 MoveVertical 0");
+            host.Frames(10);
+            Assert.True(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetSingleEntity().perkAwarder.IsResolvingFight);
+
+            // Player 1 presses the fight button the screen shows, three times (PointsToWin 3).
+            UiPlayersFightPresenter fight = Object.FindObjectOfType<UiPlayersFightPresenter>();
+            FieldInfo actionText = typeof(UiPlayersFightPresenter).GetField("actionText", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < 3; i++)
+            {
+                Tap(host, "1", "UI" + ((TMPro.TextMeshProUGUI)actionText.GetValue(fight)).text.Replace("_", ""));
+            }
+
+            host.Frames(5);
+            Assert.Equal(players[1].id.value, host.Contexts.game.GetGroup(GameMatcher.Perk).GetSingleEntity().owner.OwnerId);
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetEntities());
+        }
+
+        [Fact]
+        public void TheWeaponRoomsMachineDropsAWeaponThePlayerPicksUp()
+        {
+            GameHost host = StartRun("WeaponRoom", new StringWriter());
+            Walk(host, "MoveVertical", 1, 54);
+            host.Frames(60);
+
+            GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetSingleEntity();
+            Assert.Equal(PlayerWeaponType.BASIC_SHOTGUN, drop.weaponSettings.Value.BaseSettings.WeaponType);
+            Tap(host, "0", "Interact");
+            host.Frames(10);
+            Assert.Contains(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
+        }
+
+        [Fact]
+        public void TheLikesRoomsCounterStartsTheWavesAfterItsCountdownAndPaysLikesWhenTheRoomCompletes()
+        {
+            GameHost host = StartRun("LikesRoom", new StringWriter());
+            GameEntity counter = host.Contexts.game.GetGroup(GameMatcher.Counter).GetSingleEntity();
+            Walk(host, "MoveVertical", 1, 48);
+            Assert.True(host.Contexts.game.roomEntity.isRoomActivated);
+            Assert.False(host.Contexts.game.roomEntity.hasEnemiesSpawningData);
+
+            host.Frames(200);
+            Assert.True(host.Contexts.game.roomEntity.isRoomCounterStartSpawning);
+            Assert.True(host.Contexts.game.roomEntity.hasEnemiesSpawningData);
+
+            // Shooting down the toads completes the room: the counter pays what is left of its reward.
+            host.Run("press 0 Shoot");
+            for (int i = 0; i < 40 && !host.Contexts.game.roomEntity.isRoomCompleted; i++)
+            {
+                host.Frames(30);
+            }
+
+            Assert.True(host.Contexts.game.roomEntity.isRoomCompleted);
+            int paid = counter.counterRewardGiven.Value;
+            Assert.InRange(paid, counter.counterReward.MinValue, counter.counterReward.MaxValue - 1);
+            Assert.True(host.Contexts.state.likeVault.Value >= paid);
+        }
+
+        [Fact]
+        public void TheShopSellsItsFreePerkOnInteractAndRefusesTheWeaponItsLikesCannotPay()
+        {
+            GameHost host = StartRun("ShopRoom", new StringWriter());
+            GameEntity[] stands = host.Contexts.game.GetGroup(GameMatcher.ShopStand).GetEntities()
+                .OrderBy(s => s.position.Value.x).ToArray();
+            Assert.Equal(0, stands[0].likeCost.Value);
+            Assert.Equal(10, stands[1].likeCost.Value);
+
+            // The first stand (-3, 1) sells the mandatory perk for free.
+            Walk(host, "MoveVertical", 1, 60);
+            Walk(host, "MoveHorizontal", -1, 18);
+            Tap(host, "0", "Interact");
+            Assert.Single(host.Contexts.game.GetGroup(GameMatcher.Perk).GetEntities());
+
+            // The weapon stand (0, 1) asks 10 likes of a player who has none: nothing is bought.
+            Walk(host, "MoveHorizontal", 1, 36);
+            Tap(host, "0", "Interact");
+            Assert.Equal(0, host.Contexts.state.likeVault.Value);
+            Assert.Equal(10, stands[1].likeCost.Value);
+            Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
+        }
+    }
+}
