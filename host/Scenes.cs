@@ -411,6 +411,10 @@ namespace Velravex.Host
                 UiSponsorBonusView oddRow = Prefab<UiSponsorBonusView>("SponsorBonusOdd");
                 Set(view, "tiersViewPrefab", Prefab<UiSponsorTiersView>("SponsorTiers", ("sponsorBonusViewPrefab", row), ("sponsorBonusViewOddPrefab", oddRow)));
             }
+
+            // The description's hint is one of the screen's button hints, so it shows the controlling player's button.
+            Component description = Field(view, "descriptionView").GetValue(view).As<Component>();
+            Set(presenter, "buttonHints", new List<BaseHintView> { Field(description, "descriptionHint").GetValue(description).As<BaseHintView>() });
         }
 
         /// <summary>A UI prefab (make it inside EngineLoop.AssetScope) with the given serialized fields, the rest blank.</summary>

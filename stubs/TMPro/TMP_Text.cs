@@ -3,7 +3,7 @@ namespace TMPro
 {
     public abstract class TMP_Text : UnityEngine.UI.MaskableGraphic
     {
-        public virtual string text { get; set; }
+        public virtual string text { get; set; } = "";
     }
 
     /// <summary>Text on a canvas.</summary>
