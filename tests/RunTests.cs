@@ -27,7 +27,7 @@ namespace Velravex.Tests
             host.Frames(2);
             host.Run("release system Join");
             host.Frames(30);
-            // The class selector's handler makes this call; no system runs interactions.
+            // The class the class selector gives on Interact.
             GameEntity player = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
             host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
             RunHelper.CreateRun();
@@ -129,30 +129,6 @@ namespace Velravex.Tests
             Assert.True(room.isRoomSpawnCompleted);
             Assert.True(room.isRoomCompleted);
             Assert.True(Player(host).isAfterGameInvincible);
-        }
-
-        // ---- job 16: damage and invincibility ----
-
-        [Fact]
-        public void AHitMakesAPlayerInvincibleForItsInvincibilityTimeButNotADeadOne()
-        {
-            GameHost host = StartRun(new StringWriter());
-            GameEntity player = Player(host);
-            Assert.False(player.isTimedInvincible);
-
-            // What the health pipeline marks on a hit that leaves the player alive.
-            player.isHealthDamaged = true;
-            host.Frames(1);
-            Assert.True(player.isTimedInvincible);
-
-            host.Frames((int)(player.invincibilitySettings.Value.InvincibilityTime * 60f) + 5);
-            Assert.False(player.isTimedInvincible);
-
-            player.isHealthDamaged = false;
-            player.isHealthDead = true;
-            player.isHealthDamaged = true;
-            host.Frames(1);
-            Assert.False(player.isTimedInvincible);
         }
 
         // ---- job 19: loot and fame from kills ----

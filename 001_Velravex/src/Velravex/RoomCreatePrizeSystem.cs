@@ -21,6 +21,8 @@ namespace Velravex
 
         protected override void Execute(List<GameEntity> entities)
         {
+            // The sponsors' bonuses to the counter and perks prizes, as they stand now.
+            new SponsorPrizeSettingsModificator().ModifyPrizeSettings();
             foreach (var room in entities)
             {
                 var reward = room.roomReward;

@@ -21,16 +21,22 @@ namespace Velravex
 
         protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
         {
-            return context.CreateCollector(GameMatcher.ActorExitRoom.Added());
+            // A player's death counts too: the others may all be out already.
+            return context.CreateCollector(GameMatcher.ActorExitRoom.Added(), GameMatcher.HealthDead.Added());
         }
 
         protected override bool Filter(GameEntity entity)
         {
-            return entity.isActorExitRoom;
+            return entity.hasPlayer && (entity.isActorExitRoom || entity.isHealthDead);
         }
 
         protected override void Execute(List<GameEntity> entities)
         {
+            if (livingPlayersGroup.count == 0)
+            {
+                return;
+            }
+
             foreach (var player in livingPlayersGroup)
             {
                 if (!player.isActorExitRoom)

@@ -5,8 +5,8 @@ namespace Velravex
 {
     /// <summary>
     /// Uses a special flagged for use when its restrictions allow it: the cooldown is done, uses are left in
-    /// total and in the room, and its handler accepts the use. A use counts down the usages, restarts the
-    /// cooldown and is reported to analytics. The flag is always cleared.
+    /// total and in the room, enough rooms have passed since its last use, and its handler accepts the use. A use
+    /// counts down the usages, restarts the cooldowns and is reported to analytics. The flag is always cleared.
     /// </summary>
     public class SpecialUseSystem : ReactiveSystem<GameEntity>
     {
@@ -48,7 +48,8 @@ namespace Velravex
         {
             return (!special.hasCooldownTime || special.isCooldownDone)
                    && (!special.hasSpecialUsageCount || special.specialUsageCount.Left > 0)
-                   && (!special.hasSpecialUsagesInRoom || special.specialUsagesInRoom.Left > 0);
+                   && (!special.hasSpecialUsagesInRoom || special.specialUsagesInRoom.Left > 0)
+                   && (!special.hasCooldownRoomsProgress || special.cooldownRoomsProgress.Current >= special.cooldownRoomsProgress.Max);
         }
 
         private static void CountUse(GameEntity special)
@@ -66,6 +67,12 @@ namespace Velravex
             if (special.hasCooldownTime)
             {
                 special.isCooldownReset = true;
+            }
+
+            if (special.hasCooldownRoomsProgress)
+            {
+                special.ReplaceCooldownRoomsProgress(0, special.cooldownRoomsProgress.Max);
+                special.isCooldownRoomsReady = false;
             }
         }
     }
