@@ -161,7 +161,7 @@ namespace Velravex.Host
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
-                typeof(UiPlayersFightPresenter));
+                typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter));
         }
 
         private static void BuildPractice()
@@ -178,7 +178,7 @@ namespace Velravex.Host
             enemy.transform.position = new Vector3(3f, 0f, 0f);
             EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
             Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
-            Presenters(typeof(UiPlayersHudsPresenter));
+            Presenters(typeof(UiPlayersHudsPresenter), typeof(UiTargetingMarkerPresenter));
         }
 
         // ---- building blocks ----
@@ -268,6 +268,15 @@ namespace Velravex.Host
                     Set(presenter, "playersInfos", Enumerable.Range(0, 4).Select(i => Child<UiPlayerInfoPresenter>(go, "PlayerInfo" + i)).ToList());
                     // Its top button opens the settings screen beside it.
                     SettingsScreen(canvas);
+                }
+
+                if (presenter is UiTargetingMarkerPresenter)
+                {
+                    // One marker per possible player: this one is player 0's, the copies beside it players 1 to 3's.
+                    for (int i = 1; i < 4; i++)
+                    {
+                        AutoFill(Add<UiTargetingMarkerPresenter>(ChildOf(canvas.transform, type.Name + i), ("playerId", i)));
+                    }
                 }
 
                 if (presenter is UiPlayersHudsPresenter)
