@@ -9,6 +9,12 @@ namespace Velravex
             => Contexts.sharedInstance.game.GetEntityWithId(actor.attackingActor.WeaponEntityId);
 
         /// <summary>
+        /// A weapon without a cooldown (zero cooldown in its settings) is always ready.
+        /// </summary>
+        public static bool IsCooldownReady(GameEntity weapon) =>
+            !weapon.hasCooldownTime || (weapon.isCooldownDone && !weapon.isCooldownReset);
+
+        /// <summary>
         /// The weapon's range times the range multipliers applied to its owner.
         /// </summary>
         public static float GetWeaponRange(GameEntity weapon)

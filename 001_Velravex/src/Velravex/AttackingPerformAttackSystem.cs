@@ -32,7 +32,7 @@ namespace Velravex
 
                 var type = weapon.attackingAttackType.Value;
                 var actor = AttackHelper.GetWeaponOwnerForWeapon(weapon);
-                if ((type != AttackType.Projectile && type != AttackType.Melee) || actor == null || actor.isDestroyed || !actor.hasPosition || !IsCooldownReady(weapon))
+                if ((type != AttackType.Projectile && type != AttackType.Melee) || actor == null || actor.isDestroyed || !actor.hasPosition || !AttackingHelper.IsCooldownReady(weapon))
                 {
                     continue;
                 }
@@ -85,11 +85,5 @@ namespace Velravex
             attack.isHittingActor = true;
             attack.isHittingDestroyOnHit = true;
         }
-
-        /// <summary>
-        /// A weapon without a cooldown (zero cooldown in its settings) is always ready.
-        /// </summary>
-        private static bool IsCooldownReady(GameEntity weapon) =>
-            !weapon.hasCooldownTime || (weapon.isCooldownDone && !weapon.isCooldownReset);
     }
 }

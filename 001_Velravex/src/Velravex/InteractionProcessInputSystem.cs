@@ -37,7 +37,7 @@ namespace Velravex
                 foreach (var player in playersGroup.GetEntities())
                 {
                     if (player.controllable.ControllerId != input.inputControllerId.Value
-                        || (player.hasControllableLocks && player.controllableLocks.Value.Count > 0))
+                        || PlayerCutsceneHelper.AreControlsLocked(player))
                     {
                         continue;
                     }

@@ -56,7 +56,7 @@ namespace Velravex
         private static bool CanAct(GameEntity player)
         {
             return !player.isHealthDead
-                   && (!player.hasControllableLocks || player.controllableLocks.Value.Count == 0);
+                   && !PlayerCutsceneHelper.AreControlsLocked(player);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Velravex
                     continue;
                 }
 
-                var locked = player.hasControllableLocks && player.controllableLocks.Value.Count > 0;
+                var locked = PlayerCutsceneHelper.AreControlsLocked(player);
                 var direction = paused || locked ? Vector2.zero : GetMove(player.controllable.ControllerId);
                 if (!player.hasMovementDirection || player.movementDirection.Value != direction)
                 {

@@ -76,6 +76,12 @@ namespace Velravex
             SetPlayerPhysicsEnabled(playerEntity, lockReason, enabled, false);
         }
 
+        /// <summary>
+        /// True while any lock reason holds the player's controls.
+        /// </summary>
+        public static bool AreControlsLocked(GameEntity playerEntity) =>
+            playerEntity.hasControllableLocks && playerEntity.controllableLocks.Value.Count > 0;
+
         public static void SetAllPlayersControlsEnabled(string lockReason, bool enabled)
         {
             foreach (var playerEntity in Contexts.sharedInstance.game.GetGroup(GameMatcher.Player))

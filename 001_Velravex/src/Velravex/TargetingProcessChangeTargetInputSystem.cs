@@ -31,15 +31,12 @@ namespace Velravex
                 var change = controller.isInputChangeTargetNext ? TargetingForceChangeType.NEXT : TargetingForceChangeType.PREVIOUS;
                 foreach (var player in players.GetEntities())
                 {
-                    if (player.controllable.ControllerId == controller.inputControllerId.Value && !IsLocked(player))
+                    if (player.controllable.ControllerId == controller.inputControllerId.Value && !PlayerCutsceneHelper.AreControlsLocked(player))
                     {
                         player.ReplaceTargetingForceChange(change);
                     }
                 }
             }
         }
-
-        private static bool IsLocked(GameEntity player) =>
-            player.hasControllableLocks && player.controllableLocks.Value.Count > 0;
     }
 }

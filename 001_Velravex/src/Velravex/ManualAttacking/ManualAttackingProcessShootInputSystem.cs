@@ -25,12 +25,12 @@ namespace Velravex.ManualAttacking
         {
             foreach (var player in players.GetEntities())
             {
-                player.isManualAttackInput = IsShootPressed(player.controllable.ControllerId) && !IsLocked(player)
+                player.isManualAttackInput = IsShootPressed(player.controllable.ControllerId) && !PlayerCutsceneHelper.AreControlsLocked(player)
                                              && !PauseHelper.IsGamePaused();
 
                 var weapon = player.hasAttackingActor ? AttackingHelper.GetWeaponForAttackingActor(player) : null;
                 player.isManualAttackingAllowed = weapon != null && player.isManualAttackingOnlyWhenCooldownReady
-                                                  && IsCooldownReady(weapon);
+                                                  && AttackingHelper.IsCooldownReady(weapon);
 
                 if (weapon != null && player.isManualAttackInput && player.isManualAttackingAllowed)
                 {
@@ -51,14 +51,5 @@ namespace Velravex.ManualAttacking
 
             return false;
         }
-
-        /// <summary>
-        /// A weapon without a cooldown (zero cooldown in its settings) is always ready.
-        /// </summary>
-        private static bool IsCooldownReady(GameEntity weapon) =>
-            !weapon.hasCooldownTime || (weapon.isCooldownDone && !weapon.isCooldownReset);
-
-        private static bool IsLocked(GameEntity player) =>
-            player.hasControllableLocks && player.controllableLocks.Value.Count > 0;
     }
 }
