@@ -1,38 +1,44 @@
-using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 
 namespace Velravex
 {
     /// <summary>
-    /// Ends the run when the room is failed, or when the last room of the map is completed.
+    /// Ends the run when the room is failed, or when the last room of the map is completed. The run ends a frame
+    /// after the room, once the loot and like systems (which run after the fame banking) have paid the final kill.
     /// </summary>
-    public sealed class ManagementMarkRunFinishedSystem : ReactiveSystem<GameEntity>
+    public sealed class ManagementMarkRunFinishedSystem : IExecuteSystem
     {
         private readonly StateContext stateContext;
+        private readonly ICollector<GameEntity> roomsCollector;
+        private RunResult? pendingResult;
 
-        public ManagementMarkRunFinishedSystem(Contexts contexts) : base(contexts.game)
+        public ManagementMarkRunFinishedSystem(Contexts contexts)
         {
             stateContext = contexts.state;
+            roomsCollector = contexts.game.CreateCollector(GameMatcher.RoomCompleted.Added(), GameMatcher.RoomFailed.Added());
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.RoomCompleted.Added(), GameMatcher.RoomFailed.Added());
-
-        protected override bool Filter(GameEntity entity) => entity.hasRoom && (entity.isRoomCompleted || entity.isRoomFailed);
-
-        protected override void Execute(List<GameEntity> entities)
+        public void Execute()
         {
             var run = stateContext.runEntity;
-            if (run == null || run.isDestroyed || run.hasRunFinished)
+            var isRunOpen = run != null && !run.isDestroyed && !run.hasRunFinished;
+            if (pendingResult.HasValue && isRunOpen)
+            {
+                run.AddRunFinished(pendingResult.Value);
+            }
+
+            pendingResult = null;
+            var room = roomsCollector.collectedEntities.FirstOrDefault(e => e.hasRoom && (e.isRoomCompleted || e.isRoomFailed));
+            roomsCollector.ClearCollectedEntities();
+            if (room == null || !isRunOpen || run.hasRunFinished)
             {
                 return;
             }
 
-            var room = entities.First();
             if (room.isRoomFailed)
             {
-                run.AddRunFinished(RunResult.Failed);
+                pendingResult = RunResult.Failed;
                 return;
             }
 
@@ -40,7 +46,7 @@ namespace Velravex
             var isFinalRoom = !run.hasRunCurrentMapNode || !run.runCurrentMapNode.Value.NextNodes.Any();
             if (isFinalRoom)
             {
-                run.AddRunFinished(RunResult.Completed);
+                pendingResult = RunResult.Completed;
             }
         }
     }

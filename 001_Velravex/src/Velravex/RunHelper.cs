@@ -7,7 +7,7 @@ namespace Velravex
         /// <summary>
         /// Starts a run of the current level: a new run entity with empty stats and fame, and a map
         /// generated from the level's map settings (with the sponsor-unlocked rooms added), standing
-        /// on the map's first node. A run still present is ended first.
+        /// on the map's first node, and an empty like vault. A run still present is ended first.
         /// </summary>
         public static void CreateRun()
         {
@@ -29,6 +29,7 @@ namespace Velravex
             run.ReplaceRunMap(map);
             run.ReplaceRunCurrentMapNode(map.Rows[0].Nodes.First());
             run.isRun = true;
+            stateContext.ReplaceLikeVault(0);
 
             if (stateContext.hasAnalyticsService)
             {
