@@ -110,7 +110,13 @@ namespace Velravex.Host
                 GameObject selector = new GameObject("ClassSelector_" + type);
                 selector.transform.position = new Vector3(-3f + 2f * c++, 6f, 0f);
                 Add<ClassSelectorCreator>(selector, ("characterClass", type));
-                AutoFill(selector.AddComponent<ClassSelectorView>());
+                ClassSelectorView selectorView = selector.AddComponent<ClassSelectorView>();
+                AutoFill(selectorView);
+                // The stand starts with its regular panel: the locked and detailed ones are off.
+                foreach (string panel in new[] { "contentLockedInfoView", "detailedInfoView" })
+                {
+                    Field(selectorView, panel).GetValue(selectorView).As<Component>().gameObject.SetActive(false);
+                }
                 InteractionRange(selector, 1.5f);
             }
 
@@ -148,12 +154,23 @@ namespace Velravex.Host
             Controller<GameplayController>("GameplayController");
             GameObject boss = new GameObject("BossDeathSequence");
             BossDeathSequenceBehaviour deathSequence = boss.AddComponent<BossDeathSequenceBehaviour>();
-            // The boss and mini boss death cutscenes: no actions, over after a second.
+            // The boss and mini boss death cutscenes: the camera goes to the boss, it explodes and bleeds (the scene's
+            // effect objects, off until then), the stage is clear; over after three seconds.
+            GameObject explode = ChildOf(boss.transform, "ExplodeEffect");
+            GameObject blood = ChildOf(boss.transform, "BloodSplash");
+            explode.SetActive(false);
+            blood.SetActive(false);
             foreach (string name in new[] { "bossSequence", "miniBossSequence" })
             {
                 BossDeathSequence sequence = new BossDeathSequence();
-                Set(sequence, "endSequenceDelay", 1f);
-                Set(sequence, "actions", new List<BossDeathSequenceAction>());
+                Set(sequence, "endSequenceDelay", 3f);
+                Set(sequence, "actions", new List<BossDeathSequenceAction>
+                {
+                    Action(new ShowBossAction(), 0f, ("cameraPositionChangeSpeed", 10f), ("atBossCameraSize", 5f), ("cameraSizeChangeSpeed", 5f)),
+                    Action(new ShowBossExplodeEffectAction(), 0.5f, ("explodeEffect", explode)),
+                    Action(new ShowBloodSplashEffectAction(), 0.5f, ("bloodHolder", blood)),
+                    Action(new ShowStageClearAction(), 1.5f),
+                });
                 Set(deathSequence, name, sequence);
             }
 
@@ -161,7 +178,8 @@ namespace Velravex.Host
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
-                typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter));
+                typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter), typeof(UiLikesPresenter),
+                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter));
         }
 
         private static void BuildPractice()
@@ -178,7 +196,8 @@ namespace Velravex.Host
             enemy.transform.position = new Vector3(3f, 0f, 0f);
             EnemyType enemyType = Registry.Settings.OfType<EnemiesCatalog>().First().Enemies.Keys.First();
             Add<Debug_EnemyCreator>(enemy, ("debugWeapon", false), ("enemyType", enemyType));
-            Presenters(typeof(UiPlayersHudsPresenter), typeof(UiTargetingMarkerPresenter));
+            Presenters(typeof(UiPlayersHudsPresenter), typeof(UiTargetingMarkerPresenter), typeof(UiLikesPresenter),
+                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter));
         }
 
         // ---- building blocks ----
@@ -192,6 +211,18 @@ namespace Velravex.Host
             GameObject go = new GameObject(name);
             Add<T>(go, ("settingsRegistry", Registry), ("viewsRoot", viewsRoot.transform), ("mainCamera", main), ("uiCamera", ui));
             return go;
+        }
+
+        /// <summary>A death sequence action with its delay and serialized fields.</summary>
+        private static BossDeathSequenceAction Action(BossDeathSequenceAction action, float delay, params (string Name, object Value)[] fields)
+        {
+            Set(action, "executeDelay", delay);
+            foreach ((string name, object value) in fields)
+            {
+                Set(action, name, value);
+            }
+
+            return action;
         }
 
         private static GameObject Stand<TCreator, TView>(string name, Vector3 position) where TCreator : MonoBehaviour where TView : MonoBehaviour
@@ -279,6 +310,22 @@ namespace Velravex.Host
                     }
                 }
 
+                if (presenter is UiBoostsHudPresenter)
+                {
+                    // The HUD makes one entry per boost type from its entry prefab.
+                    Component view = Field(presenter, "view").GetValue(presenter).As<Component>();
+                    UnityEngine.Object.DestroyImmediate(Field(view, "boostHudViewPrefab").GetValue(view).As<Component>().gameObject);
+                    using (EngineLoop.AssetScope())
+                    {
+                        Set(view, "boostHudViewPrefab", Prefab<UiBoostHudView>("BoostHud"));
+                    }
+                }
+
+                foreach (UiBaseRunEndView runEnd in go.GetComponentsInChildren<UiBaseRunEndView>(true))
+                {
+                    RunEndStats(runEnd);
+                }
+
                 if (presenter is UiPlayersHudsPresenter)
                 {
                     // One HUD slot per possible player.
@@ -294,6 +341,28 @@ namespace Velravex.Host
 
             ScreenTerms(canvas);
             ScreenAnimators(canvas);
+        }
+
+        /// <summary>
+        /// A run-end screen's statistics: its double view first (normal and elite enemies' fame), then one view for each
+        /// other statistic the run records, each starting the next when its count ends.
+        /// </summary>
+        private static void RunEndStats(UiBaseRunEndView view)
+        {
+            Component pair = Field(view, "doubleStatView").GetValue(view).As<Component>();
+            Set(pair, "statType", GameplayStatisticsType.EnemyFameGain);
+            Set(pair, "secondaryType", GameplayStatisticsType.EliteEnemyFameGain);
+            GameplayStatisticsType[] types =
+            {
+                GameplayStatisticsType.MiniBossFameGain, GameplayStatisticsType.BossFameGain, GameplayStatisticsType.LikeLeft,
+                GameplayStatisticsType.FameRoomFameGain,
+            };
+            Set(view, "statList", types.Select((type, i) =>
+            {
+                UiRunEndStatView stat = Add<UiRunEndStatView>(ChildOf(view.transform, type.ToString()), ("statType", type), ("nextStatIndex", i + 1));
+                AutoFill(stat);
+                return stat;
+            }).ToList());
         }
 
         /// <summary>The localization terms that the screens' [LocalizationTerm] fields name (texts: game/Assets/I2Languages.json).</summary>
