@@ -179,7 +179,7 @@ namespace Velravex.Host
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
                 typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter), typeof(UiLikesPresenter),
-                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter));
+                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter), typeof(UiRoomCompletePresenter));
         }
 
         private static void BuildPractice()
@@ -319,6 +319,13 @@ namespace Velravex.Host
                     {
                         Set(view, "boostHudViewPrefab", Prefab<UiBoostHudView>("BoostHud"));
                     }
+                }
+
+                if (presenter is UiRoomCompletePresenter)
+                {
+                    // The stage clear view's text.
+                    GameObject view = Field(presenter, "view").GetValue(presenter).As<GameObject>();
+                    Child<TMPro.TextMeshProUGUI>(view, "Text").text = "Stage clear!";
                 }
 
                 foreach (UiBaseRunEndView runEnd in go.GetComponentsInChildren<UiBaseRunEndView>(true))
