@@ -109,6 +109,7 @@ namespace Velravex.Tests
             Vector2 start = player.position.Value;
             host.Run("command Weapons.Create BASIC_SHOTGUN");
             GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetSingleEntity();
+            int dropId = drop.id.value;
             WalkTo(host, 0, start + Vector2.right);
 
             Assert.False(player.hasInteractionTarget);
@@ -116,7 +117,8 @@ namespace Velravex.Tests
             WalkTo(host, 0, start);
             Tap(host, 0, "Interact");
 
-            Assert.True(drop.isDestroyed || !drop.isEnabled);
+            // The released entity may be reused by an entity made since (the new weapon's buffs), so it is looked up by id.
+            Assert.Null(host.Contexts.game.GetEntityWithId(dropId));
             GameEntity weapon = player.weaponsInventory.Value.inventoryCurrent.Value;
             Assert.Equal(PlayerWeaponType.BASIC_SHOTGUN, weapon.weaponSettings.Value.BaseSettings.WeaponType);
         }

@@ -62,6 +62,10 @@ namespace Velravex
             attack.AddOwner(weapon.id.value);
             attack.AddActorOwnerId(actor.id.value);
             attack.AddPosition(actor.position.Value);
+            if (actor.hasTeam)
+            {
+                attack.AddTeam(actor.team.Value);
+            }
 
             var targetedTeam = actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
             attack.AddDamage(weapon.attackingDamage.Value, targetedTeam);

@@ -15,6 +15,9 @@ namespace Velravex
             Add(new InputSystems(contexts));
             Add(new InventoryProcessInputSystem(contexts));
             Add(new InventoryProcessRequestsSystem(contexts));
+            // Buffs start working, and follow the weapon changes the requests made.
+            Add(new BuffHandleCreatedSystem(contexts));
+            Add(new BuffHandleWeaponChangeSystem(contexts));
             Add(new SpecialHandleOwnerChangeSystem(contexts));
             Add(new SpecialUseSystem(contexts));
 
@@ -30,6 +33,7 @@ namespace Velravex
             Add(new AimingUpdateAimPositionSystem(contexts));
             Add(new ManualAttackingProcessShootInputSystem(contexts));
             Add(new AttackingPerformAttackSystem(contexts));
+            Add(new AttackBuffActivateOwnerBuffsSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
             Add(new GrowBulletSystem(contexts));
 
@@ -51,6 +55,9 @@ namespace Velravex
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));
             Add(new DazedEndSystem(contexts));
+            Add(new BuffHandleOwnerDeadSystem(contexts));
+            Add(new BuffHandleOwnerResurrectSystem(contexts));
+            Add(new BuffHandleActorKilledSystem(contexts));
 
             Add(new InvincibilitySystems(contexts));
             Add(new SpecialAutoUseOnDeathSystem(contexts));

@@ -14,6 +14,7 @@ namespace Velravex
             Add(new RoomSpawnPlayersSystem(contexts));
             Add(new RoomActivateEntranceSystem(contexts));
             Add(new RoomMarkPlayersEnteredSystem(contexts));
+            Add(new BuffHandleActorEnterRoomSystem(contexts));
             Add(new RoomProcessBossPresentationFinishedSystem(contexts));
             Add(new RoomActivateSystem(contexts));
             Add(new RoomActivateInitialEnemiesSystem(contexts));

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// An actor that enters the room (ActorEnteredRoom) lets its buffs know.
+    /// </summary>
+    public sealed class BuffHandleActorEnterRoomSystem : ReactiveSystem<GameEntity>
+    {
+        public BuffHandleActorEnterRoomSystem(Contexts contexts) : base(contexts.game)
+        {
+        }
+
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
+            context.CreateCollector(GameMatcher.ActorEnteredRoom.Added());
+
+        protected override bool Filter(GameEntity entity) => entity.isActorEnteredRoom && entity.hasId;
+
+        protected override void Execute(List<GameEntity> entities)
+        {
+            foreach (var actor in entities)
+            {
+                foreach (var buff in BuffsHelper.GetBuffsOfOwner(actor.id.value))
+                {
+                    buff.buff.Value.HandleActorEnterRoom();
+                }
+            }
+        }
+    }
+}
