@@ -55,6 +55,7 @@ namespace Velravex
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));
             Add(new DazedEndSystem(contexts));
+            // Buffs hear of this frame's deaths, wake-ups and kills.
             Add(new BuffHandleOwnerDeadSystem(contexts));
             Add(new BuffHandleOwnerResurrectSystem(contexts));
             Add(new BuffHandleActorKilledSystem(contexts));
