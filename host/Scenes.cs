@@ -161,7 +161,7 @@ namespace Velravex.Host
             Presenters(typeof(UiGameOverPresenter), typeof(UiGameCompletePresenter), typeof(UiGameEndPresenter),
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
-                typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter));
+                typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter), typeof(UiItemUnlockPresenter));
         }
 
         private static void BuildPractice()

@@ -10,14 +10,8 @@ namespace Velravex
         private const string LEVEL_SAVE_KEY = "fame_level";
         private const string AMOUNT_SAVE_KEY = "fame_amount";
 
-        /// <summary>
-        /// Level 0 needs FIRST_LEVEL_FAME and every later level LEVEL_FAME_STEP more than the one
-        /// before it.
-        /// </summary>
-        private const int FIRST_LEVEL_FAME = 1000;
-        private const int LEVEL_FAME_STEP = 250;
-
         private readonly IStorage storage;
+        private readonly FameSettings settings;
 
         public int CurrentLevel { get; private set; }
         /// <summary>
@@ -32,14 +26,16 @@ namespace Velravex
         public FameService(Contexts contexts)
         {
             storage = contexts.state.storage.Value;
+            settings = (FameSettings)contexts.state.settingsEntity.fameSettings.Value;
             CurrentLevel = PreviousLevel = storage.Load(LEVEL_SAVE_KEY, 0);
             CurrentAmount = PreviousAmount = storage.Load(AMOUNT_SAVE_KEY, 0);
         }
 
         /// <summary>
-        /// Fame needed inside the given level to reach the next one.
+        /// Fame needed inside the given level to reach the next one: level 0 needs the settings' first
+        /// level fame and every later level the level fame step more than the one before it.
         /// </summary>
-        public int GetFameRequiredForNextLevel(int level) => FIRST_LEVEL_FAME + LEVEL_FAME_STEP * level;
+        public int GetFameRequiredForNextLevel(int level) => settings.FirstLevelFame + settings.LevelFameStep * level;
 
         /// <summary>
         /// Size of the bar of the given level: all the fame to gather in it to reach the next one.

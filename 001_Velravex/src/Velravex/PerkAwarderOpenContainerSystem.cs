@@ -6,8 +6,8 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// When the room is completed, every perk awarder container puts a dispenser with an unlocked perk on each
-    /// of its positions.
+    /// When the room is completed, every perk awarder container puts a dispenser on each of its positions, each
+    /// with another perk picked as room prizes are (RoomPrizeHelper.GetItemsForPrize), while there are perks.
     /// </summary>
     public sealed class PerkAwarderOpenContainerSystem : ReactiveSystem<GameEntity>
     {
@@ -29,24 +29,29 @@ namespace Velravex
 
         protected override void Execute(List<GameEntity> entities)
         {
-            var perks = stateContext.perksService.Value.GetAllUnlockedItems().Select(p => p.ItemType).ToList();
-            if (perks.Count == 0)
+            var views = containersGroup.GetEntities().Select(container => container.perkAwarderContainer.Value)
+                .Where(view => view != null && view.PerkAwarderPositions != null).ToList();
+            if (views.Count == 0)
             {
                 return;
             }
 
-            foreach (var container in containersGroup.GetEntities())
+            // Perks have no rarity (PerkSettings.Rarity is None); one pick for all dispensers keeps the new
+            // perks within the level's max.
+            var perks = RoomPrizeHelper.GetItemsForPrize(stateContext.perksService.Value,
+                views.Sum(view => view.PerkAwarderPositions.Count), Rarity.None, null);
+            var next = 0;
+            foreach (var view in views)
             {
-                var view = container.perkAwarderContainer.Value;
-                if (view == null || view.PerkAwarderPositions == null)
-                {
-                    continue;
-                }
-
                 AudioWrapper.PlaySound(view.ActivateSoundName);
                 foreach (var position in view.PerkAwarderPositions)
                 {
-                    var perkType = perks[Random.Range(0, perks.Count)];
+                    if (next >= perks.Count)
+                    {
+                        return;
+                    }
+
+                    var perkType = perks[next++];
                     var awarder = gameContext.CreateEntity();
                     awarder.AddPerkAwarder(false, false, perkType);
                     awarder.AddPosition(position.position);

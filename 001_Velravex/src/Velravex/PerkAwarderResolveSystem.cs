@@ -4,15 +4,18 @@ using Entitas;
 namespace Velravex
 {
     /// <summary>
-    /// Gives the dispenser's perk to the player it is locked on and uses the dispenser up.
+    /// Gives the dispenser's perk to the player it is locked on, unlocks it in the saved collection (a perk
+    /// already unlocked stays as it is) and uses the dispenser up.
     /// </summary>
     public sealed class PerkAwarderResolveSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
+        private readonly StateContext stateContext;
 
         public PerkAwarderResolveSystem(Contexts contexts) : base(contexts.game)
         {
             gameContext = contexts.game;
+            stateContext = contexts.state;
         }
 
         protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
@@ -34,6 +37,7 @@ namespace Velravex
                         PerksHelper.CreatePerk(perkType, player.id.value);
                     }
                     player.isActorGotPerkOnThisLevel = true;
+                    stateContext.perksService.Value.UnlockItem(perkType, LevelHelper.GetCurrentLevelSettings());
                 }
 
                 awarder.isPerkAwarderResolve = false;

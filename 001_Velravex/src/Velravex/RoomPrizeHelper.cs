@@ -65,20 +65,41 @@ namespace Velravex
                 : 0;
 
         /// <summary>
-        /// Up to count different items for a prize, picked at random: items of the wanted rarity
-        /// first, then items of other rarities; items in possiblyExclude are only used when nothing
-        /// else is left. Content-locked items are never given.
+        /// Up to count different items for a prize, picked at random among the unlocked items and
+        /// the items the current level may still unlock (up to its max of new items; while a
+        /// first-to-unlock item is locked, only those), new items before unlocked ones: items of
+        /// the wanted rarity first, then items of other rarities; items in possiblyExclude are only
+        /// used when nothing else is left. Content-locked items are never given.
         /// </summary>
         public static List<T> GetItemsForPrize<T>(LevelableItemsService<T> service, int count, Rarity rarity,
             ICollection<T> possiblyExclude)
         {
-            var items = service.GetAllLevelableItems().Where(item => !item.IsContentLocked).ToList();
+            var level = LevelHelper.GetCurrentLevelSettings();
+            var newItemsLeft = service.GetMaxItemsToUnlockInLevel(level) - service.GetUnlockedItemsCountInLevel(level.LevelIndex);
+            var toUnlock = service.GetAllItemsToUnlock().Where(item => !item.IsContentLocked).ToList();
+            if (toUnlock.Any(item => item.IsFirstToUnlock))
+            {
+                toUnlock = toUnlock.Where(item => item.IsFirstToUnlock).ToList();
+            }
+
+            var unlocked = service.GetAllUnlockedItems().Where(item => !item.IsContentLocked).ToList();
             var excluded = possiblyExclude ?? new List<T>();
 
             var result = new List<T>();
-            AddRandom(result, count, items.Where(x => x.Rarity == rarity && !excluded.Contains(x.ItemType)));
-            AddRandom(result, count, items.Where(x => x.Rarity != rarity && !excluded.Contains(x.ItemType)));
-            AddRandom(result, count, items.Where(x => excluded.Contains(x.ItemType)));
+            var passes = new System.Func<ILevelableItem<T>, bool>[]
+            {
+                x => x.Rarity == rarity && !excluded.Contains(x.ItemType),
+                x => x.Rarity != rarity && !excluded.Contains(x.ItemType),
+                x => excluded.Contains(x.ItemType)
+            };
+            foreach (var pass in passes)
+            {
+                var countBefore = result.Count;
+                AddRandom(result, System.Math.Min(count, countBefore + newItemsLeft), toUnlock.Where(pass));
+                newItemsLeft -= result.Count - countBefore;
+                AddRandom(result, count, unlocked.Where(pass));
+            }
+
             return result;
         }
 
