@@ -166,50 +166,15 @@ namespace Velravex.Tests
             Assert.Equal(CharacterClassType.Medic, player.playerCharacterClass.Value);
         }
 
-        // ---- 5. perks stand ----
-
-        [Fact]
-        public void ConfirmingARewardAtThePerksStandSpendsACoinAndLevelsUpAnOwnedPerk()
-        {
-            GameHost host = JoinOnePlayer();
-            StateContext state = host.Contexts.state;
-            state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
-            state.perkCoinsService.Value.Add(2);
-
-            InteractAt(host, host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single());
-            host.Frames(60);
-            Tap(host, "0", "Confirm", 60);
-
-            Assert.Equal(1, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK));
-            Assert.Equal(1, state.perkCoinsVault.Value);
-        }
-
-        [Fact]
-        public void WithoutCoinsThePerksStandOpensNoOffers()
-        {
-            GameHost host = JoinOnePlayer();
-            StateContext state = host.Contexts.state;
-            state.perksService.Value.GainItem(PerkType.KNOCK_BACK);
-
-            InteractAt(host, host.Contexts.game.GetGroup(GameMatcher.PerksStand).GetEntities().Single());
-            host.Frames(60);
-            Tap(host, "0", "Confirm", 60);
-
-            Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
-            Assert.Equal(0, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK));
-        }
-
         // ---- 6. item collection stands ----
 
         private static string[] Texts(UnityEngine.Component panel) =>
             panel.GetComponentsInChildren<TMPro.TextMeshProUGUI>(true).Select(t => t.text).ToArray();
 
         [Fact]
-        public void TheItemCollectionStandOpensOnItsTabShowsTheUnlockedPerkSwitchesTabsAndClosesOnCancel()
+        public void TheItemCollectionStandOpensOnItsTabShowsItsPerkSwitchesTabsAndClosesOnCancel()
         {
             GameHost host = JoinOnePlayer();
-            PerksService perks = host.Contexts.state.perksService.Value;
-            perks.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
             GameEntity perksTabStand = host.Contexts.game.GetGroup(GameMatcher.InteractableHandler).GetEntities()
                 .Single(e => e.interactableHandler.Value is ItemCollectionStandInteractionHandler && e.view.Value.gameObject.name == "ItemCollectionStandItem2");
 
@@ -217,10 +182,10 @@ namespace Velravex.Tests
             host.Frames(30);
 
             Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
+            // A new save: its one perk is still locked (PerkTests unlocks one by play).
             string[] perksTab = Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategoryPerksPresenter>());
-            Assert.Contains("1/1", perksTab);
-            Assert.Contains(((PerkSettings)perks.GetAllLevelableItems().Single()).InShopName, perksTab);
-            Assert.False(perks.HasAnyNewItems);
+            Assert.Contains("0/1", perksTab);
+            Assert.Contains("???", perksTab);
 
             Tap(host, "0", "UICHANGETABLEFT", 30);
 

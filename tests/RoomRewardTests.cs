@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Entitas;
 using UnityEngine;
 using Velravex.Host;
@@ -108,47 +107,19 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void TwoPlayersAtThePerksRoomsDispenserFightAndTheWinnerGetsThePerk()
-        {
-            GameHost host = StartRun("PerksRoom", new StringWriter(), 2);
-            // The saved collection holds one perk (as after the perks stand); dispensers offer only unlocked perks.
-            host.Contexts.state.perksService.Value.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
-            GameEntity[] players = host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities().OrderBy(p => p.player.PlayerId).ToArray();
-
-            // Both walk up together: the room completes and the dispenser appears between them, so they fight.
-            host.Run("axis 0 MoveVertical 1");
-            host.Run("axis 1 MoveVertical 1");
-            host.Frames(66);
-            host.Run("axis 0 MoveVertical 0");
-            host.Run("axis 1 MoveVertical 0");
-            host.Frames(10);
-            Assert.True(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetSingleEntity().perkAwarder.IsResolvingFight);
-
-            // Player 1 presses the fight button the screen shows, three times (PointsToWin 3).
-            UiPlayersFightPresenter fight = Object.FindObjectOfType<UiPlayersFightPresenter>();
-            FieldInfo actionText = typeof(UiPlayersFightPresenter).GetField("actionText", BindingFlags.NonPublic | BindingFlags.Instance);
-            for (int i = 0; i < 3; i++)
-            {
-                Tap(host, "1", "UI" + ((TMPro.TextMeshProUGUI)actionText.GetValue(fight)).text.Replace("_", ""));
-            }
-
-            host.Frames(5);
-            Assert.Equal(players[1].id.value, host.Contexts.game.GetGroup(GameMatcher.Perk).GetSingleEntity().owner.OwnerId);
-            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.PerkAwarder).GetEntities());
-        }
-
-        [Fact]
         public void TheWeaponRoomsMachineDropsAWeaponThePlayerPicksUp()
         {
             GameHost host = StartRun("WeaponRoom", new StringWriter());
             Walk(host, "MoveVertical", 1, 54);
             host.Frames(60);
 
-            GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetSingleEntity();
-            Assert.Equal(PlayerWeaponType.BASIC_SHOTGUN, drop.weaponSettings.Value.BaseSettings.WeaponType);
+            // On a new save the level's one new weapon is the first to unlock, the basic gun, held or not.
+            IGroup<GameEntity> floorWeapons = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable));
+            Assert.Equal(PlayerWeaponType.BASIC_GUN, floorWeapons.GetSingleEntity().weaponSettings.Value.BaseSettings.WeaponType);
             Tap(host, "0", "Interact");
             host.Frames(10);
-            Assert.Contains(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
+            // Picked up: the floor now holds only the player's own gun, dropped in its place.
+            Assert.True(floorWeapons.GetSingleEntity().hasLastOwner);
         }
 
         [Fact]
