@@ -151,7 +151,7 @@ namespace Velravex.Tests
             // After the boss's death sequence, through the exit to the run-completed screen and back to the lobby;
             // level 2 starts in a perks room, where player 0 alone walks to the dispenser and takes its perk; the lost
             // run goes back to the lobby.
-            host.Frames(120);
+            host.Frames(240);
             Hold(host, "0 MoveVertical,1 MoveVertical,0 MoveHorizontal,1 MoveHorizontal", 6);
             Hold(host, "0 MoveVertical,1 MoveVertical,0 MoveHorizontal", 12);
             Hold(host, "0 MoveVertical,1 MoveVertical", 102);
