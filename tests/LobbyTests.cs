@@ -218,8 +218,8 @@ namespace Velravex.Tests
 
             Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
             string[] perksTab = Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategoryPerksPresenter>());
-            Assert.Contains("1/1", perksTab);
-            Assert.Contains(((PerkSettings)perks.GetAllLevelableItems().Single()).InShopName, perksTab);
+            Assert.Contains("1/" + perks.GetAllLevelableItems().Count, perksTab);
+            Assert.Contains(((PerkSettings)perks.GetAllUnlockedItems().Single()).InShopName, perksTab);
             Assert.False(perks.HasAnyNewItems);
 
             Tap(host, "0", "UICHANGETABLEFT", 30);
