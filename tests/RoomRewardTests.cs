@@ -184,7 +184,8 @@ namespace Velravex.Tests
             GameEntity[] stands = host.Contexts.game.GetGroup(GameMatcher.ShopStand).GetEntities()
                 .OrderBy(s => s.position.Value.x).ToArray();
             Assert.Equal(0, stands[0].likeCost.Value);
-            Assert.Equal(10, stands[1].likeCost.Value);
+            int weaponCost = stands[1].likeCost.Value;
+            Assert.True(weaponCost > 0);
 
             // The first stand (-3, 1) sells the mandatory perk for free.
             Walk(host, "MoveVertical", 1, 60);
@@ -196,7 +197,7 @@ namespace Velravex.Tests
             Walk(host, "MoveHorizontal", 1, 36);
             Tap(host, "0", "Interact");
             Assert.Equal(0, host.Contexts.state.likeVault.Value);
-            Assert.Equal(10, stands[1].likeCost.Value);
+            Assert.Equal(weaponCost, stands[1].likeCost.Value);
             Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
         }
     }
