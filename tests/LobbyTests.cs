@@ -182,9 +182,9 @@ namespace Velravex.Tests
             host.Frames(30);
 
             Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
-            // A new save: its one perk is still locked (PerkTests unlocks one by play).
+            // A new save: its perks are still locked (PerkTests unlocks one by play).
             string[] perksTab = Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategoryPerksPresenter>());
-            Assert.Contains("0/1", perksTab);
+            Assert.Contains("0/" + host.Contexts.state.perksService.Value.GetAllLevelableItems().Count, perksTab);
             Assert.Contains("???", perksTab);
 
             Tap(host, "0", "UICHANGETABLEFT", 30);
