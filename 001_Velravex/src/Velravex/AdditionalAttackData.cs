@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,11 @@ namespace Velravex
     [Serializable]
     public class AdditionalAttackData
     {
+        [SerializeField] private float angleOffset;
+
+        /// <summary>
+        /// Direction of the extra attack from the weapon's own, in degrees (0 shoots straight ahead).
+        /// </summary>
+        public float AngleOffset => angleOffset;
     }
 }

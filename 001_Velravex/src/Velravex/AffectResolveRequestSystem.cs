@@ -9,7 +9,8 @@ namespace Velravex
     /// entities whose colliders lie within its range of the hit point (the request's hit position,
     /// else the target's or the attack's position); any other attack reaches its target. Damage
     /// lowers the health of an entity of its targeted team and Healing raises it. The cause is the
-    /// attack, with the weapon type when a player weapon made it.
+    /// attack, with the weapon type when a player weapon made it. A vulnerable target takes the damage times its
+    /// vulnerability; then the attack's hit effects reach each target and its areas are left at the hit point.
     /// </summary>
     public class AffectResolveRequestSystem : ReactiveSystem<GameEntity>
     {
@@ -42,6 +43,8 @@ namespace Velravex
                     {
                         Affect(attack, target, cause);
                     }
+
+                    AttackHitEffectsHelper.CreateAreas(attack, GetCenter(request, attack), request.affectRequest.Target != null);
                 }
 
                 request.isDestroyed = true;
@@ -56,9 +59,7 @@ namespace Velravex
                 return target != null ? new[] { target } : new GameEntity[0];
             }
 
-            var center = request.hasAffectHitFromPosition ? request.affectHitFromPosition.value
-                : target != null && target.hasPosition ? target.position.Value
-                : attack.hasPosition ? attack.position.Value : Vector2.zero;
+            var center = GetCenter(request, attack);
             var area = attack.affectingArea.Value;
             var targets = new HashSet<GameEntity>();
             foreach (var collider in Physics2D.OverlapCircleAll(center, area.Range, area.LayerMask))
@@ -73,6 +74,14 @@ namespace Velravex
             return targets;
         }
 
+        private static Vector2 GetCenter(GameEntity request, GameEntity attack)
+        {
+            var target = request.affectRequest.Target;
+            return request.hasAffectHitFromPosition ? request.affectHitFromPosition.value
+                : target != null && target.hasPosition ? target.position.Value
+                : attack.hasPosition ? attack.position.Value : Vector2.zero;
+        }
+
         private static void Affect(GameEntity attack, GameEntity target, HealthChangeCause cause)
         {
             if (target.isDestroyed || !target.hasHealthCurrent || !target.hasTeam)
@@ -83,7 +92,7 @@ namespace Velravex
             var amount = 0;
             if (attack.hasDamage && attack.damage.TargetedTeam == target.team.Value)
             {
-                amount -= attack.damage.Value;
+                amount -= Mathf.RoundToInt(attack.damage.Value * AttackHitEffectsHelper.GetVulnerability(target));
             }
 
             if (attack.hasHealing && attack.healing.TargetedTeam == target.team.Value)
@@ -95,6 +104,8 @@ namespace Velravex
             {
                 Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(target.id.value, cause, amount);
             }
+
+            AttackHitEffectsHelper.ApplyToTarget(attack, target);
         }
 
         private static HealthChangeCause CreateCause(GameEntity attack)

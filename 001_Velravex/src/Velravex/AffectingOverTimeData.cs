@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,23 @@ namespace Velravex
     [Serializable]
     public class AffectingOverTimeData
     {
+        [SerializeField] private float tickDuration;
+        [SerializeField] private float totalDuration;
+
+        public AffectingOverTimeData(float tickDuration, float totalDuration)
+        {
+            this.tickDuration = tickDuration;
+            this.totalDuration = totalDuration;
+        }
+
+        /// <summary>
+        /// Seconds between two applications of the effect.
+        /// </summary>
+        public float TickDuration => tickDuration;
+
+        /// <summary>
+        /// Seconds the effect lasts in all.
+        /// </summary>
+        public float TotalDuration => totalDuration;
     }
 }

@@ -56,6 +56,17 @@ namespace Velravex
         }
 
         /// <summary>
+        /// A flying projectile starts again from where it is towards the point, at its velocity and over its range.
+        /// </summary>
+        public static void RedirectProjectile(GameEntity attack, Vector2 point)
+        {
+            var toPoint = attack.translationToPoint;
+            var direction = (point - attack.position.Value).normalized;
+            attack.RemoveTranslationToPoint();
+            attack.AddTranslationToPoint(attack.position.Value + direction * toPoint.MaxDistance, toPoint.Velocity, toPoint.MaxDistance);
+        }
+
+        /// <summary>
         /// Marks an attack made by an enemy with the enemy's type, so a hit on a player can be
         /// traced to the enemy that made it.
         /// </summary>

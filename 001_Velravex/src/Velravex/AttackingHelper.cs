@@ -29,6 +29,17 @@ namespace Velravex
             return range * GetRangeMultiplier(owner);
         }
 
+        /// <summary>
+        /// How much faster the weapon's cooldown runs: the attack speed multipliers applied to the weapon's owner
+        /// (2 halves the time between shots); 1 for anything that is not a weapon held by an actor.
+        /// </summary>
+        public static float GetAttackSpeedMultiplier(GameEntity weapon)
+        {
+            var owner = weapon.hasAttackingAttackType ? AttackHelper.GetWeaponOwnerForWeapon(weapon) : null;
+            return owner == null ? 1f : MultipliersHelper.CalculateMultiplier(owner, GameMatcher.MultipliersAttackSpeed,
+                multiplier => multiplier.multipliersAttackSpeed);
+        }
+
         private static float GetRangeMultiplier(GameEntity owner)
         {
             var result = 1f;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
 
@@ -9,6 +10,7 @@ namespace Velravex
     /// weapon's damage against the team the actor targets. A projectile flies as the weapon's bullet view
     /// towards the aim position (or along the targeting direction) over the weapon's range, and goes on a hit
     /// or at its end; a melee attack is resolved by AttackMeleeAffectSystem. Only these two types are made here.
+    /// A projectile weapon also shoots its additional attacks; the weapon's bounce and chain go with each attack.
     /// </summary>
     public sealed class AttackingPerformAttackSystem : IExecuteSystem
     {
@@ -40,7 +42,8 @@ namespace Velravex
                 var attack = CreateAttack(weapon, actor);
                 if (type == AttackType.Projectile)
                 {
-                    DefineProjectile(attack, weapon, actor);
+                    DefineProjectile(attack, weapon, actor, 0f);
+                    CreateAdditionalAttacks(weapon, actor);
                 }
 
                 if (weapon.hasCooldownTime)
@@ -66,10 +69,44 @@ namespace Velravex
             var targetedTeam = actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
             attack.AddDamage(weapon.attackingDamage.Value, targetedTeam);
             AttackHelper.TryDecorateWithShotByEnemy(actor, attack);
+            if (weapon.hasAttackingBounce)
+            {
+                attack.AddBounce(weapon.attackingBounce.Value);
+                attack.AddBounceLeftBounces(weapon.attackingBounce.Value.BouncesCount);
+            }
+
+            if (weapon.hasChain)
+            {
+                attack.AddChain(weapon.chain.ChainData, weapon.chain.ChainData.ChainCount, weapon.chain.ChainBlockingLayer, new List<int>());
+            }
+
             return attack;
         }
 
-        private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor)
+        /// <summary>
+        /// The extra attacks the weapon's buffs gave it: one more projectile for each, turned by its angle offset.
+        /// </summary>
+        private void CreateAdditionalAttacks(GameEntity weapon, GameEntity actor)
+        {
+            if (!weapon.hasAdditionalAttacks)
+            {
+                return;
+            }
+
+            foreach (var additionalAttacks in weapon.additionalAttacks.Value)
+            {
+                foreach (var additionalAttack in additionalAttacks.AttacksData)
+                {
+                    DefineProjectile(CreateAttack(weapon, actor), weapon, actor, additionalAttack.AngleOffset);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The projectile flies at the weapon's velocity times the bullet speed multipliers applied to the actor,
+        /// turned from the aim by the angle (degrees).
+        /// </summary>
+        private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor, float angle)
         {
             var origin = actor.position.Value;
             var direction = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value - origin : Vector2.zero;
@@ -78,9 +115,12 @@ namespace Velravex
                 direction = actor.targetingCurrentDirection.Value;
             }
 
+            direction = Quaternion.Euler(0f, 0f, angle) * direction;
             var range = AttackingHelper.GetWeaponRange(weapon);
+            var velocity = weapon.attackingRanged.Velocity
+                * MultipliersHelper.CalculateMultiplier(actor, GameMatcher.BulletSpeedMultiplier, multiplier => multiplier.bulletSpeedMultiplier);
             attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
-            attack.AddTranslationToPoint(origin + direction.normalized * range, weapon.attackingRanged.Velocity, range);
+            attack.AddTranslationToPoint(origin + direction.normalized * range, velocity, range);
             attack.isTranslationToPointDestroyOnEnd = true;
             attack.isHittingActor = true;
             attack.isHittingDestroyOnHit = true;

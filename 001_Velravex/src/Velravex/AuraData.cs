@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,11 @@ namespace Velravex
     [Serializable]
     public class AuraData
     {
+        [SerializeField] private GameObject auraPrefab;
+
+        /// <summary>
+        /// The aura's view; its collider is the space the aura covers.
+        /// </summary>
+        public GameObject AuraPrefab => auraPrefab;
     }
 }

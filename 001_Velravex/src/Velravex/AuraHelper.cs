@@ -3,8 +3,9 @@ namespace Velravex
     public static class AuraHelper
     {
         /// <summary>
-        /// Creates an aura around the owner, on the owner's team: the aura systems pass the actors
-        /// inside it to its handler. It is destroyed with its owner.
+        /// Creates an aura around the owner, on the owner's team, shown by the aura data's view: the
+        /// aura systems pass the actors inside its collider to its handler. It is destroyed with its
+        /// owner.
         /// </summary>
         public static GameEntity CreateAura(AuraData auraData, IAuraHandler auraHandler, GameEntity owner)
         {
@@ -12,6 +13,7 @@ namespace Velravex
             aura.AddAura(auraHandler);
             aura.AddOwner(owner.id.value);
             aura.isDestroyOnOwnerDestroyed = true;
+            aura.AddViewPrefab(auraData.AuraPrefab);
             if (owner.hasPosition)
             {
                 aura.AddPosition(owner.position.Value);

@@ -35,5 +35,29 @@ namespace Velravex
 
 			return closestEnemy;
 		}
+
+		/// <summary>
+		/// An attack with chains left goes on from the hit target (now used) to its chain target, and has one
+		/// chain less; false when it has none left or there is no chain target.
+		/// </summary>
+		public static bool TryChain(GameEntity attack, GameEntity hitTarget)
+		{
+			if (!attack.hasChain || attack.chain.LeftChains <= 0 || !attack.hasTranslationToPoint)
+			{
+				return false;
+			}
+
+			attack.chain.AlreadyUsedTargets.Add(hitTarget.id.value);
+			var next = GetChainTarget(attack);
+			if (next == null)
+			{
+				return false;
+			}
+
+			attack.ReplaceChain(attack.chain.ChainData, attack.chain.LeftChains - 1, attack.chain.ChainBlockingLayer,
+				attack.chain.AlreadyUsedTargets);
+			AttackHelper.RedirectProjectile(attack, next.position.Value);
+			return true;
+		}
 	}
 }

@@ -5,7 +5,8 @@ namespace Velravex
 {
     /// <summary>
     /// Ticks every time cooldown: a cooldown without elapsed time starts as done (ready at once), a running one adds
-    /// the frame time until it reaches its time, and isCooldownReset restarts one from zero.
+    /// the frame time (a weapon's times its owner's attack speed multiplier) until it reaches its time, and
+    /// isCooldownReset restarts one from zero.
     /// </summary>
     public sealed class CooldownUpdateSystem : IExecuteSystem
     {
@@ -41,7 +42,8 @@ namespace Velravex
                 }
 
                 // Example: time 1 and elapsed 0.99 give 1 after a 1/60 s frame, and the cooldown is done.
-                var elapsed = Mathf.Min(e.cooldownElapsedTime.Value + Time.deltaTime, e.cooldownTime.Value);
+                var elapsed = Mathf.Min(e.cooldownElapsedTime.Value + Time.deltaTime * AttackingHelper.GetAttackSpeedMultiplier(e),
+                    e.cooldownTime.Value);
                 e.ReplaceCooldownElapsedTime(elapsed);
                 e.isCooldownDone = elapsed >= e.cooldownTime.Value;
             }

@@ -10,7 +10,9 @@ namespace Velravex
     public class FireSpreadingData
     {
         [SerializeField] private float fireDamage;
+        [SerializeField] private AffectingOverTimeData affectingOverTimeData;
 
         public float FireDamage => fireDamage;
+        public AffectingOverTimeData AffectingOverTimeData => affectingOverTimeData;
     }
 }

@@ -31,22 +31,31 @@ namespace Velravex
             Add(new ManualAttackingProcessShootInputSystem(contexts));
             Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
+            // Multiplied bullets are copies of the attack as its buffs left it; a projectile's size scales its view.
+            Add(new AttackBulletMultiplySystem(contexts));
             Add(new GrowBulletSystem(contexts));
+            Add(new ProjectileSizeApplyToViewSystem(contexts));
 
             Add(new MovementSystems(contexts));
             Add(new TranslationSystems(contexts));
+            Add(new FollowingRootSystem(contexts));
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
             Add(new ViewUpdatePositionSystem(contexts));
+            Add(new AuraProcessActorsInsideSystem(contexts));
 
             Add(new InteractableSelectTargetSystem(contexts));
             Add(new InteractionProcessInputSystem(contexts));
             Add(new InteractableAutoInteractSystem(contexts));
 
             // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
+            // Effects over time (poison, fire, areas, slows, stuns) tick, and a hit's pushes and pulls move their targets.
             Add(new HittingProcessTriggerEnterSystem(contexts));
+            Add(new AffectingOverTimeUpdateSystem(contexts));
             Add(new AffectResolveRequestSystem(contexts));
+            Add(new PushingProcessRequestSystem(contexts));
             Add(new HealthApplyChangeRequestSystem(contexts));
+            Add(new LowHPBonusHealthChangedSystem(contexts));
             Add(new DazedStartSystem(contexts));
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));

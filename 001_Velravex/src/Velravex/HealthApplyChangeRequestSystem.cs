@@ -5,7 +5,8 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// Applies health change requests. A hit on an invincible entity does nothing; a shield (a
+    /// Applies health change requests. A hit on an invincible entity, or one its resistance chance
+    /// ignores, does nothing; a heal adds the entity's healing bonus; a shield (a
     /// temporary one first) absorbs a hit instead of health. Health stays within 0 and its
     /// maximum, and a change that leaves it as it was does nothing. A survived hit marks the
     /// entity damaged, which starts its invincibility. At 0 a player is dazed (or dead without
@@ -48,12 +49,35 @@ namespace Velravex
             }
         }
 
+        /// <summary>
+        /// Each resistance chance of the target (ResistanceProbability entities applied to it) is rolled: one
+        /// success and the hit is ignored.
+        /// </summary>
+        private bool IsResisted(GameEntity target)
+        {
+            foreach (var resistance in gameContext.GetGroup(GameMatcher.ResistanceProbability).GetEntities())
+            {
+                if (resistance.resistanceProbability.OwnerId == target.id.value && !resistance.isDestroyed
+                    && Random.value < resistance.resistanceProbability.Value)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
         private void Apply(GameEntity target, GameEntity request)
         {
             var amount = request.healthChangeRequest.Amount;
-            if (amount < 0 && target.IsInvincible())
+            if (amount < 0 && (target.IsInvincible() || IsResisted(target)))
             {
                 return;
+            }
+
+            if (amount > 0 && target.hasHealingBonusAmount)
+            {
+                amount += target.healingBonusAmount.Value;
             }
 
             if (amount < 0 && ProtectionHelper.GetProtectionAmount(target) > 0)

@@ -7,7 +7,8 @@ namespace Velravex
     /// Turns the contacts that ViewCheckCollisionSystem raises into hits. Either side of a contact
     /// may be the hitter: one with Damage (a hitting actor such as an enemy body, or an attack)
     /// hits the other when it is of the targeted team, has health and passes the hitter's filter.
-    /// A hitter that is destroyed on hit goes with its first hit.
+    /// A hitter that is destroyed on hit goes with its first hit, unless it pierces (goes on through), bounces
+    /// or chains to a next target.
     /// </summary>
     public class HittingProcessTriggerEnterSystem : ReactiveSystem<GameEntity>
     {
@@ -62,7 +63,8 @@ namespace Velravex
             }
 
             AttackHelper.AffectTarget(hitter, target);
-            if (hitter.isHittingDestroyOnHit)
+            if (hitter.isHittingDestroyOnHit && !hitter.isPiercing && !BounceHelper.TryBounce(hitter, target)
+                && !ChainHelper.TryChain(hitter, target))
             {
                 hitter.isDestroyed = true;
             }

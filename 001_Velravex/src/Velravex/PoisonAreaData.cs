@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,8 @@ namespace Velravex
     [Serializable]
     public class PoisonAreaData
     {
+        [SerializeField] private EffectAreaData effectAreaData;
+
+        public EffectAreaData EffectAreaData => effectAreaData;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,13 @@ namespace Velravex
     [Serializable]
     public class PoisonSpreadingData
     {
+        [SerializeField] private int damage;
+        [SerializeField] private AffectingOverTimeData affectingOverTimeData;
+
+        /// <summary>
+        /// Health taken from the poisoned target at each tick of the effect.
+        /// </summary>
+        public int Damage => damage;
+        public AffectingOverTimeData AffectingOverTimeData => affectingOverTimeData;
     }
 }

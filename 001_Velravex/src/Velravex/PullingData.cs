@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,11 @@ namespace Velravex
     [Serializable]
     public class PullingData
     {
+        [SerializeField] private float force;
+
+        /// <summary>
+        /// Distance the target is drawn towards the attacking actor (never past it).
+        /// </summary>
+        public float Force => force;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,13 @@ namespace Velravex
     [Serializable]
     public class SlowData
     {
+        [SerializeField] private float movementMultiplier;
+        [SerializeField] private float duration;
+
+        /// <summary>
+        /// Multiplies the target's movement force while the slow lasts (0.5 halves it).
+        /// </summary>
+        public float MovementMultiplier => movementMultiplier;
+        public float Duration => duration;
     }
 }

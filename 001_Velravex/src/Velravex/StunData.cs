@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace Velravex
 {
@@ -8,5 +9,11 @@ namespace Velravex
     [Serializable]
     public class StunData
     {
+        [SerializeField] private float duration = 1f;
+
+        /// <summary>
+        /// Seconds the target can neither move nor act.
+        /// </summary>
+        public float Duration => duration;
     }
 }
