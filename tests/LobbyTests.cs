@@ -209,7 +209,9 @@ namespace Velravex.Tests
         {
             GameHost host = JoinOnePlayer();
             PerksService perks = host.Contexts.state.perksService.Value;
-            perks.UnlockItem(PerkType.KNOCK_BACK, LevelHelper.GetCurrentLevelSettings());
+            // All perks unlocked, so the item the tab's details show is an unlocked one.
+            var all = perks.GetAllLevelableItems().Cast<PerkSettings>().ToList();
+            all.ForEach(perk => perks.UnlockItem(perk.PerkType, LevelHelper.GetCurrentLevelSettings()));
             GameEntity perksTabStand = host.Contexts.game.GetGroup(GameMatcher.InteractableHandler).GetEntities()
                 .Single(e => e.interactableHandler.Value is ItemCollectionStandInteractionHandler && e.view.Value.gameObject.name == "ItemCollectionStandItem2");
 
@@ -218,8 +220,8 @@ namespace Velravex.Tests
 
             Assert.IsType<Velravex.Ui.UiItemCollectionPresenter>(Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value));
             string[] perksTab = Texts(UnityEngine.Object.FindObjectOfType<Velravex.Ui.UiItemCollectionCategoryPerksPresenter>());
-            Assert.Contains("1/1", perksTab);
-            Assert.Contains(((PerkSettings)perks.GetAllLevelableItems().Single()).InShopName, perksTab);
+            Assert.Contains(all.Count + "/" + all.Count, perksTab);
+            Assert.Contains(perksTab, text => all.Any(perk => perk.InShopName == text));
             Assert.False(perks.HasAnyNewItems);
 
             Tap(host, "0", "UICHANGETABLEFT", 30);

@@ -7,7 +7,7 @@ namespace Velravex
     /// <summary>
     /// Runs the effects that last a while (poison, fire, slows, stuns, the areas left by attacks): every tick of
     /// the effect its poison or fire damage hurts its single target, and an area hits its team within its range
-    /// with its damage; once its total duration is over the effect ends (a stun lets its target act again). An
+    /// with its damage; once its total duration is over the effect ends (a stunned enemy is started again). An
     /// effect on a target that is gone ends with it.
     /// </summary>
     public sealed class AffectingOverTimeUpdateSystem : IExecuteSystem

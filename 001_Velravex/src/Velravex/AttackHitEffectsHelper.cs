@@ -122,13 +122,18 @@ namespace Velravex
         }
 
         /// <summary>
-        /// A stunned actor's behaviour stops and its stun view shows until the stun ends.
+        /// A stunned enemy is stopped (EnemyHelper.StopEnemy) and started again when the stun ends; the stun view
+        /// shows while it lasts.
         /// </summary>
         public static void SetStunned(GameEntity target, bool stunned)
         {
-            if (target.hasViewBehaviorTree)
+            if (target.hasEnemy && stunned)
             {
-                target.viewBehaviorTree.Value.enabled = !stunned;
+                EnemyHelper.StopEnemy(target);
+            }
+            else if (target.hasEnemy)
+            {
+                EnemyHelper.StartEnemy(target);
             }
 
             if (target.hasStunView)

@@ -16,7 +16,7 @@ namespace Velravex
 
         protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
         {
-            return context.CreateCollector(GameMatcher.AnyOf(GameMatcher.ProjectileSize, GameMatcher.View));
+            return context.CreateCollector(GameMatcher.AllOf(GameMatcher.ProjectileSize, GameMatcher.View));
         }
 
         protected override bool Filter(GameEntity entity)
