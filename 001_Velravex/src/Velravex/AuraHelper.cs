@@ -13,7 +13,10 @@ namespace Velravex
             aura.AddAura(auraHandler);
             aura.AddOwner(owner.id.value);
             aura.isDestroyOnOwnerDestroyed = true;
-            aura.AddViewPrefab(auraData.AuraPrefab);
+            if (auraData.AuraPrefab != null)
+            {
+                aura.AddViewPrefab(auraData.AuraPrefab);
+            }
             if (owner.hasPosition)
             {
                 aura.AddPosition(owner.position.Value);
