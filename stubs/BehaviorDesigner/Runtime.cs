@@ -225,7 +225,8 @@ namespace BehaviorDesigner.Runtime
             return status;
         }
 
-        /// <summary>Runs the first child again while CanExecute(); ends with the child's last status (Inactive if it never ran).</summary>
+        /// <summary>Runs the first child again while CanExecute(); ends with the child's last status as the parent
+        /// decorates it (Inactive if it never ran).</summary>
         private static TaskStatus RunParent(ParentTask parent)
         {
             Task child = parent.Children.Count > 0 ? parent.Children[0] : null;
@@ -252,7 +253,7 @@ namespace BehaviorDesigner.Runtime
 
             parent.OnChildExecuted(status);
             parent.childStatus = status;
-            return parent.CanExecute() ? TaskStatus.Running : status;
+            return parent.CanExecute() ? TaskStatus.Running : parent.Decorate(status);
         }
     }
 

@@ -87,6 +87,12 @@ namespace BehaviorDesigner.Runtime.Tasks
         {
         }
 
+        /// <summary>The parent's own status from its child's last one when it ends (the child's, unless overridden).</summary>
+        public virtual TaskStatus Decorate(TaskStatus status)
+        {
+            return status;
+        }
+
         internal override Task CloneTask()
         {
             ParentTask copy = (ParentTask)base.CloneTask();
@@ -103,6 +109,32 @@ namespace BehaviorDesigner.Runtime.Tasks
     /// <summary>A parent with one child, run again while CanExecute() is true; it ends with the child's last status.</summary>
     public abstract class Decorator : ParentTask
     {
+    }
+
+    /// <summary>Runs its child once and ends with the opposite of its success or failure.</summary>
+    public class Inverter : Decorator
+    {
+        private TaskStatus executionStatus = TaskStatus.Inactive;
+
+        public override bool CanExecute()
+        {
+            return executionStatus == TaskStatus.Inactive || executionStatus == TaskStatus.Running;
+        }
+
+        public override void OnChildExecuted(TaskStatus childStatus)
+        {
+            executionStatus = childStatus;
+        }
+
+        public override TaskStatus Decorate(TaskStatus status)
+        {
+            return status == TaskStatus.Success ? TaskStatus.Failure : status == TaskStatus.Failure ? TaskStatus.Success : status;
+        }
+
+        public override void OnEnd()
+        {
+            executionStatus = TaskStatus.Inactive;
+        }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

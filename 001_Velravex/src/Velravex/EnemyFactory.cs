@@ -45,6 +45,9 @@ namespace Velravex
             RecalculateEnemyHp(enemy, enemySettings);
             SetupEnemyEntity(enemy, enemySettings);
             DefineJumping(enemy, enemySettings);
+            DefineRushing(enemy, enemySettings);
+            DefineSpawnOnDead(enemy, enemySettings);
+            DefineExploding(enemy, enemySettings);
                 
             return enemy;
         }
@@ -88,6 +91,52 @@ namespace Velravex
                 jumping.AddOwner(enemy.id.value);
                 jumping.isDestroyOnOwnerDestroyed = true;
                 enemy.AddSpecialMoveToActor(jumping);
+            }
+        }
+
+        /// <summary>
+        /// Rushing extras give the enemy a rushing special move entity owned by it, which its behaviour tree's
+        /// rush tasks drive.
+        /// </summary>
+        private void DefineRushing(GameEntity enemy, IEnemySettings enemySettings)
+        {
+            if (enemySettings.Extras == null)
+            {
+                return;
+            }
+
+            foreach (var rushingSettings in enemySettings.Extras.OfType<EnemyRushingSettings>())
+            {
+                var rushing = Contexts.sharedInstance.game.CreateEntity();
+                rushing.AddSpecialMove(rushingSettings.RushingData);
+                rushing.AddSpecialMoveRushing(rushingSettings.RushingData);
+                rushing.AddOwner(enemy.id.value);
+                rushing.isDestroyOnOwnerDestroyed = true;
+                enemy.AddSpecialMoveToActor(rushing);
+            }
+        }
+
+        /// <summary>
+        /// An enemy with spawn-on-dead extras spawns their enemies when it dies (SpawnOnDeadSpawnEnemiesSystem).
+        /// </summary>
+        private void DefineSpawnOnDead(GameEntity enemy, IEnemySettings enemySettings)
+        {
+            var spawnOnDeadSettings = enemySettings.Extras?.OfType<EnemySpawnOnDeadSettings>().FirstOrDefault();
+            if (spawnOnDeadSettings != null)
+            {
+                enemy.AddSpawnOnDead(spawnOnDeadSettings.SpawnOnDeadData);
+            }
+        }
+
+        /// <summary>
+        /// An enemy with exploding extras explodes where it dies (ExplodingEnemyOnDeadSystem).
+        /// </summary>
+        private void DefineExploding(GameEntity enemy, IEnemySettings enemySettings)
+        {
+            var explodingSettings = enemySettings.Extras?.OfType<EnemyExplodingSettings>().FirstOrDefault();
+            if (explodingSettings != null)
+            {
+                enemy.AddExplodingData(explodingSettings.ExplodingData);
             }
         }
 

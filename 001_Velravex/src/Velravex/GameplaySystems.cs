@@ -25,10 +25,13 @@ namespace Velravex
             Add(new CooldownUpdateSystem(contexts));
 
             // Targets and aim first, then the shoot input asks the weapon to attack, and the attack is made.
+            // Hidden and shown actors (behaviour tasks' requests), before targeting.
+            Add(new VisibilityPerformChangeSystem(contexts));
             Add(new TargetingProcessChangeTargetInputSystem(contexts));
             Add(new TargetingSelectTargetSystem(contexts));
             Add(new AimingUpdateAimPositionSystem(contexts));
             Add(new ManualAttackingProcessShootInputSystem(contexts));
+            Add(new AutoAttackingRequestAttackSystem(contexts));
             Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
             Add(new GrowBulletSystem(contexts));
@@ -47,6 +50,9 @@ namespace Velravex
             Add(new HittingProcessTriggerEnterSystem(contexts));
             Add(new AffectResolveRequestSystem(contexts));
             Add(new HealthApplyChangeRequestSystem(contexts));
+            // A dying enemy splits into its spawn-on-dead enemies or explodes.
+            Add(new SpawnOnDeadSpawnEnemiesSystem(contexts));
+            Add(new ExplodingEnemyOnDeadSystem(contexts));
             Add(new DazedStartSystem(contexts));
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));

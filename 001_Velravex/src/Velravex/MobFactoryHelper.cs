@@ -5,7 +5,8 @@ namespace Velravex
         /// <summary>
         /// Builds a mob (an enemy or a player's summoned helper) on a team: its view and behaviour
         /// tree, movement, full health at its base health, targeting of the opposite team and its
-        /// weapon. Callers place it and add what is particular to their kind of mob.
+        /// weapon, which it aims at its target and fires by itself whenever it has a target, stands
+        /// still and the weapon's cooldown is ready. Callers place it and add what is particular to their kind of mob.
         /// </summary>
         public static GameEntity CreateMob(IMobSettings settings, Team team, IWeaponSettings weaponSettings)
         {
@@ -27,6 +28,7 @@ namespace Velravex
             mob.AddHealthMax(settings.BaseHealth);
 
             mob.isTargetingActor = true;
+            mob.isTargetingAllowed = true;
             mob.isTargetableActor = true;
             mob.AddTargetingTargetsTeam(team.Opposite());
 
@@ -34,6 +36,11 @@ namespace Velravex
             {
                 var weapon = context.weaponFactory.Value.CreateWeapon(weaponSettings, mob);
                 mob.AddAttackingActor(weapon.id.value);
+                mob.isAimingActorAimAllowed = true;
+                mob.isAutoAttackingActor = true;
+                mob.isAutoAttackingOnlyWhenHasTarget = true;
+                mob.isAutoAttackingOnlyWhenCooldownReady = true;
+                mob.isAutoAttackingOnlyWhenNotMoving = true;
             }
 
             return mob;

@@ -136,6 +136,7 @@ namespace Velravex
         private void DefineTargeting(GameEntity player, PlayerSettings settings)
         {
             player.isTargetingActor = true;
+            player.isTargetingAllowed = true;
             player.isTargetableActor = true;
             player.isTargetingOnlyWhenMoving = true;
             player.AddTargetingForceChange(TargetingForceChangeType.NONE);

@@ -6,6 +6,8 @@ namespace Velravex
         {
             Add(new SpecialMoveStartSystem(contexts));
             Add(new JumpingSystems(contexts));
+            Add(new RushingPerformRushSystem(contexts));
+            Add(new RushingUpdateViewSystem(contexts));
             Add(new SpecialMoveFinishSystem(contexts));
         }
     }

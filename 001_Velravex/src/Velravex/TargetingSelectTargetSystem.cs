@@ -6,8 +6,8 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// Picks each targeting actor's target among the living, targetable, visible entities of the team it
-    /// targets. The closest is taken when there is no valid target yet, and again while an actor that targets
+    /// Picks each targeting actor's target, while its targeting is allowed, among the living, targetable, visible
+    /// entities of the team it targets. The closest is taken when there is no valid target yet, and again while an actor that targets
     /// only when moving moves; a forced change steps to the next or previous candidate. Writes the target, the
     /// direction to it (or the last movement direction without one) and whether it is in the weapon's range.
     /// </summary>
@@ -34,7 +34,8 @@ namespace Velravex
                     .OrderBy(x => x.id.value)
                     .ToList();
 
-                var target = SelectTarget(actor, candidates);
+                // An actor whose targeting is not allowed (DisableTargetingAction) lets its target go.
+                var target = actor.isTargetingAllowed ? SelectTarget(actor, candidates) : null;
                 if (actor.hasTargetingForceChange && actor.targetingForceChange.Value != TargetingForceChangeType.NONE)
                 {
                     actor.ReplaceTargetingForceChange(TargetingForceChangeType.NONE);

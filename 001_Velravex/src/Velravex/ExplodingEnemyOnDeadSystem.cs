@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using Entitas;
+
+namespace Velravex
+{
+    /// <summary>
+    /// An enemy that dies with ExplodingData (its exploding extras) sets off an explosion of that data where it
+    /// died, belonging to it and hitting the team it fought.
+    /// </summary>
+    public sealed class ExplodingEnemyOnDeadSystem : ReactiveSystem<GameEntity>
+    {
+        public ExplodingEnemyOnDeadSystem(Contexts contexts) : base(contexts.game)
+        {
+        }
+
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
+            context.CreateCollector(GameMatcher.HealthDead.Added());
+
+        protected override bool Filter(GameEntity entity) =>
+            entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition;
+
+        protected override void Execute(List<GameEntity> entities)
+        {
+            foreach (var enemy in entities)
+            {
+                ExplodingHelper.CreateInstantExploding(enemy.explodingData.Value, enemy, enemy.position.Value, -1);
+            }
+        }
+    }
+}
