@@ -12,13 +12,14 @@ namespace Velravex
     public static class EnemyHelper
     {
         /// <summary>
-        /// Clears both actor flags before stopping, so the enemy can neither be targeted nor deal
-        /// hits while it is inactive.
+        /// Clears the actor flags before stopping, so the enemy can neither be targeted, nor deal
+        /// hits, nor target (and so attack by itself) while it is inactive.
         /// </summary>
         public static void DeactivateEnemy(GameEntity enemy)
         {
             enemy.isTargetableActor = false;
             enemy.isHittingActor = false;
+            enemy.isTargetingAllowed = false;
             StopEnemy(enemy);
         }
 
@@ -34,6 +35,7 @@ namespace Velravex
             }
             enemy.isTargetableActor = true;
             enemy.isHittingActor = true;
+            enemy.isTargetingAllowed = true;
             StartEnemy(enemy);
         }
 

@@ -8,7 +8,8 @@ namespace Velravex
     /// An enemy that dies with SpawnOnDead (its spawn-on-dead extras) splits into the enemies of its data, at most
     /// MaxEnemiesPerOwner of them when that is set: each spawns as a child at the data's distance from the dead
     /// enemy's position, spread evenly around it, and keeps its parent and its direction from the parent
-    /// (SpawnOnDeadParentInfo).
+    /// (SpawnOnDeadParentInfo). An enemy killed by its own cause does not split: that is how RoomHandleBossKilledSystem
+    /// kills the enemies left when the boss dies, after which nothing is to spawn.
     /// </summary>
     public sealed class SpawnOnDeadSpawnEnemiesSystem : ReactiveSystem<GameEntity>
     {
@@ -23,7 +24,8 @@ namespace Velravex
             context.CreateCollector(GameMatcher.HealthDead.Added());
 
         protected override bool Filter(GameEntity entity) =>
-            entity.isHealthDead && entity.hasSpawnOnDead && entity.hasPosition && entity.hasId;
+            entity.isHealthDead && entity.hasSpawnOnDead && entity.hasPosition && entity.hasId
+            && !(entity.hasHealthLastCause && entity.healthLastCause.Value.causeEntityId == entity.id.value);
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -30,8 +30,9 @@ namespace Velravex
         {
             foreach (var e in entities)
             {
-                // The tree lives on the view's GameObject.
-                BehaviorTree bt = e.view.Value.AddComponent<BehaviorTree>();
+                // The tree lives on the view's GameObject; a pooled view taken again keeps its tree, which takes the
+                // new entity's behaviour (its tasks find the new entity).
+                BehaviorTree bt = e.view.Value.GetComponent<BehaviorTree>() ?? e.view.Value.AddComponent<BehaviorTree>();
                 bt.PauseWhenDisabled = false;
                 bt.ExternalBehavior = e.viewExternalBehaviour.Value;
                 // With EnabledOnCreated false the tree is attached but stays disabled until
