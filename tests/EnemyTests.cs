@@ -182,15 +182,17 @@ namespace Velravex.Tests
             }
 
             GameEntity boss = Spawn(host, EnemyType.B_01_MEGA_TOAD, new Vector2(10f, 8f));
+            // Its tree starts with its view, next frame, and first disables its targeting.
+            host.Frames(5);
             List<GameEntity> attacks = Attacks(host);
 
-            host.Frames(130);
+            host.Frames(5);
             GameEntity[] minions = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Where(e => e != boss).ToArray();
             Assert.Equal(new[] { EnemyType.M6_T1_RAGING_BAT, EnemyType.R3_T1_UMBRELLA_WORM }, minions.Select(e => e.enemy.Type).OrderBy(t => t));
             Assert.True(boss.bossAssView.Value.IsShooting);
             Assert.DoesNotContain(attacks, a => a.hasShotByEnemy && a.shotByEnemy.Value == EnemyType.B_01_MEGA_TOAD);
 
-            host.Frames(75);
+            host.Frames(70);
             Assert.Contains(attacks, a => a.hasShotByEnemy && a.shotByEnemy.Value == EnemyType.B_01_MEGA_TOAD);
             Assert.False(boss.bossAssView.Value.IsShooting);
             Assert.DoesNotContain("[exception]", log.ToString());
@@ -207,7 +209,7 @@ namespace Velravex.Tests
             int damage = boss.healthMax.Value - (boss.healthMax.Value - 1) / 2;
             host.Contexts.game.CreateEntity().AddHealthChangeRequest(boss.id.value, new HealthChangeCause(boss.id.value, null), -damage);
 
-            host.Frames(200);
+            host.Frames(90);
             EnemyPhaseView phaseView = boss.enemyPhaseView.Value;
             Assert.True(boss.isBossAngry);
             Assert.True(phaseView.IsChangingPhase);
