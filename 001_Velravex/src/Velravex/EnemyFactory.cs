@@ -70,6 +70,13 @@ namespace Velravex
             enemy.AddEnemyDropProbability(enemySettings.DropProbability);
             enemy.isPushingResistant = enemySettings.IsPushingResistant;
             enemy.isStunResistant = enemySettings.IsStunResistant;
+
+            // The weapon was made (MobFactoryHelper) before the enemy was one, so it is tied to it here, as the weapon
+            // factory ties an enemy's weapon: it goes with its enemy.
+            if (enemy.hasAttackingActor)
+            {
+                AttackingHelper.GetWeaponForAttackingActor(enemy).isDestroyOnOwnerDestroyed = true;
+            }
         }
         
         /// <summary>

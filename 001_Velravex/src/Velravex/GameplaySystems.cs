@@ -62,6 +62,8 @@ namespace Velravex
             Add(new SpecialAutoUseOnDeathSystem(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));
+            // What an entity destroyed this frame owns and goes with it (an enemy's weapon and special moves).
+            Add(new DestroyOnOwnerDestroyedSystem(contexts));
         }
     }
 }
