@@ -1,4 +1,4 @@
-// Stand-in for BehaviorDesigner.Runtime.Tasks (Behavior Designer plug-in): task base classes, TaskStatus and the task attributes.
+// Stand-in for BehaviorDesigner.Runtime.Tasks (Behavior Designer plug-in): task base classes, TaskStatus, the Inverter decorator and the task attributes.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,7 +6,8 @@ namespace Velravex
         /// Builds a mob (an enemy or a player's summoned helper) on a team: its view and behaviour
         /// tree, movement, full health at its base health, targeting of the opposite team and its
         /// weapon, which it aims at its target and fires by itself whenever it has a target, stands
-        /// still and the weapon's cooldown is ready. Callers place it and add what is particular to their kind of mob.
+        /// still and the weapon's cooldown is ready. Callers place it and add what is particular to
+        /// their kind of mob.
         /// </summary>
         public static GameEntity CreateMob(IMobSettings settings, Team team, IWeaponSettings weaponSettings)
         {
