@@ -28,10 +28,13 @@ namespace Velravex
             Add(new CooldownUpdateSystem(contexts));
 
             // Targets and aim first, then the shoot input asks the weapon to attack, and the attack is made.
+            // Hidden and shown actors (behaviour tasks' requests), before targeting.
+            Add(new VisibilityPerformChangeSystem(contexts));
             Add(new TargetingProcessChangeTargetInputSystem(contexts));
             Add(new TargetingSelectTargetSystem(contexts));
             Add(new AimingUpdateAimPositionSystem(contexts));
             Add(new ManualAttackingProcessShootInputSystem(contexts));
+            Add(new AutoAttackingRequestAttackSystem(contexts));
             Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackBuffActivateOwnerBuffsSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
@@ -60,6 +63,9 @@ namespace Velravex
             Add(new PushingProcessRequestSystem(contexts));
             Add(new HealthApplyChangeRequestSystem(contexts));
             Add(new LowHPBonusHealthChangedSystem(contexts));
+            // A dying enemy splits into its spawn-on-dead enemies or explodes.
+            Add(new SpawnOnDeadSpawnEnemiesSystem(contexts));
+            Add(new ExplodingEnemyOnDeadSystem(contexts));
             Add(new DazedStartSystem(contexts));
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));
@@ -73,6 +79,8 @@ namespace Velravex
             Add(new SpecialAutoUseOnDeathSystem(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));
+            // What an entity destroyed this frame owns and goes with it (an enemy's weapon and special moves).
+            Add(new DestroyOnOwnerDestroyedSystem(contexts));
         }
     }
 }
