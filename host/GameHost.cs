@@ -61,6 +61,8 @@ namespace Velravex.Host
             }
 
             EngineLoop.Reset();
+            // The same dice on every start, so a script or test plays out the same way each time ("seed N" changes them).
+            UnityEngine.Random.InitState(0);
             EngineLoop.FrameDeltaTime = 1f / 60f;
             EngineLoop.ExecutionOrder = ScriptOrder.Of;
             _ = ReInput.players;

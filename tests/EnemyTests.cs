@@ -65,7 +65,7 @@ namespace Velravex.Tests
             host.Frames(2);
             Tap(host, "Interact");
             Tap(host, "Special_Use");
-            GameEntity turret = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => !e.hasPlayer);
+            GameEntity turret = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => !e.hasPlayer && e.hasAttackingActor);
 
             host.Frames(40);
 

@@ -145,7 +145,7 @@ namespace Velravex.Tests
 
             Tap(host, "Special_Use");
 
-            GameEntity turret = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => e != player);
+            GameEntity turret = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => e != player && e.hasAttackingActor);
             Assert.Equal("TurretView", turret.viewPrefab.Value.name);
             Assert.Equal(player.position.Value, turret.position.Value);
             Assert.Equal(Team.Enemies, turret.targetingTargetsTeam.Value);
