@@ -76,15 +76,15 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void TheWormHidesUntargetableShowsAgainAndItsBurstHurtsThePlayer()
+        public void TheWormHidesUntargetableShowsAgainAndItsRaysHurtThePlayer()
         {
             StringWriter log = new StringWriter();
             GameHost host = Practice(log);
             GameEntity player = Player(host);
-            GameEntity worm = Spawn(host, EnemyType.R3_T1_UMBRELLA_WORM, new Vector2(0f, 1f));
-            // Its tree starts with its view, next frame; from then on its targeting is disabled until its burst.
+            GameEntity worm = Spawn(host, EnemyType.R3_T1_UMBRELLA_WORM, new Vector2(0f, 0f));
+            IGroup<GameEntity> rays = host.Contexts.game.GetGroup(GameMatcher.ConstantRay);
+            // Its tree starts with its view, next frame; from then on its targeting is disabled until its rays.
             host.Frames(5);
-            List<GameEntity> attacks = Attacks(host);
 
             // After a second it hides, and nobody can target it.
             host.Frames(95);
@@ -93,15 +93,23 @@ namespace Velravex.Tests
             Assert.False(worm.hasTargetingCurrentTarget);
             Assert.False(IsActive(worm, "Visible"));
             Assert.NotEqual(worm.id.value, player.targetingCurrentTarget.EntityId);
-            Assert.Empty(attacks);
+            Assert.Equal(0, rays.count);
 
-            // A second later it shows again and fires a burst at the player within its range (4).
+            // A second later it shows again, the player within its weapon's range (4): its four rays, 4 units long,
+            // start where it stands; the player on one of them is hurt by it.
             host.Frames(100);
             Assert.True(worm.isTargetableActor);
             Assert.True(IsActive(worm, "Visible"));
-            Assert.Contains(attacks, a => a.hasShotByEnemy && a.shotByEnemy.Value == EnemyType.R3_T1_UMBRELLA_WORM);
-            host.Frames(60);
+            Assert.True(worm.isConstantRayActorShowRays);
+            Assert.Equal(4, rays.count);
+            Assert.All(rays.GetEntities(), r => Assert.Equal(4f, Vector2.Distance(r.constantRay.Start, r.constantRay.End), 3));
             Assert.True(player.healthCurrent.Value < player.healthMax.Value);
+            Assert.Contains(rays.GetEntities(), r => r.id.value == player.healthLastCause.Value.causeEntityId);
+
+            // StopShowingRays ends them after a second and a half.
+            host.Frames(90);
+            Assert.False(worm.isConstantRayActorShowRays);
+            Assert.Equal(0, rays.count);
             Assert.DoesNotContain("[exception]", log.ToString());
         }
 

@@ -9,7 +9,9 @@ namespace Velravex
     /// cooldown. The attack belongs to the weapon (Owner) and to its actor (ActorOwnerId) and carries the
     /// weapon's damage against the team the actor targets. A projectile flies as the weapon's bullet view
     /// towards the aim position (or along the targeting direction) over the weapon's range, and goes on a hit
-    /// or at its end; a melee attack is resolved by AttackMeleeAffectSystem. Only these two types are made here.
+    /// or at its end; a melee attack is resolved by AttackMeleeAffectSystem. Only these two types are made here; a
+    /// constant ray weapon instead has its actor show the weapon's rays (ConstantRayActorShowRaysSystem) until they
+    /// are stopped.
     /// A projectile weapon also shoots its additional attacks; the weapon's bounce and chain go with each attack.
     /// </summary>
     public sealed class AttackingPerformAttackSystem : IExecuteSystem
@@ -34,8 +36,15 @@ namespace Velravex
 
                 var type = weapon.attackingAttackType.Value;
                 var actor = AttackHelper.GetWeaponOwnerForWeapon(weapon);
-                if ((type != AttackType.Projectile && type != AttackType.Melee) || actor == null || actor.isDestroyed || !actor.hasPosition || !AttackingHelper.IsCooldownReady(weapon))
+                if ((type != AttackType.Projectile && type != AttackType.Melee && type != AttackType.ConstantRay) || actor == null || actor.isDestroyed || !actor.hasPosition || !AttackingHelper.IsCooldownReady(weapon))
                 {
+                    continue;
+                }
+
+                if (type == AttackType.ConstantRay)
+                {
+                    actor.ReplaceConstantRayActor(weapon.attackingConstantRay.Value);
+                    actor.isConstantRayActorShowRays = true;
                     continue;
                 }
 

@@ -5,7 +5,9 @@ namespace Velravex
 {
     /// <summary>
     /// An enemy that dies with ExplodingData (its exploding extras) sets off an explosion of that data where it
-    /// died, belonging to it and hitting the team it fought.
+    /// died, belonging to it and hitting the team it fought (ExplodingExplodeSystem sets it off). As for the split
+    /// (SpawnOnDeadSpawnEnemiesSystem), an enemy killed by its own cause (the minions killed with their boss) does not
+    /// explode.
     /// </summary>
     public sealed class ExplodingEnemyOnDeadSystem : ReactiveSystem<GameEntity>
     {
@@ -17,7 +19,8 @@ namespace Velravex
             context.CreateCollector(GameMatcher.HealthDead.Added());
 
         protected override bool Filter(GameEntity entity) =>
-            entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition;
+            entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition && entity.hasId
+            && !(entity.hasHealthLastCause && entity.healthLastCause.Value.causeEntityId == entity.id.value);
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -38,6 +38,8 @@ namespace Velravex
             Add(new AttackingPerformAttackSystem(contexts));
             Add(new AttackBuffActivateOwnerBuffsSystem(contexts));
             Add(new AttackMeleeAffectSystem(contexts));
+            Add(new ConstantRayActorShowRaysSystem(contexts));
+            Add(new ConstantRayAffectSystem(contexts));
             // Multiplied bullets are copies of the attack as its buffs left it; a projectile's size scales its view.
             Add(new AttackBulletMultiplySystem(contexts));
             Add(new GrowBulletSystem(contexts));
@@ -63,9 +65,10 @@ namespace Velravex
             Add(new PushingProcessRequestSystem(contexts));
             Add(new HealthApplyChangeRequestSystem(contexts));
             Add(new LowHPBonusHealthChangedSystem(contexts));
-            // A dying enemy splits into its spawn-on-dead enemies or explodes.
+            // A dying enemy splits into its spawn-on-dead enemies or explodes; explosions go off.
             Add(new SpawnOnDeadSpawnEnemiesSystem(contexts));
             Add(new ExplodingEnemyOnDeadSystem(contexts));
+            Add(new ExplodingExplodeSystem(contexts));
             Add(new DazedStartSystem(contexts));
             Add(new DazedUpdateTimerSystem(contexts));
             Add(new DazedWakeUpSystem(contexts));
