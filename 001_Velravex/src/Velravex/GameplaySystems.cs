@@ -15,14 +15,15 @@ namespace Velravex
             Add(new InputSystems(contexts));
             Add(new InventoryProcessInputSystem(contexts));
             Add(new InventoryProcessRequestsSystem(contexts));
-            // Buffs start working, and follow the weapon changes the requests made.
-            Add(new BuffHandleCreatedSystem(contexts));
+            // Buffs follow the weapon changes the requests made.
             Add(new BuffHandleWeaponChangeSystem(contexts));
             Add(new SpecialHandleOwnerChangeSystem(contexts));
             Add(new SpecialUseSystem(contexts));
 
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
+            // New buffs start working once their owner's view (and a player's shell, which a skin changes) is made.
+            Add(new BuffHandleCreatedSystem(contexts));
             Add(new ViewAssignBehaviourSystem(contexts));
             Add(new ViewSyncPositionSystem(contexts));
             Add(new CooldownUpdateSystem(contexts));
