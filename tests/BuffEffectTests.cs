@@ -164,6 +164,20 @@ namespace Velravex.Tests
             Assert.Equal(1f, AttackingHelper.GetAttackSpeedMultiplier(AttackingHelper.GetWeaponForAttackingActor(player)));
         }
 
+        [Fact]
+        public void AKillByTheHoldersPoisonAreaStealsLife()
+        {
+            GameHost host = Practice(PerkType.LIFE_STEAL);
+            GameEntity player = Player(host);
+            PerksHelper.CreatePerk(PerkType.POISON_AREA, player.id.value);
+            Change(host, player, -2);
+            ShootOnce(host);
+            // The toad (3 left) dies on the area's third tick, three seconds after the hit: the kill is the player's.
+            host.Frames(190);
+            Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Enemy).NoneOf(GameMatcher.Destroyed)).GetEntities());
+            Assert.Equal(4, player.healthCurrent.Value);
+        }
+
         /// <summary>A health change as the heart, medkit and station handlers make it.</summary>
         private static void Change(GameHost host, GameEntity target, int amount)
         {

@@ -65,6 +65,7 @@ namespace Velravex
                 var effect = CreateOverTimeEffect(poison.AffectingOverTimeData);
                 effect.AddAffectingOverTimeSingleTarget(targetId);
                 effect.AddPoisonDamage(poison.Damage, team);
+                AddActor(attack, effect);
             }
 
             if (attack.hasFireSpreading && attack.fireSpreading.TargetedTeam == team)
@@ -73,6 +74,7 @@ namespace Velravex
                 var effect = CreateOverTimeEffect(fire.AffectingOverTimeData);
                 effect.AddAffectingOverTimeSingleTarget(targetId);
                 effect.AddFireDamage(Mathf.RoundToInt(fire.FireDamage), team);
+                AddActor(attack, effect);
             }
         }
 
@@ -148,6 +150,19 @@ namespace Velravex
             area.AddPosition(center);
             area.AddDamage(attack.damage.Value, team);
             area.AddAffectingArea(new AffectingAreaData(null, Physics2D.AllLayers, areaData.Range));
+            AddActor(attack, area);
+        }
+
+        /// <summary>
+        /// Damage over time and areas belong to the attack's actor, as a mine or an explosion does: a kill they make is
+        /// the actor's (life steal).
+        /// </summary>
+        private static void AddActor(GameEntity attack, GameEntity effect)
+        {
+            if (attack.hasActorOwnerId)
+            {
+                effect.AddActorOwnerId(attack.actorOwnerId.Value);
+            }
         }
 
         private static GameEntity CreateTimedEffect(int targetId, float duration)
