@@ -34,8 +34,6 @@ namespace Velravex
             Add(new AudioGameAmbientSystem(contexts));
             Add(new ProcessOptionsInputSystem(contexts));
             Add(new PauseProcessSystem(contexts));
-            // What is owned goes with its owner in the run too (the lobby runs its own in LobbySystems).
-            Add(new DestroyOnOwnerDestroyedSystem(contexts));
         }
     }
 }
