@@ -18,8 +18,7 @@ namespace Velravex.Host
     /// in Unity's order with a fixed delta time, and takes script lines (input, console commands, dumps).
     /// Script lines: "frames N", "press P ACTION", "release P ACTION", "axis P ACTION VALUE" (P = 0-3 or "system",
     /// ACTION = a RewiredConsts.Action or RInput constant name), "connect P", "disconnect P", "command LINE",
-    /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "objects PATH [DEPTH]", "saved KEY",
-    /// "seed N" (reseeds UnityEngine.Random, so what the game rolls next is the same on every run), "# comment".
+    /// "dump game|input|ui|state [Component]", "scenes", "load SCENE", "objects PATH [DEPTH]", "saved KEY", "# comment".
     /// </summary>
     public sealed class GameHost
     {
@@ -61,7 +60,7 @@ namespace Velravex.Host
             }
 
             EngineLoop.Reset();
-            // The same dice on every start, so a script or test plays out the same way each time ("seed N" changes them).
+            // The same dice on every start, so a script or test plays out the same way each time.
             UnityEngine.Random.InitState(0);
             EngineLoop.FrameDeltaTime = 1f / 60f;
             EngineLoop.ExecutionOrder = ScriptOrder.Of;
@@ -159,9 +158,6 @@ namespace Velravex.Host
                         break;
                     case "saved":
                         Output.Write(Saved(parts[1]));
-                        break;
-                    case "seed":
-                        UnityEngine.Random.InitState(int.Parse(parts[1], CultureInfo.InvariantCulture));
                         break;
                     default:
                         Output.WriteLine("[host] unknown command: " + parts[0]);
