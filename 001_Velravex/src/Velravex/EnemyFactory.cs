@@ -44,8 +44,7 @@ namespace Velravex
             // Sets current and max health to the same value, so every enemy starts at full health.
             RecalculateEnemyHp(enemy, enemySettings);
             SetupEnemyEntity(enemy, enemySettings);
-            DefineJumping(enemy, enemySettings);
-            DefineRushing(enemy, enemySettings);
+            DefineSpecialMoves(enemy, enemySettings);
             DefineSpawnOnDead(enemy, enemySettings);
             DefineExploding(enemy, enemySettings);
                 
@@ -80,10 +79,10 @@ namespace Velravex
         }
         
         /// <summary>
-        /// Jumping extras give the enemy a jumping special move entity owned by it, which its behaviour tree's
-        /// jump tasks drive.
+        /// Jumping and rushing extras give the enemy a jumping or rushing special move entity owned by it, which its
+        /// behaviour tree's jump and rush tasks drive.
         /// </summary>
-        private void DefineJumping(GameEntity enemy, IEnemySettings enemySettings)
+        private void DefineSpecialMoves(GameEntity enemy, IEnemySettings enemySettings)
         {
             if (enemySettings.Extras == null)
             {
@@ -92,35 +91,29 @@ namespace Velravex
 
             foreach (var jumpingSettings in enemySettings.Extras.OfType<EnemyJumpingSettings>())
             {
-                var jumping = Contexts.sharedInstance.game.CreateEntity();
-                jumping.AddSpecialMove(jumpingSettings.JumpingData);
+                var jumping = CreateSpecialMove(enemy, jumpingSettings.JumpingData);
                 jumping.AddSpecialMoveJumping(jumpingSettings.JumpingData);
-                jumping.AddOwner(enemy.id.value);
-                jumping.isDestroyOnOwnerDestroyed = true;
                 enemy.AddSpecialMoveToActor(jumping);
-            }
-        }
-
-        /// <summary>
-        /// Rushing extras give the enemy a rushing special move entity owned by it, which its behaviour tree's
-        /// rush tasks drive.
-        /// </summary>
-        private void DefineRushing(GameEntity enemy, IEnemySettings enemySettings)
-        {
-            if (enemySettings.Extras == null)
-            {
-                return;
             }
 
             foreach (var rushingSettings in enemySettings.Extras.OfType<EnemyRushingSettings>())
             {
-                var rushing = Contexts.sharedInstance.game.CreateEntity();
-                rushing.AddSpecialMove(rushingSettings.RushingData);
+                var rushing = CreateSpecialMove(enemy, rushingSettings.RushingData);
                 rushing.AddSpecialMoveRushing(rushingSettings.RushingData);
-                rushing.AddOwner(enemy.id.value);
-                rushing.isDestroyOnOwnerDestroyed = true;
                 enemy.AddSpecialMoveToActor(rushing);
             }
+        }
+
+        /// <summary>
+        /// A special move entity of the data, owned by the enemy and destroyed with it.
+        /// </summary>
+        private static GameEntity CreateSpecialMove(GameEntity enemy, SpecialMoveData data)
+        {
+            var specialMove = Contexts.sharedInstance.game.CreateEntity();
+            specialMove.AddSpecialMove(data);
+            specialMove.AddOwner(enemy.id.value);
+            specialMove.isDestroyOnOwnerDestroyed = true;
+            return specialMove;
         }
 
         /// <summary>
