@@ -80,6 +80,15 @@ namespace Velravex
         }
 
         /// <summary>
+        /// An enemy killed by its own cause: that is how RoomHandleBossKilledSystem kills the enemies left when the
+        /// boss dies, and such an enemy neither splits nor explodes.
+        /// </summary>
+        public static bool IsKilledByItself(GameEntity enemy)
+        {
+            return enemy.hasHealthLastCause && enemy.healthLastCause.Value.causeEntityId == enemy.id.value;
+        }
+
+        /// <summary>
         /// Only entities that have an Enemy component and are destroyed can count as killed. An
         /// enemy that will spawn children on death never counts. A spawned child counts only when
         /// it is the last of its siblings.

@@ -20,7 +20,7 @@ namespace Velravex
 
         protected override bool Filter(GameEntity entity) =>
             entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition && entity.hasId
-            && !(entity.hasHealthLastCause && entity.healthLastCause.Value.causeEntityId == entity.id.value);
+            && !EnemyHelper.IsKilledByItself(entity);
 
         protected override void Execute(List<GameEntity> entities)
         {

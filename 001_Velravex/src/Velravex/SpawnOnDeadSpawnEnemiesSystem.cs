@@ -25,7 +25,7 @@ namespace Velravex
 
         protected override bool Filter(GameEntity entity) =>
             entity.isHealthDead && entity.hasSpawnOnDead && entity.hasPosition && entity.hasId
-            && !(entity.hasHealthLastCause && entity.healthLastCause.Value.causeEntityId == entity.id.value);
+            && !EnemyHelper.IsKilledByItself(entity);
 
         protected override void Execute(List<GameEntity> entities)
         {
