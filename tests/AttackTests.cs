@@ -3,6 +3,7 @@ using Entitas;
 using UnityEngine;
 using Velravex.Host;
 using Xunit;
+using static Velravex.Tests.PracticeRoom;
 
 namespace Velravex.Tests
 {
@@ -12,24 +13,6 @@ namespace Velravex.Tests
     /// </summary>
     public class AttackTests
     {
-        private static GameHost Practice(StringWriter log)
-        {
-            GameHost host = GameHost.Start(Scenes.Practice, log);
-            host.Frames(2);
-            return host;
-        }
-
-        private static void Tap(GameHost host, string action)
-        {
-            host.Run("press 0 " + action);
-            host.Frames(2);
-            host.Run("release 0 " + action);
-            host.Frames(2);
-        }
-
-        private static GameEntity Player(GameHost host) =>
-            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
-
         private static int TargetOf(GameHost host) => Player(host).targetingCurrentTarget.EntityId;
 
         /// <summary>Counts the attack entities made from now on (bullets go when they hit).</summary>

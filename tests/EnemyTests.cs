@@ -6,6 +6,7 @@ using Entitas;
 using UnityEngine;
 using Velravex.Host;
 using Xunit;
+using static Velravex.Tests.PracticeRoom;
 
 namespace Velravex.Tests
 {
@@ -16,24 +17,6 @@ namespace Velravex.Tests
     /// </summary>
     public class EnemyTests
     {
-        private static GameHost Practice(StringWriter log)
-        {
-            GameHost host = GameHost.Start(Scenes.Practice, log);
-            host.Frames(2);
-            return host;
-        }
-
-        private static void Tap(GameHost host, string action)
-        {
-            host.Run("press 0 " + action);
-            host.Frames(2);
-            host.Run("release 0 " + action);
-            host.Frames(2);
-        }
-
-        private static GameEntity Player(GameHost host) =>
-            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
-
         private static GameEntity Toad(GameHost host) =>
             host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Type == EnemyType.M12_T1_JUMPING_TOAD);
 

@@ -1,0 +1,31 @@
+using System.IO;
+using Entitas;
+using Velravex.Host;
+
+namespace Velravex.Tests
+{
+    /// <summary>
+    /// The practice room the attack and enemy tests play in: a player with the Assault gun at (-2, 0) and a toad at
+    /// (3, 0), driven by player 0's pad.
+    /// </summary>
+    internal static class PracticeRoom
+    {
+        public static GameHost Practice(StringWriter log)
+        {
+            GameHost host = GameHost.Start(Scenes.Practice, log);
+            host.Frames(2);
+            return host;
+        }
+
+        public static void Tap(GameHost host, string action)
+        {
+            host.Run("press 0 " + action);
+            host.Frames(2);
+            host.Run("release 0 " + action);
+            host.Frames(2);
+        }
+
+        public static GameEntity Player(GameHost host) =>
+            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+    }
+}
