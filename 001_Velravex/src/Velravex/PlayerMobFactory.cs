@@ -14,8 +14,7 @@ namespace Velravex
             var mob = MobFactoryHelper.CreateMob(specialDataMobSettings, Team.Players, playerWeapon ?? specialDataMobSettings.Weapon);
             if (overrideCooldown && mob.hasAttackingActor && specialDataMobSettings.Weapon != null)
             {
-                Contexts.sharedInstance.game.GetEntityWithId(mob.attackingActor.WeaponEntityId)
-                    .ReplaceCooldownTime(specialDataMobSettings.Weapon.Cooldown);
+                AttackingHelper.GetWeaponForAttackingActor(mob).ReplaceCooldownTime(specialDataMobSettings.Weapon.Cooldown);
             }
 
             return mob;
