@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Entitas;
 using UnityEngine;
@@ -29,14 +28,8 @@ namespace Velravex
         {
             foreach (var actor in actors.GetEntities())
             {
-                // Candidates in a fixed order (by id), so next and previous step through the same list.
-                var candidates = gameContext.GetEntitiesWithTeam(actor.targetingTargetsTeam.Value)
-                    .Where(IsValidTarget)
-                    .OrderBy(x => x.id.value)
-                    .ToList();
-
                 // An actor whose targeting is not allowed (DisableTargetingAction) lets its target go.
-                var target = actor.isTargetingAllowed ? SelectTarget(actor, candidates) : null;
+                var target = actor.isTargetingAllowed ? SelectTarget(actor) : null;
                 if (actor.hasTargetingForceChange && actor.targetingForceChange.Value != TargetingForceChangeType.NONE)
                 {
                     actor.ReplaceTargetingForceChange(TargetingForceChangeType.NONE);
@@ -69,8 +62,14 @@ namespace Velravex
             }
         }
 
-        private GameEntity SelectTarget(GameEntity actor, List<GameEntity> candidates)
+        private GameEntity SelectTarget(GameEntity actor)
         {
+            // Candidates in a fixed order (by id), so next and previous step through the same list.
+            var candidates = gameContext.GetEntitiesWithTeam(actor.targetingTargetsTeam.Value)
+                .Where(IsValidTarget)
+                .OrderBy(x => x.id.value)
+                .ToList();
+
             if (candidates.Count == 0)
             {
                 return null;
