@@ -13,7 +13,7 @@ namespace Velravex
         private readonly IGroup<GameEntity> interactablesGroup;
         private readonly IGroup<GameEntity> actorsGroup;
         // Interactable id -> ids of the actors inside its collider last frame.
-        private readonly Dictionary<int, HashSet<int>> actorsInside = new Dictionary<int, HashSet<int>>();
+        private Dictionary<int, HashSet<int>> actorsInside = new Dictionary<int, HashSet<int>>();
 
         public InteractableAutoInteractSystem(Contexts contexts)
         {
@@ -25,7 +25,7 @@ namespace Velravex
 
         public void Execute()
         {
-            var present = new HashSet<int>();
+            var insideNow = new Dictionary<int, HashSet<int>>();
             foreach (var interactable in interactablesGroup.GetEntities())
             {
                 var collider = InteractableSelectTargetSystem.GetCollider(interactable);
@@ -34,7 +34,6 @@ namespace Velravex
                     continue;
                 }
 
-                present.Add(interactable.id.value);
                 if (!actorsInside.TryGetValue(interactable.id.value, out var wereInside))
                 {
                     wereInside = new HashSet<int>();
@@ -60,17 +59,11 @@ namespace Velravex
                     }
                 }
 
-                actorsInside[interactable.id.value] = inside;
+                insideNow[interactable.id.value] = inside;
             }
 
-            // Forget interactables that are gone or no longer auto-interacting.
-            foreach (var id in new List<int>(actorsInside.Keys))
-            {
-                if (!present.Contains(id))
-                {
-                    actorsInside.Remove(id);
-                }
-            }
+            // Interactables that are gone or no longer auto-interacting are forgotten.
+            actorsInside = insideNow;
         }
     }
 }
