@@ -10,14 +10,11 @@ namespace Velravex
     {
         public GameEntity CreatePrizeCreator(GameEntity roomEntity)
         {
-            var settings = RoomPrizeHelper.GetPrizeSettings<PrizeSettings>(RoomRewardType.Blessing);
             var boosts = Contexts.sharedInstance.state.settingsEntity.boostSettings.Value.Boosts;
             var boostType = boosts.Keys.ToList().GetRandomElementFromList();
             var boostSettings = boosts[boostType];
 
-            var machine = Contexts.sharedInstance.game.CreateEntity();
-            machine.AddViewPrefab(settings.PrizeCreatorPrefab);
-            machine.AddPosition(RoomPrizeHelper.GetPrizePosition(roomEntity));
+            var machine = ItemPrizeHelper.CreatePrizeMachine(RoomRewardType.Blessing, roomEntity);
             machine.AddBlessingMachine(false, boostType);
             machine.AddAnotherViewCreatedCallback(v =>
                 v.blessingMachineView.Value.Setup(boostType, boostSettings.Name, boostSettings.Description));

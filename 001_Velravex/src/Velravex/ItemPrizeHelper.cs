@@ -4,7 +4,8 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// The prize machine of weapon and special item rooms and the drops it hands out.
+    /// The prize machine of weapon, special item and blessing rooms, and the drops a weapon or special item
+    /// machine hands out.
     /// </summary>
     public static class ItemPrizeHelper
     {
