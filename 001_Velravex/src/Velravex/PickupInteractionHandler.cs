@@ -25,5 +25,20 @@ namespace Velravex
         protected abstract bool IsPickupValid(GameEntity pickupOwner, GameEntity pickupEntity);
 
         protected abstract void HandlePickup(GameEntity pickupOwner, GameEntity pickupEntity, out bool shouldDestroy);
+
+        /// <summary>
+        /// Destroys the weapon or special instance a dropped item left behind; the pickup gets a fresh one.
+        /// </summary>
+        protected static void DestroyDroppedInstance(GameEntity pickupEntity)
+        {
+            if (pickupEntity.hasDroppedElementId)
+            {
+                var droppedInstance = Contexts.sharedInstance.game.GetEntityWithId(pickupEntity.droppedElementId.EntityId);
+                if (droppedInstance != null)
+                {
+                    droppedInstance.isDestroyed = true;
+                }
+            }
+        }
     }
 }

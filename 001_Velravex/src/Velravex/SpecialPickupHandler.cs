@@ -18,16 +18,7 @@ namespace Velravex
 
         protected override void HandlePickup(GameEntity pickupOwner, GameEntity pickupEntity, out bool shouldDestroy)
         {
-            // The special instance left on the floor is replaced by a fresh one.
-            if (pickupEntity.hasDroppedElementId)
-            {
-                var droppedInstance = Contexts.sharedInstance.game.GetEntityWithId(pickupEntity.droppedElementId.EntityId);
-                if (droppedInstance != null)
-                {
-                    droppedInstance.isDestroyed = true;
-                }
-            }
-
+            DestroyDroppedInstance(pickupEntity);
             InventoryHelper.PutIntoInventory(pickupOwner.specialsInventory.Value, specialSettings);
             shouldDestroy = true;
         }

@@ -18,16 +18,7 @@ namespace Velravex
 
         protected override void HandlePickup(GameEntity pickupOwner, GameEntity pickupEntity, out bool shouldDestroy)
         {
-            // The weapon instance left by its last owner is replaced by a fresh one.
-            if (pickupEntity.hasDroppedElementId)
-            {
-                var droppedInstance = Contexts.sharedInstance.game.GetEntityWithId(pickupEntity.droppedElementId.EntityId);
-                if (droppedInstance != null)
-                {
-                    droppedInstance.isDestroyed = true;
-                }
-            }
-
+            DestroyDroppedInstance(pickupEntity);
             InventoryHelper.PutIntoInventory(pickupOwner.weaponsInventory.Value, weaponSettings);
             var lastOwner = pickupEntity.hasLastOwner ? pickupEntity.lastOwner.OwnerId : -1;
             Contexts.sharedInstance.state.analyticsService.Value.NotifyPlayerDropPickup(pickupOwner.id.value, lastOwner, ShopItemType.WEAPON);
