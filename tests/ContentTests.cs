@@ -9,34 +9,6 @@ namespace Velravex.Tests
 {
     public class ContentTests
     {
-        /// <summary>
-        /// Two pads join the lobby, their players take the Assault class and the first level starts in the given room
-        /// of the settings data, as RoomRewardTests starts it.
-        /// </summary>
-        private static GameHost StartRun(string firstRoom)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
-            for (int i = 0; i < 2; i++)
-            {
-                host.Run("connect system");
-                host.Run("press system Join");
-                host.Frames(2);
-                host.Run("release system Join");
-                host.Frames(30);
-            }
-
-            foreach (GameEntity player in host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities())
-            {
-                host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
-            }
-
-            LevelMapSettings map = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[0].MapSettings;
-            Scenes.Set(map, "startingRoom", AssetFiles.Load<BossRoomSettings>(firstRoom));
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
-
         private static GameEntity Player(GameHost host, int id) => host.Contexts.game
             .GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetEntities()
             .Single(p => p.player.PlayerId == id);
@@ -44,7 +16,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheKilledBossDropsAnItemAndUnlocksIt()
         {
-            GameHost host = StartRun("BossRoom");
+            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter(), 2);
             StateContext state = host.Contexts.state;
             int unlockedBefore = state.weaponsService.Value.GetAllUnlockedItems().Count + state.specialsService.Value.GetAllUnlockedItems().Count;
 
@@ -76,7 +48,7 @@ namespace Velravex.Tests
         [Fact]
         public void SpikesHurtAWalkerButNotOneInSteelShoes()
         {
-            GameHost host = StartRun("FameRoom");
+            GameHost host = RoomRewardTests.StartRun("FameRoom", new StringWriter(), 2);
             PerksHelper.CreatePerk(PerkType.STEEL_SHOES, Player(host, 0).id.value);
             host.Frames(2);
 

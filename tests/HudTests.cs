@@ -10,27 +10,6 @@ namespace Velravex.Tests
     /// <summary>The run's HUD, the run-end screens' statistics, the boss death sequence and the class selectors' panels.</summary>
     public class HudTests
     {
-        /// <summary>
-        /// A pad joins the lobby, its player takes the Assault class and the first level starts as RoomRewardTests
-        /// starts it, in the given room of the settings data.
-        /// </summary>
-        private static GameHost StartRun(string firstRoom, StringWriter log)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, log);
-            host.Run("connect system");
-            host.Run("press system Join");
-            host.Frames(2);
-            host.Run("release system Join");
-            host.Frames(30);
-            GameEntity player = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
-            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
-            LevelMapSettings map = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[0].MapSettings;
-            Scenes.Set(map, "startingRoom", AssetFiles.Load<BossRoomSettings>(firstRoom));
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
-
         private static void Tap(GameHost host, string action)
         {
             host.Run("press 0 " + action);
@@ -67,7 +46,7 @@ namespace Velravex.Tests
         public void AKillRaisesTheLikeCountOnTheRunsHud()
         {
             StringWriter log = new StringWriter();
-            GameHost host = StartRun("StartingRoom", log);
+            GameHost host = RoomRewardTests.StartRun("StartingRoom", log);
             Assert.Equal("0", Text(Presenter<UiLikesPresenter>()));
 
             Walk(host, "MoveVertical", 1, 48);
@@ -82,7 +61,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheBlessingMachinesBoostShowsItsEntryOnTheBoostsHud()
         {
-            GameHost host = StartRun("BlessingRoom", new StringWriter());
+            GameHost host = RoomRewardTests.StartRun("BlessingRoom", new StringWriter());
             UiBoostHudView[] entries = Presenter<UiBoostsHudPresenter>().GetComponentsInChildren<UiBoostHudView>(true);
             Assert.Equal(System.Enum.GetValues(typeof(BoostType)).Length, entries.Length);
             Assert.DoesNotContain(entries, e => e.IsShown);
@@ -99,7 +78,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheRunEndScreensPlusNIsTheSumOfEveryStatisticTheRunRecorded()
         {
-            GameHost host = StartRun("StartingRoom", new StringWriter());
+            GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter());
             host.Run("command Run.AddEnemyKilledStat 1");
             host.Run("command Run.AddEliteEnemyKilledStat 2");
             host.Run("command Run.AddMiniBossStat 4");
@@ -118,7 +97,7 @@ namespace Velravex.Tests
         public void TheBossDeathExplodesItAndShowsTheStageClearText()
         {
             StringWriter log = new StringWriter();
-            GameHost host = StartRun("BossRoom", log);
+            GameHost host = RoomRewardTests.StartRun("BossRoom", log);
             Assert.Contains("view(inactive)", host.Objects("Canvas/UiRoomCompletePresenter/view", 0));
             host.Frames(210);
 

@@ -12,9 +12,10 @@ namespace Velravex.Tests
     {
         /// <summary>
         /// Pads join the lobby, their players take the Assault class and the first level starts as RewardTests starts
-        /// it; the level's map begins in the given room of the settings data.
+        /// it; the level's map begins in the given room of the settings data. ContentTests and HudTests start their runs
+        /// here too.
         /// </summary>
-        private static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1)
+        internal static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1)
         {
             GameHost host = GameHost.Start(Scenes.Lobby, log);
             for (int i = 0; i < pads; i++)
