@@ -28,12 +28,10 @@ namespace Velravex
 
         protected override void Execute(List<GameEntity> entities)
         {
+            // The flag's setter leaves a player already in the room as it is.
             foreach (var player in playersGroup.GetEntities())
             {
-                if (!player.isActorEnteredRoom)
-                {
-                    player.isActorEnteredRoom = true;
-                }
+                player.isActorEnteredRoom = true;
             }
         }
     }
