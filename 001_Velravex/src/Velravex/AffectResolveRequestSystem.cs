@@ -39,19 +39,20 @@ namespace Velravex
                 if (attack != null)
                 {
                     var cause = CreateCause(attack);
-                    foreach (var target in GetTargets(request, attack))
+                    var center = GetCenter(request, attack);
+                    foreach (var target in GetTargets(request, attack, center))
                     {
                         Affect(attack, target, cause);
                     }
 
-                    AttackHitEffectsHelper.CreateAreas(attack, GetCenter(request, attack), request.affectRequest.Target != null);
+                    AttackHitEffectsHelper.CreateAreas(attack, center, request.affectRequest.Target != null);
                 }
 
                 request.isDestroyed = true;
             }
         }
 
-        private IEnumerable<GameEntity> GetTargets(GameEntity request, GameEntity attack)
+        private IEnumerable<GameEntity> GetTargets(GameEntity request, GameEntity attack, Vector2 center)
         {
             var target = request.affectRequest.Target;
             if (!attack.hasAffectingArea)
@@ -59,7 +60,6 @@ namespace Velravex
                 return target != null ? new[] { target } : new GameEntity[0];
             }
 
-            var center = GetCenter(request, attack);
             var area = attack.affectingArea.Value;
             var targets = new HashSet<GameEntity>();
             foreach (var collider in Physics2D.OverlapCircleAll(center, area.Range, area.LayerMask))
