@@ -33,7 +33,7 @@ namespace Velravex.Tests
         private static int TargetOf(GameHost host) => Player(host).targetingCurrentTarget.EntityId;
 
         /// <summary>Counts the attack entities made from now on (bullets go when they hit).</summary>
-        private static int[] CountAttacks(GameHost host)
+        internal static int[] CountAttacks(GameHost host)
         {
             int[] count = { 0 };
             host.Contexts.game.GetGroup(GameMatcher.Attack).OnEntityAdded += (g, e, i, c) => count[0]++;

@@ -36,13 +36,6 @@ namespace Velravex.Tests
             host.Frames(20);
         }
 
-        private static int[] CountAttacks(GameHost host)
-        {
-            int[] count = { 0 };
-            host.Contexts.game.GetGroup(GameMatcher.Attack).OnEntityAdded += (g, e, i, c) => count[0]++;
-            return count;
-        }
-
         [Fact]
         public void KnockBackPushesTheHitToadAwayAndStunStopsItsBehaviourForASecond()
         {
@@ -86,7 +79,7 @@ namespace Velravex.Tests
         public void MoreBiggerFasterAndPiercingBullets()
         {
             GameHost host = Practice(PerkType.MULTIPLY_BULLETS);
-            int[] attacks = CountAttacks(host);
+            int[] attacks = AttackTests.CountAttacks(host);
             host.Run("press 0 Shoot");
             host.Frames(10);
             // The shot and its two extra bullets, 15 degrees to each side.
@@ -94,7 +87,7 @@ namespace Velravex.Tests
             Assert.Equal(2, host.Contexts.game.GetGroup(GameMatcher.Attack).GetEntities().Count(a => a.position.Value.y != 0f));
 
             host = Practice(PerkType.ADDITIONAL_CONSECUTIVE_BULLET_FRONT);
-            attacks = CountAttacks(host);
+            attacks = AttackTests.CountAttacks(host);
             ShootOnce(host);
             Assert.Equal(2, attacks[0]);
             Assert.Equal(2, Toad(host).healthCurrent.Value);
@@ -138,7 +131,7 @@ namespace Velravex.Tests
         public void RapidFireHalvesTheTimeBetweenShots()
         {
             GameHost host = Practice(PerkType.RAPID_FIRE);
-            int[] attacks = CountAttacks(host);
+            int[] attacks = AttackTests.CountAttacks(host);
             host.Run("press 0 Shoot");
             // 0.3 s between shots at twice the speed: one every 9 frames instead of 18.
             host.Frames(24);
@@ -150,17 +143,17 @@ namespace Velravex.Tests
         {
             GameHost host = Practice(PerkType.HEAL_AMPLIFIER);
             GameEntity player = Player(host);
-            Change(host, player, -3);
+            HealthTests.Change(host, player, -3);
             Assert.Equal(2, player.healthCurrent.Value);
-            Change(host, player, 1);
+            HealthTests.Change(host, player, 1);
             Assert.Equal(4, player.healthCurrent.Value);
 
             // At 2 health and below the fire-rate bonus is an attack speed multiplier of 2; above it goes.
             host = Practice(PerkType.LOW_HP_ATTACK_FREQ_BONUS);
             player = Player(host);
-            Change(host, player, -3);
+            HealthTests.Change(host, player, -3);
             Assert.Equal(2f, AttackingHelper.GetAttackSpeedMultiplier(AttackingHelper.GetWeaponForAttackingActor(player)));
-            Change(host, player, 2);
+            HealthTests.Change(host, player, 2);
             Assert.Equal(1f, AttackingHelper.GetAttackSpeedMultiplier(AttackingHelper.GetWeaponForAttackingActor(player)));
         }
 
@@ -170,7 +163,7 @@ namespace Velravex.Tests
             GameHost host = Practice(PerkType.LIFE_STEAL);
             GameEntity player = Player(host);
             PerksHelper.CreatePerk(PerkType.POISON_AREA, player.id.value);
-            Change(host, player, -2);
+            HealthTests.Change(host, player, -2);
             ShootOnce(host);
             // The toad (3 left) dies on the area's third tick, three seconds after the hit: the kill is the player's.
             host.Frames(190);
@@ -178,33 +171,10 @@ namespace Velravex.Tests
             Assert.Equal(4, player.healthCurrent.Value);
         }
 
-        /// <summary>A health change as the heart, medkit and station handlers make it.</summary>
-        private static void Change(GameHost host, GameEntity target, int amount)
-        {
-            host.Contexts.game.CreateEntity().AddHealthChangeRequest(target.id.value, new HealthChangeCause(HealthChangeCause.NoEntity, "test"), amount);
-            host.Frames(1);
-        }
-
         [Fact]
         public void AnAuraFollowsItsOwnerAndGivesItsBuffToThePartnersInsideIt()
         {
-            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
-            host.Frames(5);
-            foreach (string pad in new[] { "system", "1" })
-            {
-                host.Run("connect " + pad);
-                host.Run("press " + pad + " Join");
-                host.Frames(2);
-                host.Run("release " + pad + " Join");
-                host.Frames(30);
-            }
-
-            host.Run("press 0 Confirm");
-            host.Run("press 1 Confirm");
-            host.Frames(2);
-            host.Run("release 0 Confirm");
-            host.Run("release 1 Confirm");
-            host.Frames(90);
+            GameHost host = HealthTests.Lobby(2);
             GameEntity[] players = host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities().OrderBy(p => p.player.PlayerId).ToArray();
             PerksHelper.CreatePerk(PerkType.AURA_OF_RESIST, players[0].id.value);
             host.Frames(3);

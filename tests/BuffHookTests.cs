@@ -10,14 +10,6 @@ namespace Velravex.Tests
     /// </summary>
     public class BuffHookTests
     {
-        private static void Tap(GameHost host, string action, int heldFrames = 2)
-        {
-            host.Run("press 0 " + action);
-            host.Frames(heldFrames);
-            host.Run("release 0 " + action);
-            host.Frames(2);
-        }
-
         private static GameEntity[] BuffsOf(GameHost host, GameEntity actor) =>
             host.Contexts.game.GetGroup(GameMatcher.Buff).GetEntities().Where(b => b.owner.OwnerId == actor.id.value).ToArray();
 
@@ -31,7 +23,7 @@ namespace Velravex.Tests
             GameEntity player = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
             host.Run("command Weapons.Create BASIC_SHOTGUN");
             host.Frames(2);
-            Tap(host, "Interact");
+            InventoryTests.Tap(host, "Interact");
 
             int shotgun = player.attackingActor.WeaponEntityId;
             GameEntity[] buffs = BuffsOf(host, player);
@@ -46,7 +38,7 @@ namespace Velravex.Tests
             Assert.Equal(2f, attack.pushingForce.Value);
             Assert.True(attack.hasAffectingArea);
 
-            Tap(host, "Weapon_Swap_Drop", 24);
+            InventoryTests.Tap(host, "Weapon_Swap_Drop", 24);
 
             Assert.False(player.hasAttackingActor);
             Assert.Empty(BuffsOf(host, player));

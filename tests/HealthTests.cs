@@ -20,7 +20,7 @@ namespace Velravex.Tests
         }
 
         /// <summary>The lobby (no enemies) with pads 0..count-1 joined, then their skins confirmed.</summary>
-        private static GameHost Lobby(int count)
+        internal static GameHost Lobby(int count)
         {
             GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
             host.Frames(5);
@@ -54,7 +54,7 @@ namespace Velravex.Tests
                 .GetEntities().Single(p => p.player.PlayerId == id);
 
         /// <summary>A health change as the heart, medkit and station handlers make it.</summary>
-        private static void Change(GameHost host, GameEntity target, int amount)
+        internal static void Change(GameHost host, GameEntity target, int amount)
         {
             host.Contexts.game.CreateEntity().AddHealthChangeRequest(target.id.value, new HealthChangeCause(HealthChangeCause.NoEntity, "test"), amount);
             host.Frames(1);

@@ -26,7 +26,7 @@ namespace Velravex.Tests
             return host;
         }
 
-        private static void Tap(GameHost host, string action, int heldFrames = 2)
+        internal static void Tap(GameHost host, string action, int heldFrames = 2)
         {
             host.Run("press 0 " + action);
             host.Frames(heldFrames);
