@@ -4,20 +4,13 @@ using UnityEngine;
 using Velravex.Host;
 using Velravex.Ui;
 using Xunit;
+using static Velravex.Tests.PracticeRoom;
 
 namespace Velravex.Tests
 {
     /// <summary>The run's HUD, the run-end screens' statistics, the boss death sequence and the class selectors' panels.</summary>
     public class HudTests
     {
-        private static void Tap(GameHost host, string action)
-        {
-            host.Run("press 0 " + action);
-            host.Frames(2);
-            host.Run("release 0 " + action);
-            host.Frames(2);
-        }
-
         private static void Walk(GameHost host, string axis, float value, int frames)
         {
             host.Run($"axis 0 {axis} {value}");

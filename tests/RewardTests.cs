@@ -5,6 +5,7 @@ using UnityEngine.SceneManagement;
 using Velravex.Host;
 using Velravex.Ui;
 using Xunit;
+using static Velravex.Tests.PracticeRoom;
 
 namespace Velravex.Tests
 {
@@ -36,14 +37,6 @@ namespace Velravex.Tests
             host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
             host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
             host.Frames(300);
-        }
-
-        private static void Tap(GameHost host, string action)
-        {
-            host.Run("press 0 " + action);
-            host.Frames(2);
-            host.Run("release 0 " + action);
-            host.Frames(2);
         }
 
         private static bool GameOverShown(GameHost host) =>
