@@ -9,6 +9,12 @@ namespace Velravex
             => Contexts.sharedInstance.game.GetEntityWithId(actor.attackingActor.WeaponEntityId);
 
         /// <summary>
+        /// The team the actor's attacks hurt: the one it targets, else the team opposite its own.
+        /// </summary>
+        public static Team GetTargetedTeam(GameEntity actor)
+            => actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
+
+        /// <summary>
         /// A weapon without a cooldown (zero cooldown in its settings) is always ready.
         /// </summary>
         public static bool IsCooldownReady(GameEntity weapon) =>

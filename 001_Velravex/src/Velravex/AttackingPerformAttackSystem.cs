@@ -79,7 +79,7 @@ namespace Velravex
                 attack.AddTeam(actor.team.Value);
             }
 
-            var targetedTeam = actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
+            var targetedTeam = AttackingHelper.GetTargetedTeam(actor);
             attack.AddDamage(weapon.attackingDamage.Value, targetedTeam);
             AttackHelper.TryDecorateWithShotByEnemy(actor, attack);
             if (weapon.hasAttackingBounce)

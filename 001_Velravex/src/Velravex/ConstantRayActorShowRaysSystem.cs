@@ -50,7 +50,7 @@ namespace Velravex
             var view = actor.constantRayActorView.Value;
             var group = actor.constantRayActor.Value;
             var weapon = AttackingHelper.GetWeaponForAttackingActor(actor);
-            var targetedTeam = actor.hasTargetingTargetsTeam ? actor.targetingTargetsTeam.Value : actor.team.Value.Opposite();
+            var targetedTeam = AttackingHelper.GetTargetedTeam(actor);
             for (var i = 0; i < group.Rays.Count; i++)
             {
                 var ray = gameContext.CreateEntity();
