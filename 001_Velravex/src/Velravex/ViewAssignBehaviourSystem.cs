@@ -32,7 +32,12 @@ namespace Velravex
             {
                 // The tree lives on the view's GameObject; a pooled view taken again keeps its tree, which takes the
                 // new entity's behaviour (its tasks find the new entity).
-                BehaviorTree bt = e.view.Value.GetComponent<BehaviorTree>() ?? e.view.Value.AddComponent<BehaviorTree>();
+                BehaviorTree bt = e.view.Value.GetComponent<BehaviorTree>();
+                if (bt == null)
+                {
+                    bt = e.view.Value.AddComponent<BehaviorTree>();
+                }
+
                 bt.PauseWhenDisabled = false;
                 bt.ExternalBehavior = e.viewExternalBehaviour.Value;
                 // With EnabledOnCreated false the tree is attached but stays disabled until
