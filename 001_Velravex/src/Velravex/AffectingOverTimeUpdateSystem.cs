@@ -10,7 +10,7 @@ namespace Velravex
     /// with its damage; once its total duration is over the effect ends (a stunned enemy is started again). An
     /// effect on a target that is gone ends with it.
     /// </summary>
-    public sealed class AffectingOverTimeUpdateSystem : IExecuteSystem
+    public class AffectingOverTimeUpdateSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> effects;

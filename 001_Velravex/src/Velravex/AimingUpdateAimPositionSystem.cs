@@ -7,7 +7,7 @@ namespace Velravex
     /// attacking view aims there too. Without a target the weapon has no aim position, so it attacks along the
     /// targeting direction.
     /// </summary>
-    public sealed class AimingUpdateAimPositionSystem : IExecuteSystem
+    public class AimingUpdateAimPositionSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> actors;
 

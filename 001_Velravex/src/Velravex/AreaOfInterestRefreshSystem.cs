@@ -9,7 +9,7 @@ namespace Velravex
     /// Each frame lists the players standing in each area of interest (inside the area's collider) and shows
     /// their number. Areas that are fully ready are left alone until the level selection resets them.
     /// </summary>
-    public sealed class AreaOfInterestRefreshSystem : IExecuteSystem
+    public class AreaOfInterestRefreshSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> areasGroup;
         private readonly IGroup<GameEntity> playersGroup;

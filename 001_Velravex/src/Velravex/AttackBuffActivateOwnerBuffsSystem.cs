@@ -6,7 +6,7 @@ namespace Velravex
     /// A new attack gets the work of its actor's buffs; a buff bound to a weapon (AttackingBuffFlag)
     /// works only on the attacks of that weapon. Attacks flagged AttackIgnoreBuffs get none.
     /// </summary>
-    public sealed class AttackBuffActivateOwnerBuffsSystem : AttackBuffActivateSystem
+    public class AttackBuffActivateOwnerBuffsSystem : AttackBuffActivateSystem
     {
         public AttackBuffActivateOwnerBuffsSystem(Contexts contexts) : base(contexts)
         {

@@ -14,7 +14,7 @@ namespace Velravex
     /// are stopped.
     /// A projectile weapon also shoots its additional attacks; the weapon's bounce and chain go with each attack.
     /// </summary>
-    public sealed class AttackingPerformAttackSystem : IExecuteSystem
+    public class AttackingPerformAttackSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> weapons;

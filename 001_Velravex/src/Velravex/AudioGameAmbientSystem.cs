@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Each room scene starts with the out-of-battle music; the room systems switch it as the fight starts and ends.
     /// </summary>
-    public sealed class AudioGameAmbientSystem : IInitializeSystem
+    public class AudioGameAmbientSystem : IInitializeSystem
     {
         private readonly StateContext stateContext;
 

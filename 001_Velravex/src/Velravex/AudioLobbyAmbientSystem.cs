@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// The lobby plays the out-of-battle music from the start.
     /// </summary>
-    public sealed class AudioLobbyAmbientSystem : IInitializeSystem
+    public class AudioLobbyAmbientSystem : IInitializeSystem
     {
         private readonly StateContext stateContext;
 

@@ -9,7 +9,7 @@ namespace Velravex
     /// Each frame lists the living actors of an aura's team that stand inside the aura's view collider (the aura's
     /// owner among them) and, when the list changes, hands it to the aura's handler.
     /// </summary>
-    public sealed class AuraProcessActorsInsideSystem : IExecuteSystem
+    public class AuraProcessActorsInsideSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> auras;

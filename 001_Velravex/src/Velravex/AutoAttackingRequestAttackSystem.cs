@@ -8,7 +8,7 @@ namespace Velravex
     /// has a target, it stands still. Then the weapon is asked to perform an attack, as the shoot input does for
     /// a player.
     /// </summary>
-    public sealed class AutoAttackingRequestAttackSystem : IExecuteSystem
+    public class AutoAttackingRequestAttackSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> actors;
 

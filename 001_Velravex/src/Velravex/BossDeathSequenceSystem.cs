@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Plays the boss or mini boss death sequence when one is killed.
     /// </summary>
-    public sealed class BossDeathSequenceSystem : ReactiveSystem<GameEntity>
+    public class BossDeathSequenceSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -15,13 +15,17 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.HealthDead.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.HealthDead.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasEnemy
-            && (entity.enemy.Rank == EnemyRank.Boss || entity.enemy.Rank == EnemyRank.MiniBoss)
-            && EnemyHelper.IsEnemyConsideredKilled(entity);
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasEnemy
+                   && (entity.enemy.Rank == EnemyRank.Boss || entity.enemy.Rank == EnemyRank.MiniBoss)
+                   && EnemyHelper.IsEnemyConsideredKilled(entity);
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// A destroyed perk takes the buff flagged with its id (PerkBuffFlag) with it.
     /// </summary>
-    public sealed class BuffDestroyWithPerkSystem : ReactiveSystem<GameEntity>
+    public class BuffDestroyWithPerkSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> perkBuffs;
 
@@ -15,10 +15,15 @@ namespace Velravex
             perkBuffs = contexts.game.GetGroup(GameMatcher.PerkBuffFlag);
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isDestroyed && entity.hasPerk && entity.hasId;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isDestroyed && entity.hasPerk && entity.hasId;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

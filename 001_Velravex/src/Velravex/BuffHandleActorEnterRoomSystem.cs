@@ -6,16 +6,21 @@ namespace Velravex
     /// <summary>
     /// An actor that enters the room (ActorEnteredRoom) lets its buffs know.
     /// </summary>
-    public sealed class BuffHandleActorEnterRoomSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleActorEnterRoomSystem : ReactiveSystem<GameEntity>
     {
         public BuffHandleActorEnterRoomSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ActorEnteredRoom.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ActorEnteredRoom.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isActorEnteredRoom && entity.hasId;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isActorEnteredRoom && entity.hasId;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// Every buff hears of each enemy considered killed (EnemyHelper.IsEnemyConsideredKilled); the
     /// buff itself checks whether its owner made the kill.
     /// </summary>
-    public sealed class BuffHandleActorKilledSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleActorKilledSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> buffs;
 
@@ -16,10 +16,15 @@ namespace Velravex
             buffs = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Buff).NoneOf(GameMatcher.Destroyed));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.IsEnemyConsideredKilled();
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.IsEnemyConsideredKilled();
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// A destroyed buff undoes its work on its owner, in the frame it is flagged, before the
     /// entity is removed. Without its owner there is nothing left to undo.
     /// </summary>
-    public sealed class BuffHandleCleanupSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleCleanupSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -16,10 +16,15 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isDestroyed && entity.hasBuff && entity.hasOwner;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isDestroyed && entity.hasBuff && entity.hasOwner;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -8,7 +8,7 @@ namespace Velravex
     /// and its buffs hear of the death; a dazed player that wakes up is resurrected and its buffs
     /// build them again.
     /// </summary>
-    public sealed class BuffHandleOwnerDeadSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleOwnerDeadSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> auras;
 
@@ -17,10 +17,15 @@ namespace Velravex
             auras = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Aura, GameMatcher.Owner));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.HealthDead.Added(), GameMatcher.Dazed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.HealthDead.Added(), GameMatcher.Dazed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasId && (entity.isHealthDead || entity.isDazed);
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasId && (entity.isHealthDead || entity.isDazed);
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

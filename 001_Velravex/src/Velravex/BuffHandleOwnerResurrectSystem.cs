@@ -6,17 +6,21 @@ namespace Velravex
     /// <summary>
     /// A dazed player that wakes up (Dazed gone, not HealthDead) comes back: its buffs hear of it.
     /// </summary>
-    public sealed class BuffHandleOwnerResurrectSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleOwnerResurrectSystem : ReactiveSystem<GameEntity>
     {
         public BuffHandleOwnerResurrectSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Dazed.Removed());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Dazed.Removed());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasId && !entity.isDazed && !entity.isHealthDead && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasId && !entity.isDazed && !entity.isHealthDead && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

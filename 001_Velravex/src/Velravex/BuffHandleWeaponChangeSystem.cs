@@ -8,7 +8,7 @@ namespace Velravex
     /// the one equipped. The equipped weapon's AttackingBuffs become buffs of the actor bound to that
     /// weapon (AttackingBuffFlag); they go when the weapon is put away or dropped.
     /// </summary>
-    public sealed class BuffHandleWeaponChangeSystem : ReactiveSystem<GameEntity>
+    public class BuffHandleWeaponChangeSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -20,10 +20,15 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.AttackingActor.AddedOrRemoved());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.AttackingActor.AddedOrRemoved());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasId;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasId;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -9,7 +9,7 @@ namespace Velravex
     /// with the ray's index, data and ends on the view), owned by it and carrying its weapon's damage against the team
     /// it targets; when it stops showing them (StopShowingRays), its rays go.
     /// </summary>
-    public sealed class ConstantRayActorShowRaysSystem : ReactiveSystem<GameEntity>
+    public class ConstantRayActorShowRaysSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> rays;
@@ -20,10 +20,15 @@ namespace Velravex
             rays = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.ConstantRay, GameMatcher.Owner));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ConstantRayActorShowRays.AddedOrRemoved());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ConstantRayActorShowRays.AddedOrRemoved());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasId && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasId && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// Each frame a constant ray follows its actor's view (its ends are the view's points for its index) and hits
     /// every entity on its group's attack layers that lies along it, within half the view's ray height of its line.
     /// </summary>
-    public sealed class ConstantRayAffectSystem : IExecuteSystem
+    public class ConstantRayAffectSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> rays;

@@ -8,7 +8,7 @@ namespace Velravex
     /// the frame time (a weapon's times its owner's attack speed multiplier) until it reaches its time, and
     /// isCooldownReset restarts one from zero.
     /// </summary>
-    public sealed class CooldownUpdateSystem : IExecuteSystem
+    public class CooldownUpdateSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

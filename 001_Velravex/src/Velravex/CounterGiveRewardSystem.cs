@@ -7,7 +7,7 @@ namespace Velravex
     /// When a counter room completes, its counter drops what is left of its reward: likes to the
     /// vault or fame to the run.
     /// </summary>
-    public sealed class CounterGiveRewardSystem : ReactiveSystem<GameEntity>
+    public class CounterGiveRewardSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> countersGroup;
 
@@ -17,10 +17,15 @@ namespace Velravex
                 .NoneOf(GameMatcher.CounterRewardGiven));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.RoomCompleted.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.RoomCompleted.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isRoomCompleted;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isRoomCompleted;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// When a room with a counter activates, the counter counts down and then starts the room's
     /// waves.
     /// </summary>
-    public sealed class CounterStartSystem : ReactiveSystem<GameEntity>
+    public class CounterStartSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> countersGroup;
 
@@ -16,10 +16,15 @@ namespace Velravex
             countersGroup = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Counter, GameMatcher.CounterView));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.RoomActivated.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.RoomActivated.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isRoomActivated && entity.hasRoom;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isRoomActivated && entity.hasRoom;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// While the waves of a counter room run, the counter's reward falls from its max to its min
     /// over the counter's seconds (longer with a COUNTER_ROOMS_TIME_UPGRADE sponsor).
     /// </summary>
-    public sealed class CounterTickSystem : IExecuteSystem
+    public class CounterTickSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly StateContext stateContext;

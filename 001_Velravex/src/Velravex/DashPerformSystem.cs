@@ -8,7 +8,7 @@ namespace Velravex
     /// dash's force multiplier and invincibility, lasts the dash's duration, then stops and restarts the dash
     /// cooldown. A dash started from a done cooldown leaves a double dash when the player has one.
     /// </summary>
-    public sealed class DashPerformSystem : IExecuteSystem
+    public class DashPerformSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> group;

@@ -7,7 +7,7 @@ namespace Velravex
     /// The dash button of a pad starts a dash of its player when the player can move and is not locked, not already
     /// dashing, and its dash entity's cooldown is done or a double dash is left (which it then uses up).
     /// </summary>
-    public sealed class DashProcessInputSystem : ReactiveSystem<InputEntity>
+    public class DashProcessInputSystem : ReactiveSystem<InputEntity>
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> playersGroup;
@@ -20,10 +20,15 @@ namespace Velravex
                 .NoneOf(GameMatcher.Destroyed, GameMatcher.HealthDead, GameMatcher.DashingActorActivateDash, GameMatcher.DashingActorDashing));
         }
 
-        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context) =>
-            context.CreateCollector(InputMatcher.InputDashAction.Added());
+        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context)
+        {
+            return context.CreateCollector(InputMatcher.InputDashAction.Added());
+        }
 
-        protected override bool Filter(InputEntity entity) => entity.isInputDashAction && entity.hasInputControllerId;
+        protected override bool Filter(InputEntity entity)
+        {
+            return entity.isInputDashAction && entity.hasInputControllerId;
+        }
 
         protected override void Execute(List<InputEntity> entities)
         {

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Flags for destruction every entity marked DestroyOnOwnerDestroyed whose owner was just destroyed.
     /// </summary>
-    public sealed class DestroyOnOwnerDestroyedSystem : ReactiveSystem<GameEntity>
+    public class DestroyOnOwnerDestroyedSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> ownedGroup;
 
@@ -15,10 +15,15 @@ namespace Velravex
             ownedGroup = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.DestroyOnOwnerDestroyed, GameMatcher.Owner));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isDestroyed && entity.hasId;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isDestroyed && entity.hasId;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -9,18 +9,22 @@ namespace Velravex
     /// (SpawnOnDeadSpawnEnemiesSystem), an enemy killed by its own cause (the minions killed with their boss) does not
     /// explode.
     /// </summary>
-    public sealed class ExplodingEnemyOnDeadSystem : ReactiveSystem<GameEntity>
+    public class ExplodingEnemyOnDeadSystem : ReactiveSystem<GameEntity>
     {
         public ExplodingEnemyOnDeadSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.HealthDead.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.HealthDead.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition && entity.hasId
-            && !EnemyHelper.IsKilledByItself(entity);
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isHealthDead && entity.hasEnemy && entity.hasExplodingData && entity.hasPosition && entity.hasId
+                   && !EnemyHelper.IsKilledByItself(entity);
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -10,17 +10,21 @@ namespace Velravex
     /// within its data's range of its position (on its targeting layers when it has them), hurting those of the team
     /// it targets; then it is gone.
     /// </summary>
-    public sealed class ExplodingExplodeSystem : ReactiveSystem<GameEntity>
+    public class ExplodingExplodeSystem : ReactiveSystem<GameEntity>
     {
         public ExplodingExplodeSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Exploding.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Exploding.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasExploding && !entity.exploding.Exploded && entity.hasExplodingData && entity.hasPosition;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasExploding && !entity.exploding.Exploded && entity.hasExplodingData && entity.hasPosition;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,17 +6,21 @@ namespace Velravex
     /// <summary>
     /// A fall flagged to affect hits the empty ground where it lands.
     /// </summary>
-    public sealed class FallingAffectOnCompletedSystem : ReactiveSystem<GameEntity>
+    public class FallingAffectOnCompletedSystem : ReactiveSystem<GameEntity>
     {
         public FallingAffectOnCompletedSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.FallingCompleted.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.FallingCompleted.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isFallingCompleted && entity.isFallingAffectOnCompleted && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isFallingCompleted && entity.isFallingAffectOnCompleted && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

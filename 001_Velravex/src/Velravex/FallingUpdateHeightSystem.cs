@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Lowers the height of falling entities; at the ground the fall is completed.
     /// </summary>
-    public sealed class FallingUpdateHeightSystem : IExecuteSystem
+    public class FallingUpdateHeightSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

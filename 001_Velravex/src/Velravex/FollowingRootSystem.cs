@@ -6,7 +6,7 @@ namespace Velravex
     /// An entity with a following root keeps to its root's position (plus its position offset) when it follows
     /// the position, and to its root's height when it follows the height.
     /// </summary>
-    public sealed class FollowingRootSystem : IExecuteSystem
+    public class FollowingRootSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> followers;

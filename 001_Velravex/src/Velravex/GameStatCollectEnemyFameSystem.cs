@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Adds the fame reward of every killed enemy to the run statistic of its rank.
     /// </summary>
-    public sealed class GameStatCollectEnemyFameSystem : ReactiveSystem<GameEntity>
+    public class GameStatCollectEnemyFameSystem : ReactiveSystem<GameEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,11 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasFameReward && EnemyHelper.IsEnemyConsideredKilled(entity);
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasFameReward && EnemyHelper.IsEnemyConsideredKilled(entity);
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

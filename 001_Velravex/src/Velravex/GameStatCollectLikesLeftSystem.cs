@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Records the likes left over at the end of the run (turned into fame) and consumes the record.
     /// </summary>
-    public sealed class GameStatCollectLikesLeftSystem : ReactiveSystem<GameEntity>
+    public class GameStatCollectLikesLeftSystem : ReactiveSystem<GameEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,10 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.LikesFameGain.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.LikesFameGain.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasLikesFameGain;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasLikesFameGain;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -8,7 +8,7 @@ namespace Velravex
     /// into its view collider and its filter lets the actor in; the actor must leave and come back to be handled
     /// again.
     /// </summary>
-    public sealed class InteractableAutoInteractSystem : IExecuteSystem
+    public class InteractableAutoInteractSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> interactablesGroup;
         private readonly IGroup<GameEntity> actorsGroup;

@@ -9,7 +9,7 @@ namespace Velravex
     /// and whose filter lets it in as its interaction target, and marks the interactables someone is in range of.
     /// Auto-interacting interactables are left to InteractableAutoInteractSystem.
     /// </summary>
-    public sealed class InteractableSelectTargetSystem : IExecuteSystem
+    public class InteractableSelectTargetSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> playersGroup;
         private readonly IGroup<GameEntity> interactablesGroup;

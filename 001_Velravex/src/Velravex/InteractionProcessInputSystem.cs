@@ -7,7 +7,7 @@ namespace Velravex
     /// Interact and AlternativeInteract of a pad call the handler of its player's interaction target, unless the
     /// game is paused or the player's controls are locked.
     /// </summary>
-    public sealed class InteractionProcessInputSystem : ReactiveSystem<InputEntity>
+    public class InteractionProcessInputSystem : ReactiveSystem<InputEntity>
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> playersGroup;
@@ -19,11 +19,15 @@ namespace Velravex
                 .NoneOf(GameMatcher.Destroyed, GameMatcher.HealthDead));
         }
 
-        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context) =>
-            context.CreateCollector(InputMatcher.AnyOf(InputMatcher.InputInteract, InputMatcher.InputAlternativeInteract).Added());
+        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context)
+        {
+            return context.CreateCollector(InputMatcher.AnyOf(InputMatcher.InputInteract, InputMatcher.InputAlternativeInteract).Added());
+        }
 
-        protected override bool Filter(InputEntity entity) =>
-            entity.hasInputControllerId && (entity.isInputInteract || entity.isInputAlternativeInteract);
+        protected override bool Filter(InputEntity entity)
+        {
+            return entity.hasInputControllerId && (entity.isInputInteract || entity.isInputAlternativeInteract);
+        }
 
         protected override void Execute(List<InputEntity> entities)
         {

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Shows the landing effect where the actor lands.
     /// </summary>
-    public sealed class JumpingCreateLandingEffectSystem : ReactiveSystem<GameEntity>
+    public class JumpingCreateLandingEffectSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext game;
 
@@ -15,12 +15,16 @@ namespace Velravex
             game = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Removed());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Removed());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasSpecialMoveJumping && !entity.isSpecialMovePerforming
-            && entity.specialMoveJumping.Value.LandingEffectPrefab != null;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasSpecialMoveJumping && !entity.isSpecialMovePerforming
+                   && entity.specialMoveJumping.Value.LandingEffectPrefab != null;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,18 +6,22 @@ namespace Velravex
     /// <summary>
     /// Marks the landing spot on the ground when a jump starts.
     /// </summary>
-    public sealed class JumpingCreateLandingMarkerSystem : ReactiveSystem<GameEntity>
+    public class JumpingCreateLandingMarkerSystem : ReactiveSystem<GameEntity>
     {
         public JumpingCreateLandingMarkerSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition
-            && entity.specialMoveJumping.Value.LandingMarkerPrefab != null;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition
+                   && entity.specialMoveJumping.Value.LandingMarkerPrefab != null;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

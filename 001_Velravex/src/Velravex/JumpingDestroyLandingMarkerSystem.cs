@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Removes the actor's landing markers once the jump has landed.
     /// </summary>
-    public sealed class JumpingDestroyLandingMarkerSystem : ReactiveSystem<GameEntity>
+    public class JumpingDestroyLandingMarkerSystem : ReactiveSystem<GameEntity>
     {
         private readonly IGroup<GameEntity> markersGroup;
 
@@ -15,11 +15,15 @@ namespace Velravex
             markersGroup = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.SpecialMoveJumpingLandingMarker, GameMatcher.Owner));
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Removed());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Removed());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasSpecialMoveJumping && !entity.isSpecialMovePerforming && entity.hasOwner;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasSpecialMoveJumping && !entity.isSpecialMovePerforming && entity.hasOwner;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,17 +6,21 @@ namespace Velravex
     /// <summary>
     /// When a jump starts, sends its actor along an arc to the final position.
     /// </summary>
-    public sealed class JumpingPerformJumpSystem : ReactiveSystem<GameEntity>
+    public class JumpingPerformJumpSystem : ReactiveSystem<GameEntity>
     {
         public JumpingPerformJumpSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

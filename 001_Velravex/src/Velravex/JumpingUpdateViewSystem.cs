@@ -7,17 +7,21 @@ namespace Velravex
     /// <summary>
     /// Plays the jump on the actor's view for as long as the flight takes.
     /// </summary>
-    public sealed class JumpingUpdateViewSystem : ReactiveSystem<GameEntity>
+    public class JumpingUpdateViewSystem : ReactiveSystem<GameEntity>
     {
         public JumpingUpdateViewSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSpecialMovePerforming && entity.hasSpecialMoveJumping && entity.hasSpecialMoveFinalPosition;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -8,7 +8,7 @@ namespace Velravex
     /// Moves the run to the room chosen on the room selection screen: the players are stored in their users,
     /// the run steps to the chosen node and the gameplay scene is loaded again for it.
     /// </summary>
-    public sealed class ManagementChangeRoomSystem : ReactiveSystem<GameEntity>
+    public class ManagementChangeRoomSystem : ReactiveSystem<GameEntity>
     {
         private readonly StateContext stateContext;
         private readonly IGroup<GameEntity> playersGroup;
@@ -21,10 +21,15 @@ namespace Velravex
             usersGroup = contexts.state.GetGroup(StateMatcher.User);
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ManagementChangeRoomRequest.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ManagementChangeRoomRequest.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasManagementChangeRoomRequest;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasManagementChangeRoomRequest;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

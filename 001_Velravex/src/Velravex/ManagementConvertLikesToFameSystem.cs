@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// At the end of a run the likes left in the vault turn into run fame, one fame per like.
     /// </summary>
-    public sealed class ManagementConvertLikesToFameSystem : ReactiveSystem<StateEntity>
+    public class ManagementConvertLikesToFameSystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
         private readonly GameContext gameContext;
@@ -17,10 +17,15 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.RunFinished.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.RunFinished.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) => entity.hasRunFinished;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.hasRunFinished;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

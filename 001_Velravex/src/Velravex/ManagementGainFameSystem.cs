@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Banks the run's fame into the fame levels when the run ends; the run end screens animate from the previous values.
     /// </summary>
-    public sealed class ManagementGainFameSystem : ReactiveSystem<StateEntity>
+    public class ManagementGainFameSystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,10 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.RunFinished.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.RunFinished.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) => entity.hasRunFinished;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.hasRunFinished;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// A completed run completes the current level and pays out its trophies.
     /// </summary>
-    public sealed class ManagementHandleLevelWinSystem : ReactiveSystem<StateEntity>
+    public class ManagementHandleLevelWinSystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,11 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.RunFinished.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.RunFinished.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) =>
-            entity.hasRunFinished && entity.runFinished.Value == RunResult.Completed;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.hasRunFinished && entity.runFinished.Value == RunResult.Completed;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// Ends the run when the room is failed, or when the last room of the map is completed. The run ends a frame
     /// after the room, once the loot and like systems (which run after the fame banking) have paid the final kill.
     /// </summary>
-    public sealed class ManagementMarkRunFinishedSystem : IExecuteSystem
+    public class ManagementMarkRunFinishedSystem : IExecuteSystem
     {
         private readonly StateContext stateContext;
         private readonly ICollector<GameEntity> roomsCollector;

@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Reports the gameplay scene ready once its room is generated and every user's player is spawned.
     /// </summary>
-    public sealed class ManagementMarkSceneReadySystem : IExecuteSystem
+    public class ManagementMarkSceneReadySystem : IExecuteSystem
     {
         private readonly StateContext stateContext;
         private readonly GameContext gameContext;

@@ -7,7 +7,7 @@ namespace Velravex
     /// Starts the run over after a game over: a new run of the same level, every user back to the player it
     /// started the run with, and an empty like vault. The request stays for the transit system.
     /// </summary>
-    public sealed class ManagementQuickRestartSystem : ReactiveSystem<StateEntity>
+    public class ManagementQuickRestartSystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
         private readonly IGroup<StateEntity> usersGroup;
@@ -18,10 +18,15 @@ namespace Velravex
             usersGroup = contexts.state.GetGroup(StateMatcher.AllOf(StateMatcher.User, StateMatcher.UserPlayerStartingData));
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.RunQuickRestartRequest.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.RunQuickRestartRequest.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) => entity.isRunQuickRestartRequest;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.isRunQuickRestartRequest;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

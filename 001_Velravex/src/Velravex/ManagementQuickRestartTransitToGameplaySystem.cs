@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Once a quick restart has its new run, reloads the gameplay scene and clears the request.
     /// </summary>
-    public sealed class ManagementQuickRestartTransitToGameplaySystem : IExecuteSystem
+    public class ManagementQuickRestartTransitToGameplaySystem : IExecuteSystem
     {
         private readonly StateContext stateContext;
         private readonly IGroup<StateEntity> requestsGroup;

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Leaves the run: the run is dropped, the game unpaused and the lobby scene loaded.
     /// </summary>
-    public sealed class ManagementReturnToLobbySystem : ReactiveSystem<GameEntity>
+    public class ManagementReturnToLobbySystem : ReactiveSystem<GameEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,10 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ManagementReturnToLobbyRequest.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ManagementReturnToLobbyRequest.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isManagementReturnToLobbyRequest;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isManagementReturnToLobbyRequest;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

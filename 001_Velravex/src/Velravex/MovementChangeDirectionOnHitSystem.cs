@@ -7,18 +7,22 @@ namespace Velravex
     /// <summary>
     /// Bounces entities that walk in one direction off whatever the collision check just stopped them at.
     /// </summary>
-    public sealed class MovementChangeDirectionOnHitSystem : ReactiveSystem<GameEntity>
+    public class MovementChangeDirectionOnHitSystem : ReactiveSystem<GameEntity>
     {
         public MovementChangeDirectionOnHitSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.CollisionCheckLastHit.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.CollisionCheckLastHit.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isMovementChangeDirectionOnHit && entity.hasMovementDirection && entity.hasCollisionCheckLastHit
-            && entity.hasPosition && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isMovementChangeDirectionOnHit && entity.hasMovementDirection && entity.hasCollisionCheckLastHit
+                   && entity.hasPosition && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Keeps the Moving flag in step with a movable entity having somewhere to go.
     /// </summary>
-    public sealed class MovementMarkAsMovingSystem : IExecuteSystem
+    public class MovementMarkAsMovingSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

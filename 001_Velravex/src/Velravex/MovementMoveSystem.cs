@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Moves movable entities along their direction, or towards their destination, by their current movement force.
     /// </summary>
-    public sealed class MovementMoveSystem : IExecuteSystem
+    public class MovementMoveSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

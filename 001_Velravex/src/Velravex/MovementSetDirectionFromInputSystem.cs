@@ -7,7 +7,7 @@ namespace Velravex
     /// The move input of a player's pad becomes its movement direction. A dashing player keeps its dash direction;
     /// a locked player (cutscene, open screen) and every player while the game is paused stand still.
     /// </summary>
-    public sealed class MovementSetDirectionFromInputSystem : IExecuteSystem
+    public class MovementSetDirectionFromInputSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> playersGroup;
         private readonly IGroup<InputEntity> controllersGroup;

@@ -7,18 +7,22 @@ namespace Velravex
     /// <summary>
     /// Turns the movement view towards the direction and plays the walk at the current speed, or stands when stopped.
     /// </summary>
-    public sealed class MovementUpdateViewSystem : ReactiveSystem<GameEntity>
+    public class MovementUpdateViewSystem : ReactiveSystem<GameEntity>
     {
         public MovementUpdateViewSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.MovementDirection.Added(), GameMatcher.Moving.AddedOrRemoved());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.MovementDirection.Added(), GameMatcher.Moving.AddedOrRemoved());
+        }
 
         // Entities made unmovable (cutscenes, StopMovingAction) drive their view themselves.
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasMovementView && entity.isMovable && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasMovementView && entity.isMovable && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

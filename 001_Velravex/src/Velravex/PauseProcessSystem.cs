@@ -7,7 +7,7 @@ namespace Velravex
     /// <summary>
     /// Stops scaled time while the game is paused and restores it on resume.
     /// </summary>
-    public sealed class PauseProcessSystem : ReactiveSystem<StateEntity>
+    public class PauseProcessSystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
 
@@ -16,10 +16,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.Pause.AddedOrRemoved());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.Pause.AddedOrRemoved());
+        }
 
-        protected override bool Filter(StateEntity entity) => true;
+        protected override bool Filter(StateEntity entity)
+        {
+            return true;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

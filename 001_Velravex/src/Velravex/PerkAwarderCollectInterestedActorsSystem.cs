@@ -8,7 +8,7 @@ namespace Velravex
     /// Lists the living players next to each free dispenser who have no perk from this room yet. One such
     /// player gets it; several have to fight for it.
     /// </summary>
-    public sealed class PerkAwarderCollectInterestedActorsSystem : IExecuteSystem
+    public class PerkAwarderCollectInterestedActorsSystem : IExecuteSystem
     {
         /// <summary>
         /// How close a player has to come to a dispenser to want its perk.

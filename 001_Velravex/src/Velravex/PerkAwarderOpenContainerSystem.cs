@@ -9,7 +9,7 @@ namespace Velravex
     /// When the room is completed, every perk awarder container puts a dispenser on each of its positions, each
     /// with another perk picked as room prizes are (RoomPrizeHelper.GetItemsForPrize), while there are perks.
     /// </summary>
-    public sealed class PerkAwarderOpenContainerSystem : ReactiveSystem<GameEntity>
+    public class PerkAwarderOpenContainerSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
         private readonly StateContext stateContext;
@@ -22,10 +22,15 @@ namespace Velravex
             containersGroup = contexts.game.GetGroup(GameMatcher.PerkAwarderContainer);
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.RoomCompleted.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.RoomCompleted.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isRoomCompleted;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isRoomCompleted;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

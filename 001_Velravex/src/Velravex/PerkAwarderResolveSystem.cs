@@ -7,7 +7,7 @@ namespace Velravex
     /// Gives the dispenser's perk to the player it is locked on, unlocks it in the saved collection (a perk
     /// already unlocked stays as it is) and uses the dispenser up.
     /// </summary>
-    public sealed class PerkAwarderResolveSystem : ReactiveSystem<GameEntity>
+    public class PerkAwarderResolveSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
         private readonly StateContext stateContext;
@@ -18,11 +18,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.PerkAwarderResolve.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.PerkAwarderResolve.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isPerkAwarderResolve && entity.hasPerkAwarder && entity.hasPerkAwarderLockOnActor;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isPerkAwarderResolve && entity.hasPerkAwarder && entity.hasPerkAwarderLockOnActor;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

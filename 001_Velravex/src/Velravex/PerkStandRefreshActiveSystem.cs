@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Refreshes every perks stand when the perk coins or the unlocked items change.
     /// </summary>
-    public sealed class PerkStandRefreshActiveSystem : ReactiveSystem<StateEntity>
+    public class PerkStandRefreshActiveSystem : ReactiveSystem<StateEntity>
     {
         private readonly IGroup<GameEntity> standsGroup;
 
@@ -15,10 +15,15 @@ namespace Velravex
             standsGroup = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.PerksStand, GameMatcher.PerksStandView));
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.PerkCoinsVault.Added(), StateMatcher.NewItemsChanged.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.PerkCoinsVault.Added(), StateMatcher.NewItemsChanged.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) => true;
+        protected override bool Filter(StateEntity entity)
+        {
+            return true;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

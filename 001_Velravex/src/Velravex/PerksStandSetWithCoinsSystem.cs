@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Once the perks stand's view is linked, shows whether there are coins to spend.
     /// </summary>
-    public sealed class PerksStandSetWithCoinsSystem : ReactiveSystem<GameEntity>
+    public class PerksStandSetWithCoinsSystem : ReactiveSystem<GameEntity>
     {
         private readonly StateContext stateContext;
 
@@ -15,10 +15,15 @@ namespace Velravex
             stateContext = contexts.state;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.PerksStandView.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.PerksStandView.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasPerksStandView;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasPerksStandView;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

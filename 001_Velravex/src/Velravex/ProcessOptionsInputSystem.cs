@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// The options button of any controller pauses the game, once the scene is ready and no screen is open.
     /// </summary>
-    public sealed class ProcessOptionsInputSystem : ReactiveSystem<InputEntity>
+    public class ProcessOptionsInputSystem : ReactiveSystem<InputEntity>
     {
         private readonly StateContext stateContext;
         private readonly UiContext uiContext;
@@ -17,10 +17,15 @@ namespace Velravex
             uiContext = contexts.ui;
         }
 
-        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context) =>
-            context.CreateCollector(InputMatcher.InputOptionsAction.Added());
+        protected override ICollector<InputEntity> GetTrigger(IContext<InputEntity> context)
+        {
+            return context.CreateCollector(InputMatcher.InputOptionsAction.Added());
+        }
 
-        protected override bool Filter(InputEntity entity) => entity.isInputOptionsAction;
+        protected override bool Filter(InputEntity entity)
+        {
+            return entity.isInputOptionsAction;
+        }
 
         protected override void Execute(List<InputEntity> entities)
         {

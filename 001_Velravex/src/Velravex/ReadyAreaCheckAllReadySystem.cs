@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// A ready area is all ready while every player is inside it; when someone steps out the wait starts over.
     /// </summary>
-    public sealed class ReadyAreaCheckAllReadySystem : IExecuteSystem
+    public class ReadyAreaCheckAllReadySystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> areasGroup;
         private readonly IGroup<GameEntity> playersGroup;

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Counts the time all players have stayed in the ready area; after READY_DURATION it is fully ready.
     /// </summary>
-    public sealed class ReadyAreaCountdownSystem : IExecuteSystem
+    public class ReadyAreaCountdownSystem : IExecuteSystem
     {
         /// <summary>
         /// Seconds all players must stay inside. The lobby settings carry no value for it.

@@ -6,16 +6,21 @@ namespace Velravex
     /// <summary>
     /// The entity linked to the ready area view becomes the ready area and an area of interest.
     /// </summary>
-    public sealed class ReadyAreaCreateSystem : ReactiveSystem<GameEntity>
+    public class ReadyAreaCreateSystem : ReactiveSystem<GameEntity>
     {
         public ReadyAreaCreateSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ReadyAreaView.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ReadyAreaView.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasReadyAreaView;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasReadyAreaView;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

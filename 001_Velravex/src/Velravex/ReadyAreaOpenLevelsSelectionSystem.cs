@@ -7,7 +7,7 @@ namespace Velravex
     /// <summary>
     /// Opens the level selection when the ready area becomes fully ready.
     /// </summary>
-    public sealed class ReadyAreaOpenLevelsSelectionSystem : ReactiveSystem<GameEntity>
+    public class ReadyAreaOpenLevelsSelectionSystem : ReactiveSystem<GameEntity>
     {
         private readonly UiContext uiContext;
 
@@ -16,10 +16,15 @@ namespace Velravex
             uiContext = contexts.ui;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.ReadyAreaFullyReady.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.ReadyAreaFullyReady.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.isReadyAreaFullyReady && entity.isReadyArea;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isReadyAreaFullyReady && entity.isReadyArea;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

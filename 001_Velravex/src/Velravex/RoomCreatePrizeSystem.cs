@@ -7,17 +7,21 @@ namespace Velravex
     /// Reads the room reward's handler: a ROOM_ENTRANCE prize is placed as soon as the room is
     /// built, a ROOM_FINISH prize once the room is completed and its reward spawn delay has passed.
     /// </summary>
-    public sealed class RoomCreatePrizeSystem : ReactiveSystem<GameEntity>
+    public class RoomCreatePrizeSystem : ReactiveSystem<GameEntity>
     {
         public RoomCreatePrizeSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Room.Added(), GameMatcher.RoomCompleted.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Room.Added(), GameMatcher.RoomCompleted.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasRoom && entity.room.IsGenerated && entity.hasRoomReward && entity.roomReward.Handler != null;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasRoom && entity.room.IsGenerated && entity.hasRoomReward && entity.roomReward.Handler != null;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

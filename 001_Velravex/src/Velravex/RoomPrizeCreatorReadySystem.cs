@@ -7,7 +7,7 @@ namespace Velravex
     /// Once a prize creator's view exists, a handler that builds its prize inside the view does so;
     /// the creator is then ready.
     /// </summary>
-    public sealed class RoomPrizeCreatorReadySystem : ReactiveSystem<GameEntity>
+    public class RoomPrizeCreatorReadySystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -16,10 +16,15 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.PrizeCreatorView.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.PrizeCreatorView.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasPrizeCreatorView && !entity.isPrizeCreatorReady;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasPrizeCreatorView && !entity.isPrizeCreatorReady;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -6,17 +6,21 @@ namespace Velravex
     /// <summary>
     /// When a rush starts, sends its actor straight to the final position at the rush's velocity.
     /// </summary>
-    public sealed class RushingPerformRushSystem : ReactiveSystem<GameEntity>
+    public class RushingPerformRushSystem : ReactiveSystem<GameEntity>
     {
         public RushingPerformRushSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSpecialMovePerforming && entity.hasSpecialMoveRushing && entity.hasSpecialMoveFinalPosition;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSpecialMovePerforming && entity.hasSpecialMoveRushing && entity.hasSpecialMoveFinalPosition;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

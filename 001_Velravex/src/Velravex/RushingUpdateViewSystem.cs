@@ -6,16 +6,21 @@ namespace Velravex
     /// <summary>
     /// Shows the rush on the actor's rushing view from its start to its end.
     /// </summary>
-    public sealed class RushingUpdateViewSystem : ReactiveSystem<GameEntity>
+    public class RushingUpdateViewSystem : ReactiveSystem<GameEntity>
     {
         public RushingUpdateViewSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerforming.AddedOrRemoved());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerforming.AddedOrRemoved());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasSpecialMoveRushing && entity.hasOwner;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasSpecialMoveRushing && entity.hasOwner;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -9,7 +9,7 @@ namespace Velravex
     /// Moves a trap along its shape path, a closed shape through the path's child points: the saw
     /// view's settings give the start, direction and speed. Removing the path components stops it.
     /// </summary>
-    public sealed class ShapePathMoveSystem : IExecuteSystem
+    public class ShapePathMoveSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> movingGroup;
 

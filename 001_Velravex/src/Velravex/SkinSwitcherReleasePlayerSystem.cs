@@ -8,7 +8,7 @@ namespace Velravex
     /// Once a stand's confirmation is done its player steps off: the view leaves the stand's container where it
     /// stands, the player is no longer incapacitated and its stand's pad controls it.
     /// </summary>
-    public sealed class SkinSwitcherReleasePlayerSystem : ReactiveSystem<GameEntity>
+    public class SkinSwitcherReleasePlayerSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -17,11 +17,15 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SkinSwitcherConfirmDone.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SkinSwitcherConfirmDone.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSkinSwitcherConfirmDone && entity.hasSkinSwitcherCurrentPlayer && entity.hasInputControllerId;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSkinSwitcherConfirmDone && entity.hasSkinSwitcherCurrentPlayer && entity.hasInputControllerId;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,16 +7,21 @@ namespace Velravex
     /// A switch direction on a stand moves its player to the next skin of the catalog in that direction that no
     /// other player wears; the stand shows the arrow (cleared on release), the skin view shows the skin, and the direction is used up.
     /// </summary>
-    public sealed class SkinSwitcherSwitchSkinSystem : ReactiveSystem<GameEntity>
+    public class SkinSwitcherSwitchSkinSystem : ReactiveSystem<GameEntity>
     {
         public SkinSwitcherSwitchSkinSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SkinSwitchDirection.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SkinSwitchDirection.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasSkinSwitchDirection;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasSkinSwitchDirection;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -11,7 +11,7 @@ namespace Velravex
     /// (SpawnOnDeadParentInfo). An enemy killed by its own cause does not split: that is how RoomHandleBossKilledSystem
     /// kills the enemies left when the boss dies, after which nothing is to spawn.
     /// </summary>
-    public sealed class SpawnOnDeadSpawnEnemiesSystem : ReactiveSystem<GameEntity>
+    public class SpawnOnDeadSpawnEnemiesSystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -20,12 +20,16 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.HealthDead.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.HealthDead.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isHealthDead && entity.hasSpawnOnDead && entity.hasPosition && entity.hasId
-            && !EnemyHelper.IsKilledByItself(entity);
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isHealthDead && entity.hasSpawnOnDead && entity.hasPosition && entity.hasId
+                   && !EnemyHelper.IsKilledByItself(entity);
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

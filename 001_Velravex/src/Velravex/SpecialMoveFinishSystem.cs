@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Ends a move in progress once its actor has arrived (its translation to the point is over) or is gone.
     /// </summary>
-    public sealed class SpecialMoveFinishSystem : IExecuteSystem
+    public class SpecialMoveFinishSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

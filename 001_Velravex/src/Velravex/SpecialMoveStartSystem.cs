@@ -6,17 +6,21 @@ namespace Velravex
     /// <summary>
     /// Turns a perform request into a move in progress once a reachable landing position is found.
     /// </summary>
-    public sealed class SpecialMoveStartSystem : ReactiveSystem<GameEntity>
+    public class SpecialMoveStartSystem : ReactiveSystem<GameEntity>
     {
         public SpecialMoveStartSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.SpecialMovePerform.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.SpecialMovePerform.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.isSpecialMovePerform && entity.hasSpecialMove && entity.hasSpecialMoveDestinationPosition && entity.hasOwner;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isSpecialMovePerform && entity.hasSpecialMove && entity.hasSpecialMoveDestinationPosition && entity.hasOwner;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// Applies the unlocked sponsor bonuses (extra health, double dash) to the lobby players whenever the
     /// sponsor tiers change or a player appears.
     /// </summary>
-    public sealed class SponsorsApplyBonusesToPlayersSystem : IExecuteSystem
+    public class SponsorsApplyBonusesToPlayersSystem : IExecuteSystem
     {
         private readonly ICollector<StateEntity> tiersCollector;
         private readonly ICollector<GameEntity> playersCollector;

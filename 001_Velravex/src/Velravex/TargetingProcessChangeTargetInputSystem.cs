@@ -6,7 +6,7 @@ namespace Velravex
     /// The change-target input of a controller asks its player's targeting to step to the next or previous
     /// target (TargetingSelectTargetSystem does the step).
     /// </summary>
-    public sealed class TargetingProcessChangeTargetInputSystem : IExecuteSystem
+    public class TargetingProcessChangeTargetInputSystem : IExecuteSystem
     {
         private readonly IGroup<InputEntity> controllers;
         private readonly IGroup<GameEntity> players;

@@ -11,7 +11,7 @@ namespace Velravex
     /// target, the direction to it (or the last movement direction without one) and whether it is in the weapon's
     /// range.
     /// </summary>
-    public sealed class TargetingSelectTargetSystem : IExecuteSystem
+    public class TargetingSelectTargetSystem : IExecuteSystem
     {
         private readonly GameContext gameContext;
         private readonly IGroup<GameEntity> actors;

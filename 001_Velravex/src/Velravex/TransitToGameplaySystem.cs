@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Once a run is created in the lobby, stores every lobby player in its user and asks for the gameplay scene.
     /// </summary>
-    public sealed class TransitToGameplaySystem : ReactiveSystem<StateEntity>
+    public class TransitToGameplaySystem : ReactiveSystem<StateEntity>
     {
         private readonly StateContext stateContext;
         private readonly IGroup<GameEntity> playersGroup;
@@ -19,10 +19,15 @@ namespace Velravex
             usersGroup = contexts.state.GetGroup(StateMatcher.User);
         }
 
-        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context) =>
-            context.CreateCollector(StateMatcher.Run.Added());
+        protected override ICollector<StateEntity> GetTrigger(IContext<StateEntity> context)
+        {
+            return context.CreateCollector(StateMatcher.Run.Added());
+        }
 
-        protected override bool Filter(StateEntity entity) => entity.isRun;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.isRun;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

@@ -6,17 +6,22 @@ namespace Velravex
     /// <summary>
     /// Removes a finished translation the frame after it was marked done, and destroys entities flagged to go with it.
     /// </summary>
-    public sealed class TranslationCleanupSystem : ReactiveSystem<GameEntity>
+    public class TranslationCleanupSystem : ReactiveSystem<GameEntity>
     {
         public TranslationCleanupSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.TranslationDone.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.TranslationDone.Added());
+        }
 
         // A boomerang clears the done flag in the frame it turns back, so it is skipped here.
-        protected override bool Filter(GameEntity entity) => entity.isTranslationDone;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isTranslationDone;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Turns off the rigidbody simulation of entities moved to a point, so physics does not fight the scripted move.
     /// </summary>
-    public sealed class TranslationDisablePhysicsSystem : IExecuteSystem
+    public class TranslationDisablePhysicsSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Stops a translation for FreezeDuration after FreezeDelay, then restores the velocity it had when frozen.
     /// </summary>
-    public sealed class TranslationFreezeSystem : IExecuteSystem
+    public class TranslationFreezeSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

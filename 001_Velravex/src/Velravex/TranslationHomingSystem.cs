@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Turns a homing translation towards its target while the target still exists.
     /// </summary>
-    public sealed class TranslationHomingSystem : IExecuteSystem
+    public class TranslationHomingSystem : IExecuteSystem
     {
         private readonly GameContext game;
         private readonly IGroup<GameEntity> group;

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Advances the scripted offset of a translation before the position update.
     /// </summary>
-    public sealed class TranslationOffsetSystem : IExecuteSystem
+    public class TranslationOffsetSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

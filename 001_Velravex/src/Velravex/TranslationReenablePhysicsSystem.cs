@@ -5,7 +5,7 @@ namespace Velravex
     /// <summary>
     /// Turns the rigidbody simulation back on once the translation to a point is over.
     /// </summary>
-    public sealed class TranslationReenablePhysicsSystem : IExecuteSystem
+    public class TranslationReenablePhysicsSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Sways a translating entity sideways along a sine wave; runs before the position update.
     /// </summary>
-    public sealed class TranslationSineSystem : IExecuteSystem
+    public class TranslationSineSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

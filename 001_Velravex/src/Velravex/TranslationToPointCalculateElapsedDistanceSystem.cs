@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Each frame stores the travelled distance as a fraction of the starting distance.
     /// </summary>
-    public sealed class TranslationToPointCalculateElapsedDistanceSystem : IExecuteSystem
+    public class TranslationToPointCalculateElapsedDistanceSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

@@ -7,16 +7,21 @@ namespace Velravex
     /// <summary>
     /// Turns a new TranslationToPoint into a straight translation from the current position towards its end point.
     /// </summary>
-    public sealed class TranslationToPointCreateTranslationSystem : ReactiveSystem<GameEntity>
+    public class TranslationToPointCreateTranslationSystem : ReactiveSystem<GameEntity>
     {
         public TranslationToPointCreateTranslationSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.TranslationToPoint.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.TranslationToPoint.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) => entity.hasTranslationToPoint && entity.hasPosition;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasTranslationToPoint && entity.hasPosition;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

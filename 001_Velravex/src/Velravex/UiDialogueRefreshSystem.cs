@@ -26,7 +26,10 @@ namespace Velravex
             return context.CreateCollector(StateMatcher.ShowTutorialDialogueRequest.Added());
         }
 
-        protected override bool Filter(StateEntity entity) => entity.hasShowTutorialDialogueRequest;
+        protected override bool Filter(StateEntity entity)
+        {
+            return entity.hasShowTutorialDialogueRequest;
+        }
 
         protected override void Execute(List<StateEntity> entities)
         {

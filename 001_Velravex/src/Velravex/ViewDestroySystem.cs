@@ -9,7 +9,7 @@ namespace Velravex
     /// Takes the view off an entity flagged destroyed: shows its destroy effect, unlinks it, then lets a
     /// destroyable view hide itself, returns a pooled view to its pool or destroys the rest.
     /// </summary>
-    public sealed class ViewDestroySystem : ReactiveSystem<GameEntity>
+    public class ViewDestroySystem : ReactiveSystem<GameEntity>
     {
         private readonly GameContext gameContext;
 
@@ -18,11 +18,16 @@ namespace Velravex
             gameContext = contexts.game;
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Destroyed.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Destroyed.Added());
+        }
 
         // DestroyDelaySystem clears the flag again while the entity fades out.
-        protected override bool Filter(GameEntity entity) => entity.isDestroyed && entity.hasView;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.isDestroyed && entity.hasView;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -7,7 +7,7 @@ namespace Velravex
     /// Entities that follow a transform they do not own (a player's attack collider, a saw, a debug target) take that
     /// transform's position as their Position each frame.
     /// </summary>
-    public sealed class ViewSyncPositionSystem : IExecuteSystem
+    public class ViewSyncPositionSystem : IExecuteSystem
     {
         private readonly IGroup<GameEntity> group;
 

@@ -8,17 +8,21 @@ namespace Velravex
     /// Moves the view to the entity's Position once everything that moves (and the collision sweep) has run, so the
     /// transform shows where the entity now is; the depth (z) of the view is kept.
     /// </summary>
-    public sealed class ViewUpdatePositionSystem : ReactiveSystem<GameEntity>
+    public class ViewUpdatePositionSystem : ReactiveSystem<GameEntity>
     {
         public ViewUpdatePositionSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.Position.Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.Position.Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            entity.hasPosition && entity.hasTransform && entity.transform.Value != null && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return entity.hasPosition && entity.hasTransform && entity.transform.Value != null && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -10,17 +10,21 @@ namespace Velravex
     /// shown it can be targeted again. The actor is VisibilityPerformingChange until its view reports the change
     /// done (at once without a view).
     /// </summary>
-    public sealed class VisibilityPerformChangeSystem : ReactiveSystem<GameEntity>
+    public class VisibilityPerformChangeSystem : ReactiveSystem<GameEntity>
     {
         public VisibilityPerformChangeSystem(Contexts contexts) : base(contexts.game)
         {
         }
 
-        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context) =>
-            context.CreateCollector(GameMatcher.AnyOf(GameMatcher.VisibilityPerformHide, GameMatcher.VisibilityPerformShow).Added());
+        protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+        {
+            return context.CreateCollector(GameMatcher.AnyOf(GameMatcher.VisibilityPerformHide, GameMatcher.VisibilityPerformShow).Added());
+        }
 
-        protected override bool Filter(GameEntity entity) =>
-            (entity.isVisibilityPerformHide || entity.hasVisibilityPerformShow) && !entity.isDestroyed;
+        protected override bool Filter(GameEntity entity)
+        {
+            return (entity.isVisibilityPerformHide || entity.hasVisibilityPerformShow) && !entity.isDestroyed;
+        }
 
         protected override void Execute(List<GameEntity> entities)
         {

@@ -8,7 +8,7 @@ namespace Velravex.ManualAttacking
     /// PlayerFactory.SetAttackAimingEnabled sets) and the weapon's cooldown is ready; then the weapon is asked to
     /// perform an attack.
     /// </summary>
-    public sealed class ManualAttackingProcessShootInputSystem : IExecuteSystem
+    public class ManualAttackingProcessShootInputSystem : IExecuteSystem
     {
         private readonly IGroup<InputEntity> controllers;
         private readonly IGroup<GameEntity> players;
