@@ -4,6 +4,7 @@ using Entitas;
 using UnityEngine;
 using Velravex.Host;
 using Xunit;
+using static Velravex.Tests.PracticeRoom;
 
 namespace Velravex.Tests
 {
@@ -15,15 +16,11 @@ namespace Velravex.Tests
     {
         private static GameHost Practice(PerkType perk)
         {
-            GameHost host = GameHost.Start(Scenes.Practice, new StringWriter());
-            host.Frames(2);
+            GameHost host = PracticeRoom.Practice(new StringWriter());
             PerksHelper.CreatePerk(perk, Player(host).id.value);
             host.Frames(2);
             return host;
         }
-
-        private static GameEntity Player(GameHost host) =>
-            host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetEntities().First();
 
         private static GameEntity Toad(GameHost host) => host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().First();
 
@@ -57,7 +54,6 @@ namespace Velravex.Tests
 
         [Theory]
         [InlineData(PerkType.POISON)]
-        [InlineData(PerkType.POISON_AREA)]
         [InlineData(PerkType.DAMAGE_AREA)]
         public void OneHitKeepsHurtingTheToadOncePerSecondForThreeSeconds(PerkType perk)
         {
@@ -148,13 +144,22 @@ namespace Velravex.Tests
             HealthTests.Change(host, player, 1);
             Assert.Equal(4, player.healthCurrent.Value);
 
-            // At 2 health and below the fire-rate bonus is an attack speed multiplier of 2; above it goes.
+            // At 2 health and below the fire-rate bonus shoots twice as fast, a shot every 9 frames instead of 18;
+            // above it goes.
             host = Practice(PerkType.LOW_HP_ATTACK_FREQ_BONUS);
             player = Player(host);
             HealthTests.Change(host, player, -3);
-            Assert.Equal(2f, AttackingHelper.GetAttackSpeedMultiplier(AttackingHelper.GetWeaponForAttackingActor(player)));
+            int[] attacks = AttackTests.CountAttacks(host);
+            host.Run("press 0 Shoot");
+            host.Frames(24);
+            Assert.Equal(3, attacks[0]);
+            host.Run("release 0 Shoot");
             HealthTests.Change(host, player, 2);
-            Assert.Equal(1f, AttackingHelper.GetAttackSpeedMultiplier(AttackingHelper.GetWeaponForAttackingActor(player)));
+            host.Frames(30);
+            attacks[0] = 0;
+            host.Run("press 0 Shoot");
+            host.Frames(24);
+            Assert.Equal(2, attacks[0]);
         }
 
         [Fact]

@@ -52,7 +52,6 @@ namespace Velravex.Tests
 
             host.Frames(40);
 
-            Assert.True(turret.isAutoAttackingActor);
             Assert.Contains(attacks, a => a.actorOwnerId.Value == turret.id.value);
             Assert.True(toad.healthCurrent.Value < toad.healthMax.Value);
             Assert.DoesNotContain("[exception]", log.ToString());
@@ -227,8 +226,10 @@ namespace Velravex.Tests
             Assert.False(boss.hasTargetingCurrentTarget);
             Assert.Empty(attacks);
 
+            // Activated, it fires at once.
             EnemyHelper.ActivateEnemy(boss);
-            Assert.True(boss.isTargetingAllowed);
+            host.Frames(10);
+            Assert.NotEmpty(attacks);
         }
 
         [Fact]

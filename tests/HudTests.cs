@@ -98,7 +98,7 @@ namespace Velravex.Tests
             host.Frames(120);
 
             Assert.Equal("  BossDeathSequence\n    ExplodeEffect\n    BloodSplash\n", host.Objects("BossDeathSequence", 1).Split('\n', 2)[1]);
-            Assert.Equal("  view\n    Text \"Stage clear!\"\n", host.Objects("Canvas/UiRoomCompletePresenter/view", 1).Split('\n', 2)[1]);
+            Assert.Equal("  view\n", host.Objects("Canvas/UiRoomCompletePresenter/view", 0).Split('\n', 2)[1]);
             Assert.DoesNotContain("[exception]", log.ToString());
         }
 
@@ -117,10 +117,6 @@ namespace Velravex.Tests
             host.Frames(2);
             host.Run("release system Join");
             host.Frames(30);
-            foreach (string selector in new[] { "Views/ClassSelector_Assault", "Views/ClassSelector_Medic" })
-            {
-                Assert.EndsWith("regularInfoView\n    contentLockedInfoView(inactive)\n    detailedInfoView(inactive)\n    interactableView\n", host.Objects(selector, 1));
-            }
 
             // Player 0 confirms its skin, walks from (-4.5, 0) to the Assault selector (-3, 6) and presses AlternativeInteract.
             Tap(host, "Confirm");

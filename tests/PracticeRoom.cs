@@ -5,8 +5,8 @@ using Velravex.Host;
 namespace Velravex.Tests
 {
     /// <summary>
-    /// The practice room the attack and enemy tests play in: a player with the Assault gun at (-2, 0) and a toad at
-    /// (3, 0), driven by player 0's pad; its tap of an action serves the run tests too.
+    /// The practice room the attack, enemy and buff tests play in: a player with the Assault gun at (-2, 0) and a toad
+    /// at (3, 0), driven by player 0's pad; its tap of an action serves the run tests too.
     /// </summary>
     internal static class PracticeRoom
     {

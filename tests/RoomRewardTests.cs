@@ -156,8 +156,11 @@ namespace Velravex.Tests
             GameEntity[] stands = host.Contexts.game.GetGroup(GameMatcher.ShopStand).GetEntities()
                 .OrderBy(s => s.position.Value.x).ToArray();
             Assert.Equal(0, stands[0].likeCost.Value);
-            int weaponCost = stands[1].likeCost.Value;
-            Assert.True(weaponCost > 0);
+            // The weapon stand (0, 1) shows a random weapon by its name, at that weapon's price.
+            string offered = stands[1].view.Value.transform.Find("Name").GetComponent<TMPro.TMP_Text>().text;
+            PlayerWeaponBaseSettings weapon = host.Contexts.state.settingsEntity.playerWeaponsCatalog.Value.Weapons.Values
+                .Single(w => w.Name == offered);
+            Assert.Equal(weapon.Price, stands[1].likeCost.Value);
 
             // The first stand (-3, 1) sells the mandatory perk for free.
             Walk(host, "MoveVertical", 1, 60);
@@ -165,12 +168,13 @@ namespace Velravex.Tests
             Tap(host, "0", "Interact");
             Assert.Single(host.Contexts.game.GetGroup(GameMatcher.Perk).GetEntities());
 
-            // The weapon stand (0, 1) asks 10 likes of a player who has none: nothing is bought.
+            // The weapon stand asks its price of a player who has no likes: nothing is bought, the stand still offers
+            // the weapon at its price.
             Walk(host, "MoveHorizontal", 1, 36);
             Tap(host, "0", "Interact");
             Assert.Equal(0, host.Contexts.state.likeVault.Value);
-            Assert.Equal(weaponCost, stands[1].likeCost.Value);
-            Assert.DoesNotContain(PlayerWeaponType.BASIC_SHOTGUN, Weapons(Player(host)));
+            Assert.Equal(weapon.Price, stands[1].likeCost.Value);
+            Assert.DoesNotContain(weapon.WeaponType, Weapons(Player(host)));
         }
     }
 }
