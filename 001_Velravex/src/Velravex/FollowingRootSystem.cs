@@ -3,8 +3,8 @@ using Entitas;
 namespace Velravex
 {
     /// <summary>
-    /// An entity with a following root keeps to its root's position (plus its position offset) when it follows
-    /// the position, and to its root's height when it follows the height.
+    /// An entity with a following root keeps to its root's position (plus its position offset times its offset
+    /// multiplier, which goes as its multiplier change data says) when it follows the position, and to its root's height when it follows the height.
     /// </summary>
     public sealed class FollowingRootSystem : IExecuteSystem
     {
@@ -31,6 +31,11 @@ namespace Velravex
                 if (following.FollowPosition && root.hasPosition)
                 {
                     var offset = follower.hasFollowingPositionOffset ? follower.followingPositionOffset.Value : UnityEngine.Vector2.zero;
+                    if (follower.hasFollowingPositionOffsetMultiplier)
+                    {
+                        offset *= UpdateOffsetMultiplier(follower);
+                    }
+
                     follower.ReplacePosition(root.position.Value + offset);
                 }
 
@@ -39,6 +44,20 @@ namespace Velravex
                     follower.ReplaceHeight(root.height.Value);
                 }
             }
+        }
+
+        private static float UpdateOffsetMultiplier(GameEntity follower)
+        {
+            if (follower.hasFollowingPositionOffsetMultiplierChange)
+            {
+                var change = follower.followingPositionOffsetMultiplierChange.Value;
+                var elapsed = follower.followingPositionOffsetMultiplierChangeElapsedTime.Value + UnityEngine.Time.deltaTime;
+                follower.ReplaceFollowingPositionOffsetMultiplierChangeElapsedTime(elapsed);
+                follower.ReplaceFollowingPositionOffsetMultiplier(UnityEngine.Mathf.Lerp(change.StartMultiplier, change.EndMultiplier,
+                    UnityEngine.Mathf.InverseLerp(0f, change.ChangeDuration, elapsed)));
+            }
+
+            return follower.followingPositionOffsetMultiplier.Value;
         }
     }
 }

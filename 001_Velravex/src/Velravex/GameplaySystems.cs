@@ -20,6 +20,9 @@ namespace Velravex
             Add(new SpecialHandleOwnerChangeSystem(contexts));
             Add(new SpecialUseSystem(contexts));
 
+            // Aim pointers follow last frame's aim; a new pointer's view is made next, so a cone view has started
+            // before it is first filled.
+            Add(new AttackingPointerUpdateSystem(contexts));
             Add(new ViewCreateSystem(contexts));
             Add(new ViewCreateCallbackSystem(contexts));
             // New buffs start working once their owner's view (and a player's shell, which a skin changes) is made.
@@ -83,7 +86,9 @@ namespace Velravex
             Add(new SpecialAutoUseOnDeathSystem(contexts));
             Add(new TrapSystems(contexts));
             Add(new LineSystems(contexts));
-            // What an entity destroyed this frame owns and goes with it (an enemy's weapon and special moves).
+            // What an entity destroyed this frame owns and goes with it (an enemy's weapon and special moves), and
+            // the projectiles that follow one another.
+            Add(new FollowingDestroySystem(contexts));
             Add(new DestroyOnOwnerDestroyedSystem(contexts));
         }
     }
