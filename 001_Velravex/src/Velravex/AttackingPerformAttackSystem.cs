@@ -154,7 +154,7 @@ namespace Velravex
                 var distanceMultiplier = root.DistanceMultiplier.Value;
                 rootAttack.AddAttackPatternValuesMultiplier(root.VelocityMultiplier.Value, root.UseDistanceMultiplier, distanceMultiplier);
                 rootAttack.AddAttackDirectionAngleOffset(root.TargetAngleOffset.Value);
-                DefineProjectile(rootAttack, weapon, actor, rootAttack.attackDirectionAngleOffset.Value);
+                DefineProjectile(rootAttack, weapon, actor, rootAttack.attackDirectionAngleOffset.Value, !root.IgnoreForCreating);
                 if (root.UseSineMovement)
                 {
                     rootAttack.AddTranslationSine(root.SineData);
@@ -168,7 +168,6 @@ namespace Velravex
                 if (root.IgnoreForCreating)
                 {
                     // Only its children are shot: the root moves them without a view and hits nothing itself.
-                    rootAttack.RemoveViewPrefab();
                     rootAttack.isHittingActor = false;
                     rootAttack.isTranslationToPointAffectOnEnd = false;
                 }
@@ -186,13 +185,15 @@ namespace Velravex
         }
 
         /// <summary>
-        /// A child flies with its root at its offset from it (the offset multiplier changing as the root's childs
+        /// A child flies with its root at its offset from it, turned with the root's flight (the offset multiplier changing as the root's childs
         /// offset data says) and goes when the root goes; an ignored root goes with its last child.
         /// </summary>
         private void CreateProjectileChild(GameEntity weapon, GameEntity actor, GameEntity rootAttack, ProjectileRoot root, ProjectileChild child)
         {
             var attack = CreateAttack(weapon, actor);
-            var offset = child.RootPositionOffset.Value;
+            // The offset is given for a root flying right and turns with the root's flight.
+            var flight = rootAttack.translationToPoint.EndPoint - rootAttack.position.Value;
+            Vector2 offset = Quaternion.Euler(0f, 0f, Vector2.SignedAngle(Vector2.right, flight)) * child.RootPositionOffset.Value;
             attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
             attack.ReplacePosition(rootAttack.position.Value + offset);
             attack.AddFollowingRoot(rootAttack.id.value, true, true);
@@ -216,7 +217,7 @@ namespace Velravex
         /// the root's distance multiplier when it uses one). A thrown projectile is lobbed at the throw velocity and
         /// height to the aim point (at most the range away), hits nothing on its way and affects where it lands.
         /// </summary>
-        private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor, float angle)
+        private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor, float angle, bool shown = true)
         {
             var origin = actor.position.Value;
             var direction = GetAimDirection(weapon, actor);
@@ -230,7 +231,11 @@ namespace Velravex
                 range *= multiplier.UseRangeMultiplier ? multiplier.RangeMultiplier : 1f;
             }
 
-            attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
+            if (shown)
+            {
+                attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
+            }
+
             attack.isTranslationToPointDestroyOnEnd = true;
             if (weapon.hasAttackingThrow)
             {
