@@ -10,7 +10,7 @@ namespace Velravex
     /// weapon's damage against the team the actor targets. A projectile flies as the weapon's bullet view
     /// towards the aim position (or along the targeting direction) over the weapon's range, and goes on a hit
     /// or at its end: one for each root of the weapon's projectile pattern (a random one of its patterns), turned,
-    /// sped and stretched as the root says, with its children following it; a boomerang's turns back at its end, a
+    /// sped and stretched as the root says, with its children following it; a boomerang turns back at its end, a
     /// smart bullet carries its own weapon and behaviour; a thrown one (AttackingThrow) is lobbed to the aim point at
     /// the throw velocity and height and affects where it lands. A melee attack is resolved by
     /// AttackMeleeAffectSystem; a ray hits the first thing on the attack layer along the line to the aim (the laser's
@@ -151,8 +151,7 @@ namespace Velravex
             foreach (var root in pattern.Projectiles)
             {
                 var rootAttack = CreateAttack(weapon, actor);
-                var distanceMultiplier = root.DistanceMultiplier.Value;
-                rootAttack.AddAttackPatternValuesMultiplier(root.VelocityMultiplier.Value, root.UseDistanceMultiplier, distanceMultiplier);
+                rootAttack.AddAttackPatternValuesMultiplier(root.VelocityMultiplier.Value, root.UseDistanceMultiplier, root.DistanceMultiplier.Value);
                 rootAttack.AddAttackDirectionAngleOffset(root.TargetAngleOffset.Value);
                 DefineProjectile(rootAttack, weapon, actor, rootAttack.attackDirectionAngleOffset.Value, !root.IgnoreForCreating);
                 if (root.UseSineMovement)
@@ -185,8 +184,9 @@ namespace Velravex
         }
 
         /// <summary>
-        /// A child flies with its root at its offset from it, turned with the root's flight (the offset multiplier changing as the root's childs
-        /// offset data says) and goes when the root goes; an ignored root goes with its last child.
+        /// A child flies with its root at its offset from it, turned with the root's flight (the offset multiplier
+        /// changing as the root's childs offset data says), and goes when the root goes; a root that is not shown goes
+        /// with the first of its children that goes, and takes the others with it.
         /// </summary>
         private void CreateProjectileChild(GameEntity weapon, GameEntity actor, GameEntity rootAttack, ProjectileRoot root, ProjectileChild child)
         {
