@@ -70,6 +70,13 @@ namespace Velravex.Tests
             PlayerWeaponType[] onFloor = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.WeaponSettings, GameMatcher.Interactable)).GetEntities()
                 .Select(e => e.weaponSettings.Value.BaseSettings.WeaponType).ToArray();
             Assert.Equal(types.OrderBy(t => t), onFloor.OrderBy(t => t));
+            // Each has its sheet row and its terms: a name and a description in the current language.
+            foreach (PlayerWeaponBaseSettings settings in host.Contexts.state.settingsEntity.playerWeaponsCatalog.Value.Weapons.Values)
+            {
+                Assert.DoesNotContain("Weapon/", settings.Name + settings.Description);
+                Assert.NotEqual("", settings.Name);
+            }
+
             Assert.DoesNotContain("failed", log.ToString());
 
             GameHost armed = Armed(PlayerWeaponType.RAILGUN);
