@@ -100,12 +100,33 @@ namespace Velravex
                 amount += attack.healing.Value;
             }
 
-            if (amount != 0)
+            // A mirror sends one damaging hit back to the actor that made it, and breaks.
+            var damaged = target;
+            if (amount < 0 && target.hasHitMirrorData)
             {
-                Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(target.id.value, cause, amount);
+                target.RemoveHitMirrorData();
+                damaged = GetAttacker(attack);
+            }
+
+            if (amount != 0 && damaged != null)
+            {
+                Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(damaged.id.value, cause, amount);
             }
 
             AttackHitEffectsHelper.ApplyToTarget(attack, target);
+        }
+
+        /// <summary>
+        /// The actor behind an attack: the holder of the weapon that made it, the owner of an explosion or area, or
+        /// the attack itself when an actor hits with its body.
+        /// </summary>
+        private static GameEntity GetAttacker(GameEntity attack)
+        {
+            var weapon = AttackHelper.GetWeaponForAttack(attack);
+            var attacker = weapon != null ? AttackHelper.GetWeaponOwnerForWeapon(weapon)
+                : attack.hasActorOwnerId ? Contexts.sharedInstance.game.GetEntityWithId(attack.actorOwnerId.Value)
+                : attack;
+            return attacker != null && attacker.hasHealthCurrent && !attacker.isDestroyed ? attacker : null;
         }
 
         private static HealthChangeCause CreateCause(GameEntity attack)

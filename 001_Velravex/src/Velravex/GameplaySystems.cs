@@ -61,6 +61,8 @@ namespace Velravex
             // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
             // Effects over time (poison, fire, areas, slows, stuns) tick, and a hit's pushes and pulls move their targets.
             Add(new HittingProcessTriggerEnterSystem(contexts));
+            // The specials' effects run out, and mines go off on this frame's contacts.
+            Add(new SpecialEffectsSystems(contexts));
             Add(new AffectingOverTimeUpdateSystem(contexts));
             Add(new AffectResolveRequestSystem(contexts));
             Add(new PushingProcessRequestSystem(contexts));

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace Velravex
 {
     /// <summary>
@@ -5,6 +7,13 @@ namespace Velravex
     /// </summary>
     public class SpecialTeleportSettings : SpecialLevelSettings
     {
+        [SerializeField] private GameObject platformPrefab;
+
+        /// <summary>
+        /// The platform (a TeleportPlatformView) the first use places.
+        /// </summary>
+        public GameObject PlatformPrefab => platformPrefab;
+
         /// <summary>
         /// Has no numeric main parameter, so 0 is reported.
         /// </summary>

@@ -75,6 +75,12 @@ namespace Velravex
                 return null;
             }
 
+            // A taunting (high-priority) target draws the targeting away from the others while it lasts.
+            if (candidates.Any(x => x.isTargetingHighPriority))
+            {
+                candidates = candidates.Where(x => x.isTargetingHighPriority).ToList();
+            }
+
             var current = TargetingHelper.GetCurrentTarget(actor);
             var currentIndex = current != null ? candidates.IndexOf(current) : -1;
             var forceChange = actor.hasTargetingForceChange ? actor.targetingForceChange.Value : TargetingForceChangeType.NONE;

@@ -1,0 +1,70 @@
+using Entitas;
+using UnityEngine;
+
+namespace Velravex
+{
+    /// <summary>
+    /// Makes and moves the tornado of an actor that called one: it starts at the actor, travels along the actor's
+    /// aim at the tornado's velocity, hits the enemies it runs into with its damage and goes at the end of its
+    /// duration.
+    /// </summary>
+    public class TornadoActorUpdateSystem : IExecuteSystem
+    {
+        private readonly GameContext gameContext;
+        private readonly IGroup<GameEntity> actorsGroup;
+
+        public TornadoActorUpdateSystem(Contexts contexts)
+        {
+            gameContext = contexts.game;
+            actorsGroup = contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.TornadoActor, GameMatcher.Position));
+        }
+
+        public void Execute()
+        {
+            foreach (var actor in actorsGroup.GetEntities())
+            {
+                var tornadoActor = actor.tornadoActor;
+                var tornado = gameContext.GetEntityWithId(tornadoActor.TornadoEntityId);
+                if (tornado == null)
+                {
+                    tornado = CreateTornado(actor, tornadoActor.Data);
+                    actor.ReplaceTornadoActor(tornadoActor.Data, tornadoActor.Data.Duration, tornado.id.value);
+                    continue;
+                }
+
+                var left = tornadoActor.LeftDuration - Time.deltaTime;
+                if (left > 0f && !actor.isDestroyed)
+                {
+                    actor.ReplaceTornadoActor(tornadoActor.Data, left, tornadoActor.TornadoEntityId);
+                    continue;
+                }
+
+                tornado.isDestroyed = true;
+                actor.RemoveTornadoActor();
+            }
+        }
+
+        private GameEntity CreateTornado(GameEntity actor, TornadoData data)
+        {
+            var origin = actor.position.Value;
+            var direction = actor.hasTargetingCurrentDirection && actor.targetingCurrentDirection.Value != Vector2.zero
+                ? actor.targetingCurrentDirection.Value.normalized
+                : Vector2.right;
+            var distance = data.Velocity * data.Duration;
+
+            var tornado = gameContext.CreateEntity();
+            tornado.AddViewPrefab(data.ViewPrefab);
+            tornado.AddPosition(origin);
+            tornado.AddActorOwnerId(actor.id.value);
+            tornado.isHittingActor = true;
+            if (actor.hasTeam)
+            {
+                tornado.AddTeam(actor.team.Value);
+                tornado.AddDamage(Mathf.RoundToInt(data.Damage), actor.team.Value.Opposite());
+            }
+
+            tornado.AddTranslationToPoint(origin + direction * distance, data.Velocity, distance);
+            return tornado;
+        }
+    }
+}
