@@ -61,7 +61,7 @@ namespace Velravex
             // Contacts become hits, hits and heals become health changes, and a player at 0 is dazed.
             // Effects over time (poison, fire, areas, slows, stuns) tick, and a hit's pushes and pulls move their targets.
             Add(new HittingProcessTriggerEnterSystem(contexts));
-            // The specials' effects run out, and mines go off on this frame's contacts.
+            // The specials' effects run out, and mines go off under the enemies that come onto them.
             Add(new SpecialEffectsSystems(contexts));
             Add(new AffectingOverTimeUpdateSystem(contexts));
             Add(new AffectResolveRequestSystem(contexts));

@@ -14,7 +14,7 @@ namespace Velravex
             Add(new AuraUpdateLeftDurationSystem(contexts));
             Add(new TargetingHighPriorityUpdateTimerSystem(contexts));
             Add(new LimitedLifetimeUpdateTimerSystem(contexts));
-            Add(new MineExplodeOnTriggerEnterSystem(contexts));
+            Add(new MineExplodeOnActorInsideSystem(contexts));
             Add(new TornadoActorUpdateSystem(contexts));
         }
     }
