@@ -10,7 +10,8 @@ namespace Velravex
     /// else the target's or the attack's position); any other attack reaches its target. Damage
     /// lowers the health of an entity of its targeted team and Healing raises it. The cause is the
     /// attack, with the weapon type when a player weapon made it. A vulnerable target takes the damage times its
-    /// vulnerability; then the attack's hit effects reach each target and its areas are left at the hit point.
+    /// vulnerability, or the actor behind the attack does when the target holds a mirror; then the attack's hit effects
+    /// reach each target and its areas are left at the hit point.
     /// </summary>
     public class AffectResolveRequestSystem : ReactiveSystem<GameEntity>
     {

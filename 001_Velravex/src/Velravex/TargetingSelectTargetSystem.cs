@@ -6,7 +6,8 @@ namespace Velravex
 {
     /// <summary>
     /// Picks each targeting actor's target, while its targeting is allowed, among the living, targetable, visible
-    /// entities of the team it targets. The closest is taken when there is no valid target yet, and again while an
+    /// entities of the team it targets, only the high-priority (taunting) ones while there are any. The closest is
+    /// taken when there is no valid target yet, and again while an
     /// actor that targets only when moving moves; a forced change steps to the next or previous candidate. Writes the
     /// target, the direction to it (or the last movement direction without one) and whether it is in the weapon's
     /// range.
