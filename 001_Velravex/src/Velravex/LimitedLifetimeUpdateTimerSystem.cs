@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// Runs the timers of entities that live a limited time (a force field, the terminator's effect): the lifetime
+    /// Runs the timers of entities that live a limited time (a force field, the terminator's effect, a tornado): the lifetime
     /// view's bar shows the part left, and at the end the entity is destroyed.
     /// </summary>
     public class LimitedLifetimeUpdateTimerSystem : IExecuteSystem

@@ -6,7 +6,7 @@ namespace Velravex
     /// <summary>
     /// Makes and moves the tornado of an actor that called one: it starts at the actor, travels along the actor's
     /// aim at the tornado's velocity, hits the enemies it runs into with its damage and goes at the end of its
-    /// duration.
+    /// duration (its limited lifetime), when the actor stops being its tornado actor.
     /// </summary>
     public class TornadoActorUpdateSystem : IExecuteSystem
     {
@@ -24,22 +24,21 @@ namespace Velravex
             foreach (var actor in actorsGroup.GetEntities())
             {
                 var tornadoActor = actor.tornadoActor;
-                var tornado = gameContext.GetEntityWithId(tornadoActor.TornadoEntityId);
-                if (tornado == null)
+                // A new call (the handler's replace) has no tornado yet.
+                if (tornadoActor.TornadoEntityId == EntityId.None)
                 {
-                    tornado = CreateTornado(actor, tornadoActor.Data);
+                    var tornado = CreateTornado(actor, tornadoActor.Data);
                     actor.ReplaceTornadoActor(tornadoActor.Data, tornadoActor.Data.Duration, tornado.id.value);
                     continue;
                 }
 
                 var left = tornadoActor.LeftDuration - Time.deltaTime;
-                if (left > 0f && !actor.isDestroyed)
+                if (left > 0f)
                 {
                     actor.ReplaceTornadoActor(tornadoActor.Data, left, tornadoActor.TornadoEntityId);
                     continue;
                 }
 
-                tornado.isDestroyed = true;
                 actor.RemoveTornadoActor();
             }
         }
@@ -64,6 +63,8 @@ namespace Velravex
             }
 
             tornado.AddTranslationToPoint(origin + direction * distance, data.Velocity, distance);
+            // The tornado ends by itself, so one called again before the last has ended goes too.
+            tornado.AddLimitedLifetimeTimer(0f, data.Duration);
             return tornado;
         }
     }
