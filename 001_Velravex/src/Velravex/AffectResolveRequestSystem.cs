@@ -10,7 +10,8 @@ namespace Velravex
     /// else the target's or the attack's position); any other attack reaches its target. Damage
     /// lowers the health of an entity of its targeted team and Healing raises it. The cause is the
     /// attack, with the weapon type when a player weapon made it. A vulnerable target takes the damage times its
-    /// vulnerability; then the attack's hit effects reach each target and its areas are left at the hit point.
+    /// vulnerability, or the actor behind the attack does when the target holds a mirror; then the attack's hit effects
+    /// reach each target and its areas are left at the hit point.
     /// </summary>
     public class AffectResolveRequestSystem : ReactiveSystem<GameEntity>
     {
@@ -100,12 +101,33 @@ namespace Velravex
                 amount += attack.healing.Value;
             }
 
-            if (amount != 0)
+            // A mirror sends one damaging hit back to the actor that made it, and breaks.
+            var damaged = target;
+            if (amount < 0 && target.hasHitMirrorData)
             {
-                Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(target.id.value, cause, amount);
+                target.RemoveHitMirrorData();
+                damaged = GetAttacker(attack);
+            }
+
+            if (amount != 0 && damaged != null)
+            {
+                Contexts.sharedInstance.game.CreateEntity().AddHealthChangeRequest(damaged.id.value, cause, amount);
             }
 
             AttackHitEffectsHelper.ApplyToTarget(attack, target);
+        }
+
+        /// <summary>
+        /// The actor behind an attack: the holder of the weapon that made it, the owner of an explosion or area, or
+        /// the attack itself when an actor hits with its body.
+        /// </summary>
+        private static GameEntity GetAttacker(GameEntity attack)
+        {
+            var weapon = AttackHelper.GetWeaponForAttack(attack);
+            var attacker = weapon != null ? AttackHelper.GetWeaponOwnerForWeapon(weapon)
+                : attack.hasActorOwnerId ? Contexts.sharedInstance.game.GetEntityWithId(attack.actorOwnerId.Value)
+                : attack;
+            return attacker != null && attacker.hasHealthCurrent && !attacker.isDestroyed ? attacker : null;
         }
 
         private static HealthChangeCause CreateCause(GameEntity attack)
