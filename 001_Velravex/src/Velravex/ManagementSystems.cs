@@ -34,6 +34,7 @@ namespace Velravex
             Add(new AudioGameAmbientSystem(contexts));
             Add(new ProcessOptionsInputSystem(contexts));
             Add(new PauseProcessSystem(contexts));
+            Add(new SponsorsApplyBonusesToRunSystem(contexts));
         }
     }
 }
