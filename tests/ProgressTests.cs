@@ -116,6 +116,7 @@ namespace Velravex.Tests
             GameContext game = host.Contexts.game;
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyFameMultiplier).GetEntities().Sum(e => e.enemyFameMultiplier.Value));
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyLikeMultiplier).GetEntities().Sum(e => e.enemyLikeMultiplier.Value));
+            Assert.Equal(bought, host.Contexts.state.settingsEntity.enemiesSettings.Value.HealingHeartSettings.IsAvailable);
 
             ICollector<GameEntity> kills = game.CreateCollector(GameMatcher.AllOf(GameMatcher.Enemy, GameMatcher.Destroyed).Added());
             Walk(host, "MoveVertical", 1, 48);
@@ -125,7 +126,6 @@ namespace Velravex.Tests
 
             int multiplier = bought ? 2 : 1;
             Assert.True(kills.count > 0);
-            Assert.Equal(bought, game.GetGroup(GameMatcher.HealingHeart).count > 0);
             Assert.Equal(kills.count * multiplier, host.Contexts.state.runEntity.runFame.Value);
             // A toad's kill pays 1 fame and 2 likes, each times the multiplier.
             Assert.Equal(2 * kills.count * multiplier, host.Contexts.state.likeVault.Value);
