@@ -5,7 +5,8 @@ namespace Velravex
     /// <summary>
     /// At a run's start (the gameplay scene's first frame) applies the unlocked sponsor bonuses
     /// that last the whole run: the enemies' fame and likes multipliers (ParameterA) and the
-    /// healing hearts drop, which enemies drop only while UNLOCK_HEALING_HEARTS is unlocked.
+    /// healing hearts drop's availability, set only while UNLOCK_HEALING_HEARTS is unlocked (a drop
+    /// forced available drops hearts either way).
     /// </summary>
     public class SponsorsApplyBonusesToRunSystem : IInitializeSystem
     {
