@@ -19,10 +19,10 @@ namespace Velravex.Tests
         }
 
         /// <summary>
-        /// A pad joins the lobby and its player takes the Assault class; the sponsor tiers are bought with trophies
-        /// as the sponsors screen buys them, then level 1 starts from the level selection.
+        /// A pad joins the lobby and its player takes the Assault class; the HP sponsor's tiers, all or none, are
+        /// bought with trophies as the sponsors screen buys them, then level 1 starts from the level selection.
         /// </summary>
-        private static GameHost StartRunWithTiers(int tiers)
+        private static GameHost StartRunWithTiers(bool allTiers)
         {
             GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
             host.Run("connect system");
@@ -30,7 +30,9 @@ namespace Velravex.Tests
             host.Frames(2);
             host.Run("release system Join");
             host.Frames(30);
-            host.Run($"command Trophies.Add {tiers}");
+            var sponsor = host.Contexts.state.settingsEntity.sponsorsCatalog.Value.Sponsors[SponsorType.HpAndSpecialItems];
+            int tiers = allTiers ? sponsor.Tiers.Count : 0;
+            host.Run($"command Trophies.Add {sponsor.Tiers.Take(tiers).Sum(t => t.BonusCost)}");
             for (int i = 0; i < tiers; i++)
             {
                 host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
@@ -108,11 +110,11 @@ namespace Velravex.Tests
         // ---- sponsors: the tiers for the enemies' fame and likes and the healing hearts ----
 
         [Theory]
-        [InlineData(0, false)]
-        [InlineData(5, true)]
-        public void ARunsStartAppliesTheBoughtEnemyFameLikesAndHeartTiers(int tiers, bool bought)
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ARunsStartAppliesTheBoughtEnemyFameLikesAndHeartTiers(bool bought)
         {
-            GameHost host = StartRunWithTiers(tiers);
+            GameHost host = StartRunWithTiers(bought);
             GameContext game = host.Contexts.game;
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyFameMultiplier).GetEntities().Sum(e => e.enemyFameMultiplier.Value));
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyLikeMultiplier).GetEntities().Sum(e => e.enemyLikeMultiplier.Value));
