@@ -227,10 +227,13 @@ namespace Velravex.Tests
         public void TheMoreSpecialsUsagesSponsorTierDoublesASpecialsUses()
         {
             GameHost host = GameHost.Start(Scenes.Practice, new StringWriter());
-            host.Run("command Trophies.Add 3");
-            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
-            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
-            host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
+            // The HP sponsor's tiers, a trophy each, up to MORE_SPECIALS_USAGES, its last.
+            int tiers = host.Contexts.state.settingsEntity.sponsorsCatalog.Value.Sponsors[SponsorType.HpAndSpecialItems].Tiers.Count;
+            host.Run($"command Trophies.Add {tiers}");
+            for (int i = 0; i < tiers; i++)
+            {
+                host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
+            }
             host.Run("load Practice");
             host.Frames(5);
 
