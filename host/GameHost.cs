@@ -156,6 +156,9 @@ namespace Velravex.Host
                     case "objects":
                         Output.Write(Objects(parts[1], parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 1));
                         break;
+                    case "inspect":
+                        Output.Write(Inspect(parts[1]));
+                        break;
                     case "saved":
                         Output.Write(Saved(parts[1]));
                         break;
@@ -226,6 +229,33 @@ namespace Velravex.Host
             StringBuilder sb = new StringBuilder("[objects " + path + "]\n");
             AppendObject(sb, found, 1, depth);
             return sb.ToString();
+        }
+
+        /// <summary>A scene object by path (as for Objects): its world position and, with a Rigidbody2D, its mass and drag.</summary>
+        public string Inspect(string path)
+        {
+            string[] names = path.Split('/');
+            GameObject found = Enumerable.Range(0, SceneManager.sceneCount).SelectMany(i => SceneManager.GetSceneAt(i).GetRootGameObjects())
+                .FirstOrDefault(g => g.name == names[0]);
+            foreach (string name in names.Skip(1))
+            {
+                found = found?.transform.Find(name)?.gameObject;
+            }
+
+            if (found == null)
+            {
+                throw new ArgumentException("No object at '" + path + "'");
+            }
+
+            StringBuilder sb = new StringBuilder("[inspect " + path + "] position " + found.transform.position);
+            Rigidbody2D body = found.GetComponent<Rigidbody2D>();
+            if (body != null)
+            {
+                sb.Append(", mass ").Append(body.mass.ToString(CultureInfo.InvariantCulture))
+                    .Append(", drag ").Append(body.drag.ToString(CultureInfo.InvariantCulture));
+            }
+
+            return sb.Append('\n').ToString();
         }
 
         private static void AppendObject(StringBuilder sb, GameObject go, int indent, int depth)

@@ -52,6 +52,10 @@ namespace Velravex
             // Sweeps from the view's position to this frame's position, so it runs after everything that moves.
             Add(new ViewCheckCollisionSystem(contexts));
             Add(new ViewUpdatePositionSystem(contexts));
+            // What each surface checking actor stands on sets or restores its rigidbody's mass and drag.
+            Add(new SurfaceCheckSystem(contexts));
+            Add(new SurfaceApplyModificationSystem(contexts));
+            Add(new SurfaceRestoreModificationSystem(contexts));
             Add(new AuraProcessActorsInsideSystem(contexts));
 
             Add(new InteractableSelectTargetSystem(contexts));

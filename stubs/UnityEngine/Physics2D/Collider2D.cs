@@ -89,6 +89,7 @@ namespace UnityEngine
         public bool isKinematic { get; set; }
         public float gravityScale { get; set; } = 1f;
         public float mass { get; set; } = 1f;
+        public float drag { get; set; }
 
         public Vector2 position
         {
