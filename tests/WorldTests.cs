@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Entitas;
+using UnityEngine;
+using Velravex.Host;
+using Xunit;
+using static Velravex.Tests.PracticeRoom;
+
+namespace Velravex.Tests
+{
+    /// <summary>
+    /// Level 8's enemies and room (Rooms.json): the elite toad in its second wave, the exploding hornet, the walls,
+    /// hole, small wall and decorations of its first room and the ice patch there; the Mega Toad's landing area.
+    /// </summary>
+    public class WorldTests
+    {
+        /// <summary>
+        /// A pad joins the lobby, its player takes the Assault class and level 8 starts (as the level selection's
+        /// Confirm starts the current level once levels 1 to 7 are won): its first room, the world room, is built.
+        /// </summary>
+        private static GameHost StartLevel8(StringWriter log)
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, log);
+            host.Run("connect system");
+            host.Run("press system Join");
+            host.Frames(2);
+            host.Run("release system Join");
+            host.Frames(30);
+            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(Player(host), CharacterClassType.Assault);
+            host.Contexts.state.ReplaceLevelsCurrentLevelIndex(7);
+            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
+            host.Frames(300);
+            return host;
+        }
+
+        private static void Walk(GameHost host, string axis, int value, int frames)
+        {
+            host.Run($"axis 0 {axis} {value}");
+            host.Frames(frames);
+            host.Run($"axis 0 {axis} 0");
+            host.Frames(2);
+        }
+
+        private static GameEntity Spawn(GameHost host, EnemyType type, Vector2 position)
+        {
+            GameEntity enemy = host.Contexts.game.enemyFactory.Value.CreateEnemy(type, false);
+            enemy.ReplacePosition(position);
+            return enemy;
+        }
+
+        private static void Kill(GameHost host, GameEntity enemy)
+        {
+            host.Contexts.game.CreateEntity().AddHealthChangeRequest(enemy.id.value, new HealthChangeCause(Player(host).id.value, null), -enemy.healthCurrent.Value);
+        }
+
+        [Fact]
+        public void Level8sEliteStrategyPutsAnEliteToadInTheSecondWaveOnly()
+        {
+            GameHost host = StartLevel8(new StringWriter());
+            Walk(host, "MoveVertical", 1, 48);
+
+            List<List<EnemyType>> waves = host.Contexts.game.roomEntity.enemiesSpawningData.AllEnemies;
+            Assert.Equal(2, waves.Count);
+            Assert.DoesNotContain(EnemyType.M12_T2_ELITE_TOAD, waves[0]);
+            Assert.Contains(EnemyType.M12_T2_ELITE_TOAD, waves[1]);
+        }
+
+        [Fact]
+        public void AKilledHornetExplodesAndHurtsOnlyAPlayerInItsRange()
+        {
+            GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
+            GameEntity far = Spawn(host, EnemyType.M2_T1_EXPLODING_HORNET, new Vector2(-2f, 5f));
+            GameEntity near = Spawn(host, EnemyType.M2_T1_EXPLODING_HORNET, new Vector2(-2f, 1.5f));
+            host.Frames(40);
+            int health = player.healthCurrent.Value;
+
+            Kill(host, far);
+            host.Frames(30);
+            Assert.Equal(health, player.healthCurrent.Value);
+
+            Kill(host, near);
+            host.Frames(30);
+            Assert.Equal(health - 1, player.healthCurrent.Value);
+        }
+
+        [Fact]
+        public void TheMegaToadsJumpLandsWithADamagingArea()
+        {
+            GameHost host = Practice(new StringWriter());
+            List<GameEntity> areas = new List<GameEntity>();
+            host.Contexts.game.GetGroup(GameMatcher.AffectingArea).OnEntityAdded += (g, e, i, c) => areas.Add(e);
+            GameEntity boss = Spawn(host, EnemyType.B_01_MEGA_TOAD, new Vector2(2f, 3f));
+            host.Frames(2);
+            int damage = boss.healthMax.Value - (boss.healthMax.Value - 1) / 2;
+            host.Contexts.game.CreateEntity().AddHealthChangeRequest(boss.id.value, new HealthChangeCause(boss.id.value, null), -damage);
+            GameEntity jump = SpecialMoveHelper.GetJumpingForSpecialMoveActor(boss);
+            for (int i = 0; i < 600 && !jump.isSpecialMovePerforming; i++)
+            {
+                host.Frames(1);
+            }
+
+            Assert.True(jump.isSpecialMovePerforming);
+            Assert.DoesNotContain(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players);
+            for (int i = 0; i < 600 && jump.isSpecialMovePerforming; i++)
+            {
+                host.Frames(1);
+            }
+
+            host.Frames(1);
+            Assert.Contains(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 1.5f);
+        }
+
+        [Fact]
+        public void TheWorldRoomIsBuiltWithWallsAHoleASmallWallAndDecorations()
+        {
+            GameHost host = StartLevel8(new StringWriter());
+
+            string views = host.Objects("Views", 1);
+            Assert.Equal(4, views.Split('\n').Count(l => l.Trim() == "WorldWall(Clone)"));
+            Assert.Contains("WorldHole(Clone)", views);
+            Assert.Contains("WorldSmallWall(Clone)", views);
+            Transform container = host.Contexts.state.runRoomPools.RoomContainer.Containers.DecorationContainer;
+            Assert.NotEqual(0, container.childCount);
+        }
+
+        [Fact]
+        public void APlayerOnTheIceHasItsMassAndDragChangedAndRestoredWhenItLeaves()
+        {
+            GameHost host = StartLevel8(new StringWriter());
+            Rigidbody2D body = Player(host).rigidbody2d.Value;
+
+            Walk(host, "MoveVertical", 1, 22);
+            Assert.Equal(0.5f, body.mass);
+            Assert.Equal(0.1f, body.drag, 3);
+
+            Walk(host, "MoveVertical", 1, 24);
+            Assert.Equal(1f, body.mass);
+            Assert.Equal(1f, body.drag);
+        }
+    }
+}
