@@ -213,30 +213,29 @@ namespace Velravex.Host
         /// </summary>
         public string Objects(string path, int depth)
         {
-            string[] names = path.Split('/');
-            GameObject found = Enumerable.Range(0, SceneManager.sceneCount).SelectMany(i => SceneManager.GetSceneAt(i).GetRootGameObjects())
-                .FirstOrDefault(g => g.name == names[0]);
-            foreach (string name in names.Skip(1))
-            {
-                found = found?.transform.Find(name)?.gameObject;
-            }
-
-            if (found == null)
-            {
-                throw new ArgumentException("No object at '" + path + "'");
-            }
-
+            GameObject found = FindObject(path);
             StringBuilder sb = new StringBuilder("[objects " + path + "]\n");
             AppendObject(sb, found, 1, depth);
             return sb.ToString();
         }
 
-        /// <summary>A scene object by path (as for Objects): its world position and, with a Rigidbody2D, its mass and drag.</summary>
-        public string Inspect(string path)
+        /// <summary>
+        /// An object by path from a root of the loaded scenes or, as the editor lists it, of the DontDestroyOnLoad scene
+        /// (found through a probe object moved there, as Unity has no other way to it).
+        /// </summary>
+        private static GameObject FindObject(string path)
         {
             string[] names = path.Split('/');
             GameObject found = Enumerable.Range(0, SceneManager.sceneCount).SelectMany(i => SceneManager.GetSceneAt(i).GetRootGameObjects())
                 .FirstOrDefault(g => g.name == names[0]);
+            if (found == null)
+            {
+                GameObject probe = new GameObject("probe");
+                UnityEngine.Object.DontDestroyOnLoad(probe);
+                found = probe.scene.GetRootGameObjects().FirstOrDefault(g => g.name == names[0]);
+                UnityEngine.Object.DestroyImmediate(probe);
+            }
+
             foreach (string name in names.Skip(1))
             {
                 found = found?.transform.Find(name)?.gameObject;
@@ -247,6 +246,13 @@ namespace Velravex.Host
                 throw new ArgumentException("No object at '" + path + "'");
             }
 
+            return found;
+        }
+
+        /// <summary>A scene object by path (as for Objects): its world position and, with a Rigidbody2D, its mass and drag.</summary>
+        public string Inspect(string path)
+        {
+            GameObject found = FindObject(path);
             StringBuilder sb = new StringBuilder("[inspect " + path + "] position " + found.transform.position);
             Rigidbody2D body = found.GetComponent<Rigidbody2D>();
             if (body != null)

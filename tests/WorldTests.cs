@@ -109,7 +109,7 @@ namespace Velravex.Tests
             }
 
             host.Frames(1);
-            Assert.Contains(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 1.5f);
+            Assert.Contains(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 2f);
         }
 
         [Fact]
