@@ -237,6 +237,29 @@ namespace Velravex.Host
                 sb.Append(" \"").Append(text).Append('"');
             }
 
+            // A view's effects: its animator's state, a renderer faded out (blinking), a particle system playing.
+            Animator animator = go.GetComponent<Animator>();
+            if (animator != null && animator.runtimeAnimatorController != null && go.GetComponent<RectTransform>() == null)
+            {
+                AnimatorStateInfo state = animator.GetCurrentAnimatorStateInfo(0);
+                string stateName = animator.runtimeAnimatorController.States.FirstOrDefault(s => state.IsName(s.name))?.name;
+                if (stateName != null)
+                {
+                    sb.Append(" [state ").Append(stateName).Append(']');
+                }
+            }
+
+            Renderer renderer = go.GetComponent<Renderer>();
+            if (renderer != null && renderer.sharedMaterial != null && renderer.sharedMaterial.color.a < 1f)
+            {
+                sb.Append(" [alpha ").Append(renderer.sharedMaterial.color.a.ToString("0.00", CultureInfo.InvariantCulture)).Append(']');
+            }
+
+            if (go.GetComponent<ParticleSystem>()?.isPlaying == true)
+            {
+                sb.Append(" [playing]");
+            }
+
             sb.Append('\n');
             if (depth > 0)
             {

@@ -31,22 +31,7 @@ namespace Velravex
             var stats = stateContext.runStats.Value;
             foreach (var enemy in entities)
             {
-                stats.AddIntStat(GetStatType(enemy.enemy.Rank), enemy.fameReward.Value);
-            }
-        }
-
-        private static GameplayStatisticsType GetStatType(EnemyRank rank)
-        {
-            switch (rank)
-            {
-                case EnemyRank.Elite:
-                    return GameplayStatisticsType.EliteEnemyFameGain;
-                case EnemyRank.MiniBoss:
-                    return GameplayStatisticsType.MiniBossFameGain;
-                case EnemyRank.Boss:
-                    return GameplayStatisticsType.BossFameGain;
-                default:
-                    return GameplayStatisticsType.EnemyFameGain;
+                stats.AddIntStat(StatHelper.EnemyRankToStat[enemy.enemy.Rank], enemy.fameReward.Value);
             }
         }
     }

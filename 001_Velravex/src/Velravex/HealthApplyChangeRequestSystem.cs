@@ -51,7 +51,7 @@ namespace Velravex
 
         /// <summary>
         /// Each resistance chance of the target (ResistanceProbability entities applied to it) is rolled: one
-        /// success and the hit is ignored.
+        /// success and the hit is ignored, and the target's resistance view emits.
         /// </summary>
         private bool IsResisted(GameEntity target)
         {
@@ -60,6 +60,11 @@ namespace Velravex
                 if (resistance.resistanceProbability.OwnerId == target.id.value && !resistance.isDestroyed
                     && Random.value < resistance.resistanceProbability.Value)
                 {
+                    if (target.hasResistanceView)
+                    {
+                        target.resistanceView.view.Emit();
+                    }
+
                     return true;
                 }
             }

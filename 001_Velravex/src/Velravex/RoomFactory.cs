@@ -19,6 +19,8 @@ namespace Velravex
             var isFinalRoom = !nextNode.NextNodes.Any();
             
             roomEntity.AddRoom(room.Type, false);
+            // A new room starts the room's analytics over.
+            Contexts.sharedInstance.state.analyticsService.Value.ResetRoomData();
 
             if (room is BossRoomSettings bossRoomSettings)
             {

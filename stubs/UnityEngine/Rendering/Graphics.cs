@@ -33,6 +33,11 @@ namespace UnityEngine
         private static readonly int ColorId = Shader.PropertyToID("_Color");
         private Dictionary<int, object> properties = new Dictionary<int, object>();
 
+        /// <summary>A material asset as the serializer makes it (a blank placeholder in the data files).</summary>
+        private Material() : this((Shader)null)
+        {
+        }
+
         public Material(Shader shader)
         {
             this.shader = shader;
