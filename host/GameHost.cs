@@ -237,7 +237,7 @@ namespace Velravex.Host
                 sb.Append(" \"").Append(text).Append('"');
             }
 
-            // A view's effects: its animator's state, a renderer faded out (blinking), a particle system playing.
+            // A view's effects: its animator's state, a renderer or canvas group faded out, a particle system playing.
             Animator animator = go.GetComponent<Animator>();
             if (animator != null && animator.runtimeAnimatorController != null && go.GetComponent<RectTransform>() == null)
             {
@@ -253,6 +253,12 @@ namespace Velravex.Host
             if (renderer != null && renderer.sharedMaterial != null && renderer.sharedMaterial.color.a < 1f)
             {
                 sb.Append(" [alpha ").Append(renderer.sharedMaterial.color.a.ToString("0.00", CultureInfo.InvariantCulture)).Append(']');
+            }
+
+            CanvasGroup group = go.GetComponent<CanvasGroup>();
+            if (group != null && group.alpha < 1f)
+            {
+                sb.Append(" [alpha ").Append(group.alpha.ToString("0.00", CultureInfo.InvariantCulture)).Append(']');
             }
 
             if (go.GetComponent<ParticleSystem>()?.isPlaying == true)

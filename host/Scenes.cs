@@ -14,7 +14,7 @@ namespace Velravex.Host
     /// The scenes as Unity would load them: one method per scene name builds that scene's objects with their
     /// serialized references (settings and prefabs from the data files, the rest blank placeholders).
     /// </summary>
-    public static class Scenes
+    public static partial class Scenes
     {
         public const string Initialization = "Initialization";
         public const string Loading = "Loading";
@@ -117,6 +117,8 @@ namespace Velravex.Host
                 {
                     Field(selectorView, panel).GetValue(selectorView).As<Component>().gameObject.SetActive(false);
                 }
+
+                RegularPanels(selectorView);
                 InteractionRange(selector, 1.5f);
             }
 
@@ -146,7 +148,8 @@ namespace Velravex.Host
 
             Presenters(typeof(UiDialoguePresenter), typeof(UiLobbyPausePresenter), typeof(UiItemCollectionPresenter),
                 typeof(UiRewardsSelectionPresenter), typeof(UiSponsorsManagementPresenter), typeof(UiLevelsSelectionPresenter),
-                typeof(UiItemUnlockPresenter), typeof(ControllerLostPresenter), typeof(UiPlayersHudsPresenter));
+                typeof(UiItemUnlockPresenter), typeof(ControllerLostPresenter), typeof(UiPlayersHudsPresenter),
+                typeof(UiTrophiesPresenter));
         }
 
         private static void BuildGameplay()
@@ -179,7 +182,8 @@ namespace Velravex.Host
                 typeof(UiRoomSelectionPresenter), typeof(UiBossHudPresenter), typeof(UiBossPresentationPresenter),
                 typeof(UiGameplayPausePresenter), typeof(UiPlayersHudsPresenter), typeof(ControllerLostPresenter),
                 typeof(UiPlayersFightPresenter), typeof(UiTargetingMarkerPresenter), typeof(UiLikesPresenter),
-                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter), typeof(UiRoomCompletePresenter));
+                typeof(UiBoostsHudPresenter), typeof(UiItemUnlockPresenter), typeof(UiRoomCompletePresenter),
+                typeof(UiRoomCounterHudPresenter));
         }
 
         private static void BuildPractice()
@@ -274,6 +278,7 @@ namespace Velravex.Host
                     Behaviour hideSpine = Field(view, "hideSpine").GetValue(view).As<Behaviour>();
                     hideSpine.gameObject.AddComponent<SpineStartingAnimation>();
                     hideSpine.enabled = false;
+                    RoomVoteMarker(presenter);
                 }
 
                 if (presenter is UiRewardsSelectionPresenter)
@@ -295,10 +300,15 @@ namespace Velravex.Host
 
                 if (presenter is UiPausePresenter)
                 {
-                    // The pause screen holds one info slot per possible player.
-                    Set(presenter, "playersInfos", Enumerable.Range(0, 4).Select(i => Child<UiPlayerInfoPresenter>(go, "PlayerInfo" + i)).ToList());
+                    // The pause screen holds one info slot per possible player, with its panels, and the blessings.
+                    PauseScreen(go, presenter);
                     // Its top button opens the settings screen beside it.
                     SettingsScreen(canvas);
+                }
+
+                if (presenter is UiPlayersFightPresenter)
+                {
+                    FightScreen(presenter);
                 }
 
                 if (presenter is UiTargetingMarkerPresenter)
@@ -499,7 +509,11 @@ namespace Velravex.Host
 
             // The description's hint is one of the screen's button hints, so it shows the controlling player's button.
             Component description = Field(view, "descriptionView").GetValue(view).As<Component>();
-            Set(presenter, "buttonHints", new List<BaseHintView> { Field(description, "descriptionHint").GetValue(description).As<BaseHintView>() });
+            BaseHintView descriptionHint = Field(description, "descriptionHint").GetValue(description).As<BaseHintView>();
+            // It names the button that activates the bonus.
+            Set(descriptionHint, "hintAction", (int)Actions.UISELECT);
+            Field(descriptionHint, "hintText").GetValue(descriptionHint).As<TMPro.TMP_Text>().text = "{0}";
+            Set(presenter, "buttonHints", new List<BaseHintView> { descriptionHint });
         }
 
         /// <summary>A UI prefab (make it inside EngineLoop.AssetScope) with the given serialized fields, the rest blank.</summary>
@@ -550,6 +564,10 @@ namespace Velravex.Host
             elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(viewObject, "Resolution", item));
             elements.Add(Child<UiSettingsFullScreenToggleElement>(viewObject, "FullScreen"));
             elements.Add(Child<UiSettingsVibrationToggleElement>(viewObject, "Vibration"));
+            elements.Add(Add<UiSettingsControlsButtonElement>(ChildOf(viewObject.transform, "Controls"), ("settingsView", view)));
+            AutoFill(elements.Last());
+            // The screen's hints: select and back.
+            Set(presenter, "buttonHints", new List<BaseHintView> { Hint(viewObject, "SelectHint", Actions.UISELECT), Hint(viewObject, "BackHint", Actions.UICANCEL) });
             Set(presenter, "settingsView", view);
             Set(presenter, "elements", elements);
             AutoFill(presenter);

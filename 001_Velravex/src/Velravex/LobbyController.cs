@@ -1,5 +1,6 @@
 using Entitas;
 using UnityEngine;
+using Velravex.Ui;
 
 namespace Velravex
 {
@@ -12,6 +13,8 @@ namespace Velravex
 			base.Awake();
 			// Set after base.Awake so join handling only runs once setup is done.
 			Contexts.sharedInstance.state.isSceneReady = true;
+			// The lobby's trophies counter shows the amount it starts with.
+			Contexts.sharedInstance.ui.CreateUiDataEntity().isUiTrophies = true;
 		}
 
 		protected override void UpdateGameState()

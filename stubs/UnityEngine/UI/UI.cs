@@ -65,16 +65,19 @@ namespace UnityEngine.UI
         public Selectable selectOnRight { get; set; }
     }
 
-    /// <summary>Navigation answers only the explicitly wired neighbours (no automatic layout search).</summary>
+    /// <summary>Navigation answers only the explicitly wired neighbours that are active (no automatic layout search).</summary>
     public class Selectable : UIBehaviour
     {
         public bool interactable { get; set; } = true;
         public Navigation navigation { get; set; }
 
-        public virtual Selectable FindSelectableOnUp() => navigation.selectOnUp;
-        public virtual Selectable FindSelectableOnDown() => navigation.selectOnDown;
-        public virtual Selectable FindSelectableOnLeft() => navigation.selectOnLeft;
-        public virtual Selectable FindSelectableOnRight() => navigation.selectOnRight;
+        public virtual Selectable FindSelectableOnUp() => Active(navigation.selectOnUp);
+        public virtual Selectable FindSelectableOnDown() => Active(navigation.selectOnDown);
+        public virtual Selectable FindSelectableOnLeft() => Active(navigation.selectOnLeft);
+        public virtual Selectable FindSelectableOnRight() => Active(navigation.selectOnRight);
+
+        /// <summary>As automatic navigation finds only selectables on screen, a neighbour that is not active is none.</summary>
+        private static Selectable Active(Selectable s) => s != null && s.gameObject.activeInHierarchy ? s : null;
     }
 
     public class Slider : Selectable

@@ -8,10 +8,13 @@ namespace Velravex.Ui
     /// <summary>
     /// One player's marker on the room selection map. Left and right move it between the rooms the
     /// run can go to next, up and down scroll the map, confirm asks to select the hovered room.
-    /// SelectedRoomIndex is the index of the selected room among the rooms given to Init.
+    /// SelectedRoomIndex is the index of the selected room among the rooms given to Init. Its view shows the player's
+    /// face in the player's colour, choosing while it moves and selected once it votes.
     /// </summary>
     public class UiRoomSelectionPlayerPresenter : MonoBehaviour
     {
+        [SerializeField] private UiRoomSelectionPlayerView view;
+
         private List<UiRoomSelectionRoomOptionsPresenter> rooms = new List<UiRoomSelectionRoomOptionsPresenter>();
         private IInputUiController input;
         private int hoveredRoomIndex = -1;
@@ -31,6 +34,11 @@ namespace Velravex.Ui
             rooms = roomOptions;
             IsRoomSelected = false;
             SelectedRoomIndex = -1;
+
+            var player = Contexts.sharedInstance.game.GetGroup(GameMatcher.Player).GetEntities().First(p => p.player.PlayerId == playerId);
+            var skin = Contexts.sharedInstance.state.settingsEntity.playerSettings.Value.SkinsCatalog.GetDataByName(player.skinCurrent.Value);
+            view.SetupCharacterIcon(skin.FaceIcon, player.playerColor.Value);
+            view.SetSelecting();
 
             input = new InputUiController(playerId);
             input.OnUiLeft += HoverPrevious;
@@ -59,6 +67,7 @@ namespace Velravex.Ui
             IsRoomSelected = true;
             SelectedRoomIndex = hoveredRoomIndex;
             rooms[hoveredRoomIndex].PlaySelectedAnimation();
+            view.SetSelected();
         }
 
         public void UnregisterInput()
@@ -103,6 +112,7 @@ namespace Velravex.Ui
             hoveredRoomIndex = index;
             IsRoomSelected = false;
             SelectedRoomIndex = -1;
+            view.SetSelecting();
 
             var room = rooms[index];
             room.UpdateContainersPositioning(transform, () => { });
