@@ -96,13 +96,16 @@ namespace Velravex.Host
             Set(marker, "view", view);
         }
 
-        /// <summary>The players' fight: its hit words always show, at one of three spots.</summary>
+        /// <summary>The players' fight: its hit words always show, at one of three spots; an icon for each fighter.</summary>
         private static void FightScreen(Component presenter)
         {
             Component view = (Component)Field(presenter, "onomatopoeiaView").GetValue(presenter);
             Set(view, "showProbability", 1f);
             Set(view, "sprites", new[] { (Sprite)AssetFiles.Placeholder(typeof(Sprite), "Pow"), (Sprite)AssetFiles.Placeholder(typeof(Sprite), "Bam") });
             Set(view, "spotsToShow", Enumerable.Range(0, 3).Select(i => ChildOf(view.transform, "Spot" + i).transform).ToArray());
+            // One icon per possible fighter.
+            GameObject root = (GameObject)Field(presenter, "fightRoot").GetValue(presenter);
+            Set(presenter, "fighterIcons", Enumerable.Range(0, 4).Select(i => Child<Image>(root, "Fighter" + i)).ToList());
         }
 
         /// <summary>An element's neighbours for the UI arrows.</summary>

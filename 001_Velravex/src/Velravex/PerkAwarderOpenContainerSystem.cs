@@ -6,8 +6,9 @@ using UnityEngine;
 namespace Velravex
 {
     /// <summary>
-    /// When the room is completed, every perk awarder container puts a dispenser on each of its positions, each
-    /// with another perk picked as room prizes are (RoomPrizeHelper.GetItemsForPrize), while there are perks.
+    /// When the room is completed, every perk awarder container opens and, at its opening's spawning event, puts a
+    /// dispenser on each of its positions, each with another perk picked as room prizes are
+    /// (RoomPrizeHelper.GetItemsForPrize), while there are perks.
     /// </summary>
     public sealed class PerkAwarderOpenContainerSystem : ReactiveSystem<GameEntity>
     {
@@ -44,21 +45,44 @@ namespace Velravex
             foreach (var view in views)
             {
                 AudioWrapper.PlaySound(view.ActivateSoundName);
-                foreach (var position in view.PerkAwarderPositions)
-                {
-                    if (next >= perks.Count)
-                    {
-                        return;
-                    }
+                var viewPerks = perks.Skip(next).Take(view.PerkAwarderPositions.Count).ToList();
+                next += viewPerks.Count;
+                Open(view, viewPerks);
+            }
+        }
 
-                    var perkType = perks[next++];
-                    var awarder = gameContext.CreateEntity();
-                    awarder.AddPerkAwarder(false, false, perkType);
-                    awarder.AddPosition(position.position);
-                    if (view.PerkAwarderPrefab != null)
-                    {
-                        awarder.AddViewPrefab(view.PerkAwarderPrefab);
-                    }
+        /// <summary>
+        /// The container plays its opening, then stays open; its dispensers come out at the opening's spawning event.
+        /// </summary>
+        private void Open(PerkAwarderContainerView view, List<PerkType> perks)
+        {
+            var state = view.Spine.AnimationState;
+            void OnEvent(Spine.TrackEntry entry, Spine.Event e)
+            {
+                if (e.Data.Name != view.StartSpawning)
+                {
+                    return;
+                }
+
+                state.Event -= OnEvent;
+                Spawn(view, perks);
+            }
+
+            state.Event += OnEvent;
+            state.SetAnimation(0, view.Open, false);
+            state.AddAnimation(0, view.IdleOpen, true, 0);
+        }
+
+        private void Spawn(PerkAwarderContainerView view, List<PerkType> perks)
+        {
+            for (var i = 0; i < perks.Count; i++)
+            {
+                var awarder = gameContext.CreateEntity();
+                awarder.AddPerkAwarder(false, false, perks[i]);
+                awarder.AddPosition(view.PerkAwarderPositions[i].position);
+                if (view.PerkAwarderPrefab != null)
+                {
+                    awarder.AddViewPrefab(view.PerkAwarderPrefab);
                 }
             }
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Velravex.Ui
 {
@@ -9,6 +11,7 @@ namespace Velravex.Ui
     /// Runs a players' fight: it shows one random fight action at a time, the fighters press fight
     /// buttons, a right one scores the correct answer points and shows a new action, a wrong one
     /// scores the wrong answer points; the first fighter to reach the points to win wins the fight.
+    /// Each fighter's icon shows its skin's fight icon, the raging one while it leads after a right answer.
     /// Game controls are locked meanwhile.
     /// </summary>
     public class UiPlayersFightPresenter : UiPresenter, IAnyUiPlayersFightListener
@@ -18,6 +21,7 @@ namespace Velravex.Ui
         [SerializeField] private GameObject fightRoot;
         [SerializeField] private TextMeshProUGUI actionText;
         [SerializeField] private UiPlayerFighterOnomatopoeiaView onomatopoeiaView;
+        [SerializeField] private List<Image> fighterIcons;
 
         private readonly Dictionary<int, int> points = new Dictionary<int, int>();
         private readonly List<Action> unsubscribes = new List<Action>();
@@ -43,6 +47,8 @@ namespace Velravex.Ui
                 points[playerId] = 0;
                 Subscribe(GetUiInputForPlayer(playerId), playerId);
             }
+
+            ShowFighterIcons(-1);
 
             DisableGameControlsForPlayers(LOCK_REASON);
             fightRoot.SetActive(true);
@@ -86,6 +92,7 @@ namespace Velravex.Ui
             {
                 points[playerId] += settings.CorrectAnswerPoints;
                 onomatopoeiaView.ShowOnomatopoeia();
+                ShowFighterIcons(playerId);
                 ShowNextAction();
             }
             else
@@ -96,6 +103,21 @@ namespace Velravex.Ui
             if (points[playerId] >= settings.PointsToWin)
             {
                 EndFight(playerId);
+            }
+        }
+
+        /// <summary>
+        /// One icon per fighter, in the fight's order: the raging one for the given fighter, the basic one for the others.
+        /// </summary>
+        private void ShowFighterIcons(int ragingPlayerId)
+        {
+            var skins = StateContext.settingsEntity.playerSettings.Value.SkinsCatalog;
+            for (var i = 0; i < fight.PlayersToFight.Length && i < fighterIcons.Count; i++)
+            {
+                var playerId = fight.PlayersToFight[i];
+                var player = GameContext.GetGroup(GameMatcher.Player).GetEntities().First(p => p.player.PlayerId == playerId);
+                var skin = skins.GetDataByName(player.skinCurrent.Value);
+                fighterIcons[i].sprite = playerId == ragingPlayerId ? skin.FightRageIcon : skin.FightBasicIcon;
             }
         }
 
