@@ -563,9 +563,9 @@ namespace Velravex.Host
             elements.Add(ScrollElement<UiSettingsLanguageScrollElement>(viewObject, "Language", item));
             elements.Add(ScrollElement<UiSettingsResolutionScrollElement>(viewObject, "Resolution", item));
             elements.Add(Child<UiSettingsFullScreenToggleElement>(viewObject, "FullScreen"));
-            elements.Add(Child<UiSettingsVibrationToggleElement>(viewObject, "Vibration"));
             elements.Add(Add<UiSettingsControlsButtonElement>(ChildOf(viewObject.transform, "Controls"), ("settingsView", view)));
             AutoFill(elements.Last());
+            elements.Add(Child<UiSettingsVibrationToggleElement>(viewObject, "Vibration"));
             // The screen's hints: select and back.
             Set(presenter, "buttonHints", new List<BaseHintView> { Hint(viewObject, "SelectHint", Actions.UISELECT), Hint(viewObject, "BackHint", Actions.UICANCEL) });
             Set(presenter, "settingsView", view);

@@ -90,7 +90,8 @@ namespace Velravex.Tests
         public void TheBossDeathExplodesItAndShowsTheStageClearText()
         {
             StringWriter log = new StringWriter();
-            GameHost host = RoomRewardTests.StartRun("BossRoom", log);
+            // Two players: the boss's attacks split between them, so player 0 lives to shoot it dead.
+            GameHost host = RoomRewardTests.StartRun("BossRoom", log, 2);
             Assert.Contains("view(inactive)", host.Objects("Canvas/UiRoomCompletePresenter/view", 0));
             host.Frames(210);
 

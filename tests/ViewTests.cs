@@ -138,7 +138,7 @@ namespace Velravex.Tests
             Tap(host, "UISETTINGS");
             host.Frames(30);
             UiSettingsView view = Object.FindObjectOfType<UiSettingsView>();
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 5; i++)
             {
                 Tap(host, "UIDOWN");
             }
