@@ -69,6 +69,34 @@ namespace Velravex.Host
             return Add<TextHintView>(go, ("hintText", text), ("hintAction", (int)action), ("allowNonControllingPlayer", true));
         }
 
+        /// <summary>A button hint for one action that shows the button's icon.</summary>
+        private static BaseHintView ImageHint(GameObject parent, string name, Actions action)
+        {
+            GameObject go = ChildOf(parent.transform, name);
+            ImageHintView hint = Add<ImageHintView>(go, ("hintAction", (int)action), ("allowNonControllingPlayer", true));
+            AutoFill(hint);
+            return hint;
+        }
+
+        /// <summary>The controls overlay's list of one controller type's buttons: interact, alternative interact, cancel.</summary>
+        private static void ControlsHints(GameObject container, Rewired.ControllerType controllerType)
+        {
+            GameObject go = ChildOf(container.transform, "Buttons");
+            TMPro.TextMeshProUGUI text = go.AddComponent<TMPro.TextMeshProUGUI>();
+            text.text = "{0} Interact {1} Alternative {2} Cancel";
+            System.Type infoType = typeof(StaticTextHintView).GetNestedType("HintInfo", System.Reflection.BindingFlags.NonPublic);
+            System.Collections.IList infos = (System.Collections.IList)System.Activator.CreateInstance(typeof(List<>).MakeGenericType(infoType));
+            foreach (Actions action in new[] { Actions.INTERACT, Actions.ALTERNATIVEINTERACT, Actions.CANCEL })
+            {
+                object info = System.Activator.CreateInstance(infoType, true);
+                Set(info, "controllerType", controllerType);
+                Set(info, "action", (int)action);
+                infos.Add(info);
+            }
+
+            Add<StaticTextHintView>(go, ("text", text), ("hintsInfo", infos));
+        }
+
         /// <summary>A class selector's regular and locked panels show the items' names (the detailed one their descriptions).</summary>
         private static void RegularPanels(ClassSelectorView selectorView)
         {

@@ -490,6 +490,8 @@ namespace Velravex.Host
             }
 
             Set(presenter, "categoryPresenters", categories);
+            // The screen's hint: the back button's icon.
+            Set(presenter, "buttonHints", new List<BaseHintView> { ImageHint(presenter.gameObject, "BackHint", Actions.UICANCEL) });
         }
 
         /// <summary>
@@ -542,6 +544,8 @@ namespace Velravex.Host
                 GameObject c = new GameObject(container, typeof(RectTransform));
                 c.transform.SetParent(viewObject.transform, false);
                 Set(view, container, c.transform);
+                // The controls overlay lists the buttons of the pad and of the keyboard.
+                ControlsHints(c, container == "gamepadContainer" ? Rewired.ControllerType.Joystick : Rewired.ControllerType.Keyboard);
             }
 
             AutoFill(view);
