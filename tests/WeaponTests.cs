@@ -265,8 +265,8 @@ namespace Velravex.Tests
         public void RandomPatternsPickOneOfTheWeaponsPatternsForEachShot()
         {
             GameHost host = Armed(PlayerWeaponType.UNDECIDED_GUN);
-            int[] shots = new int[3];
-            for (int i = 0; i < 3; i++)
+            int[] shots = new int[5];
+            for (int i = 0; i < 5; i++)
             {
                 host.Run("press 0 Shoot");
                 host.Frames(2);
@@ -275,8 +275,8 @@ namespace Velravex.Tests
                 host.Frames(60);
             }
 
-            // Twice the poor aim pattern's one projectile, then the twin pattern's root and two children.
-            Assert.Equal(new[] { 1, 1, 3 }, shots);
+            // Four times the poor aim pattern's one projectile, then the twin pattern's root and two children.
+            Assert.Equal(new[] { 1, 1, 1, 1, 3 }, shots);
         }
 
         [Fact]
