@@ -275,7 +275,7 @@ namespace Velravex.Tests
                 host.Frames(60);
             }
 
-            // Four times the poor aim pattern's one projectile, then the twin pattern's root and two children.
+            // Four shots of a one-projectile pattern (wave or poor aim), then the twin pattern's root and two children.
             Assert.Equal(new[] { 1, 1, 1, 1, 3 }, shots);
         }
 
