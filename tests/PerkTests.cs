@@ -171,8 +171,8 @@ namespace Velravex.Tests
             host.Frames(300);
 
             // At the perks stand (-6, 4): Interact opens the two-card screen, Confirm closes its tutorial dialogue and a
-            // second Confirm spends the coin on the next level of an item with one left, the perk or the medkit the
-            // boss dropped (the dice pick the group); then Interact opens nothing.
+            // second Confirm spends the coin on the next level of an item with one left, the perk or the item the
+            // boss dropped (the dice pick the group and the drop): one level more in all; then Interact opens nothing.
             Tap(host, "0,1", "Confirm", 90);
             Hold(host, "0 MoveHorizontal", 18, -1);
             Hold(host, "0 MoveVertical", 48);
@@ -180,8 +180,9 @@ namespace Velravex.Tests
             Assert.Single(host.Contexts.ui.uiEntity.uiOpenScreens.Value.OfType<UiRewardsSelectionPresenter>());
             Tap(host, "0", "Confirm", 60);
             Tap(host, "0", "Confirm", 120);
-            Assert.Equal(1, state.perksService.Value.GetItemCurrentLevel(PerkType.KNOCK_BACK)
-                + state.specialsService.Value.GetItemCurrentLevel(SpecialType.MEDKIT));
+            Assert.Equal(1, state.perksService.Value.CurrentLevels.Values.Sum()
+                + state.weaponsService.Value.CurrentLevels.Values.Sum()
+                + state.specialsService.Value.CurrentLevels.Values.Sum());
             Assert.Equal(0, state.perkCoinsVault.Value);
             Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
 

@@ -118,9 +118,9 @@ namespace Velravex.Tests
             GameContext game = host.Contexts.game;
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyFameMultiplier).GetEntities().Sum(e => e.enemyFameMultiplier.Value));
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyLikeMultiplier).GetEntities().Sum(e => e.enemyLikeMultiplier.Value));
-            Assert.Equal(bought, host.Contexts.state.settingsEntity.enemiesSettings.Value.HealingHeartSettings.IsAvailable);
 
             ICollector<GameEntity> kills = game.CreateCollector(GameMatcher.AllOf(GameMatcher.Enemy, GameMatcher.Destroyed).Added());
+            ICollector<GameEntity> hearts = game.CreateCollector(GameMatcher.HealingHeart.Added());
             Walk(host, "MoveVertical", 1, 48);
             host.Run("press 0 Shoot");
             host.Frames(900);
@@ -131,6 +131,8 @@ namespace Velravex.Tests
             Assert.Equal(kills.count * multiplier, host.Contexts.state.runEntity.runFame.Value);
             // A toad's kill pays 1 fame and 2 likes, each times the multiplier.
             Assert.Equal(2 * kills.count * multiplier, host.Contexts.state.likeVault.Value);
+            // Each kill drops a healing heart with the tier, none without it.
+            Assert.Equal(bought ? kills.count : 0, hearts.count);
         }
     }
 }
