@@ -94,7 +94,7 @@ namespace Velravex.Tests
             FameService fame = host.Contexts.state.fameService.Value;
             int levelBefore = fame.CurrentLevel, amountBefore = fame.CurrentAmount;
 
-            Script(host, "frames 210\npress 0 Shoot\npress 1 Shoot\nframes 600\nrelease 0 Shoot\nrelease 1 Shoot");
+            Script(host, "frames 60\npress 0 Shoot\npress 1 Shoot\nframes 600\nrelease 0 Shoot\nrelease 1 Shoot");
             Assert.Equal(0, host.Contexts.game.GetGroup(GameMatcher.Enemy).count);
             Assert.Equal(RunResult.Completed, run.runFinished.Value);
             int banked = fame.CurrentAmount - amountBefore;

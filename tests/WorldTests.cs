@@ -113,6 +113,22 @@ namespace Velravex.Tests
         }
 
         [Fact]
+        public void AKilledBosssDropFliesAwayFromItsCentreWithinTheLootRadius()
+        {
+            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter());
+            host.Frames(210);
+            GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
+            Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
+            Kill(host, boss);
+            host.Frames(120);
+
+            GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.DroppedItemView).GetSingleEntity();
+            Vector2 landed = drop.lootView.Value.transform.Find("Main").position;
+            float distance = Vector2.Distance(centre, landed);
+            Assert.InRange(distance, 0.1f, host.Contexts.state.settingsEntity.enemiesSettings.Value.LootDropSettings.Radius + 0.01f);
+        }
+
+        [Fact]
         public void TheWorldRoomIsBuiltWithWallsAHoleASmallWallAndDecorations()
         {
             GameHost host = StartLevel8(new StringWriter());
