@@ -53,8 +53,11 @@ namespace Velravex.Host
                 AutoFill(player);
                 return player;
             }).ToList());
-            // The screen's hint: back to the game.
-            Set(presenter, "buttonHints", new List<BaseHintView> { Hint(go, "ResumeHint", Actions.UICANCEL) });
+            // The screen's hint: back to the game, a localized text around the button.
+            GameObject resume = ChildOf(go.transform, "ResumeHint");
+            TMPro.TextMeshProUGUI resumeText = resume.AddComponent<TMPro.TextMeshProUGUI>();
+            Set(presenter, "buttonHints", new List<BaseHintView> { Add<LocalizedTextHintView>(resume, ("hintText", resumeText),
+                ("hintAction", (int)Actions.UICANCEL), ("allowNonControllingPlayer", true), ("localizationTerm", "UI/RESUME_HINT")) });
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace Velravex.Tests
             GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter());
             Tap(host, "Options");
             host.Frames(5);
-            Assert.Equal("<sprite name=pad_uicancel>", Text(Presenter<UiGameplayPausePresenter>(), "ResumeHint"));
+            Assert.Equal("<sprite name=pad_uicancel> Resume", Text(Presenter<UiGameplayPausePresenter>(), "ResumeHint"));
         }
 
         // ---- job: the class selectors' panels ----
