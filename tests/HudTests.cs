@@ -11,14 +11,6 @@ namespace Velravex.Tests
     /// <summary>The run's HUD, the run-end screens' statistics, the boss death sequence and the class selectors' panels.</summary>
     public class HudTests
     {
-        private static void Walk(GameHost host, string axis, float value, int frames)
-        {
-            host.Run($"axis 0 {axis} {value}");
-            host.Frames(frames);
-            host.Run($"axis 0 {axis} 0");
-            host.Frames(2);
-        }
-
         /// <summary>Player 0 holds Shoot until the condition holds (at most 15 seconds).</summary>
         private static void ShootUntil(GameHost host, System.Func<bool> done)
         {

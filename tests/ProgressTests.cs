@@ -6,18 +6,12 @@ using Velravex.Host;
 using Velravex.Ui;
 using Xunit;
 
+using static Velravex.Tests.PracticeRoom;
+
 namespace Velravex.Tests
 {
     public class ProgressTests
     {
-        private static void Walk(GameHost host, string axis, int value, int frames)
-        {
-            host.Run($"axis 0 {axis} {value}");
-            host.Frames(frames);
-            host.Run($"axis 0 {axis} 0");
-            host.Frames(2);
-        }
-
         /// <summary>
         /// A pad joins the lobby and its player takes the Assault class; the HP sponsor's tiers, all or none, are
         /// bought with trophies as the sponsors screen buys them, then level 1 starts from the level selection.

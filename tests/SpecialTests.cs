@@ -28,14 +28,6 @@ namespace Velravex.Tests
             Tap(host, "Interact");
         }
 
-        private static void Walk(GameHost host, int direction, int frames)
-        {
-            host.Run("axis 0 MoveHorizontal " + direction);
-            host.Frames(frames);
-            host.Run("axis 0 MoveHorizontal 0");
-            host.Frames(2);
-        }
-
         private static int TargetOf(GameEntity actor) => actor.targetingCurrentTarget.EntityId;
 
         // ---- the catalog ----
@@ -114,9 +106,9 @@ namespace Velravex.Tests
             GameHost host = Practice(new StringWriter());
             GameEntity player = Player(host);
             Take(host, SpecialType.TURRET);
-            Walk(host, -1, 96);
+            Walk(host, "MoveHorizontal", -1, 96);
             Tap(host, "Special_Use");
-            Walk(host, 1, 96);
+            Walk(host, "MoveHorizontal", 1, 96);
             GameEntity turret = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => e != player && e.hasHealthCurrent);
             // While the player is invisible the toad turns to the turret, and keeps it afterwards.
             Take(host, SpecialType.INVISIBILITY);
@@ -138,7 +130,7 @@ namespace Velravex.Tests
         public void AMineGoesOffUnderTheToadThatLandsOnIt()
         {
             GameHost host = Practice(new StringWriter());
-            Walk(host, 1, 24);
+            Walk(host, "MoveHorizontal", 1, 24);
             Take(host, SpecialType.EXPLOSIVE_MINE);
             Tap(host, "Special_Use");
             GameEntity mine = host.Contexts.game.GetGroup(GameMatcher.Mine).GetSingleEntity();
@@ -157,8 +149,8 @@ namespace Velravex.Tests
             Take(host, SpecialType.MIRROR);
             Tap(host, "Special_Use");
 
-            Walk(host, 1, 60);
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", 1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
 
             Assert.Equal(5, player.healthCurrent.Value);
             Assert.Equal(3, Toad(host).healthCurrent.Value);
@@ -195,7 +187,7 @@ namespace Velravex.Tests
             Tap(host, "Special_Use");
             GameEntity platform = host.Contexts.game.GetEntityWithId(special.specialPendingElement.PendingElementId);
             Assert.IsType<TeleportPlatformView>(platform.destroyableView.Value);
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
             host.Frames(60);
 
             Tap(host, "Special_Use");
@@ -213,11 +205,11 @@ namespace Velravex.Tests
             Take(host, SpecialType.TERMINATOR);
             Tap(host, "Special_Use");
 
-            Walk(host, -1, 30);
+            Walk(host, "MoveHorizontal", -1, 30);
             Assert.Equal(-2f, player.position.Value.x, 2);
 
             host.Frames(180);
-            Walk(host, -1, 30);
+            Walk(host, "MoveHorizontal", -1, 30);
 
             Assert.True(player.position.Value.x < -4f);
             Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.LimitedLifetimeTimer).GetEntities());

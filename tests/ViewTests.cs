@@ -17,14 +17,6 @@ namespace Velravex.Tests
     /// </summary>
     public class ViewTests
     {
-        private static void Walk(GameHost host, string axis, float value, int frames)
-        {
-            host.Run($"axis 0 {axis} {value}");
-            host.Frames(frames);
-            host.Run($"axis 0 {axis} 0");
-            host.Frames(2);
-        }
-
         /// <summary>From the entrance up through the room (it activates and completes at once) to its exit (10, 11), out, and 2 s later the vote.</summary>
         private static void WalkOut(GameHost host)
         {

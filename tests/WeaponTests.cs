@@ -29,14 +29,6 @@ namespace Velravex.Tests
 
         private static GameEntity Weapon(GameHost host) => AttackingHelper.GetWeaponForAttackingActor(Player(host));
 
-        private static void Walk(GameHost host, int direction, int frames)
-        {
-            host.Run("axis 0 MoveHorizontal " + direction);
-            host.Frames(frames);
-            host.Run("axis 0 MoveHorizontal 0");
-            host.Frames(2);
-        }
-
         private static void Shoot(GameHost host, int frames)
         {
             host.Run("press 0 Shoot");
@@ -95,7 +87,7 @@ namespace Velravex.Tests
             Assert.Equal(4, toad.healthCurrent.Value);
 
             // At (1.33, 0) the toad is 1.67 ahead; another toad 1.83 behind is in range but outside the 180 degree cone.
-            Walk(host, 1, 40);
+            Walk(host, "MoveHorizontal", 1, 40);
             GameEntity behind = host.Contexts.game.enemyFactory.Value.CreateEnemy(EnemyType.M12_T1_JUMPING_TOAD, false);
             behind.ReplacePosition(new Vector2(-0.5f, 0f));
             host.Frames(2);
@@ -119,7 +111,7 @@ namespace Velravex.Tests
             Assert.Equal(4, Toad(walled).healthCurrent.Value);
 
             GameHost far = Armed(PlayerWeaponType.RAILGUN);
-            Walk(far, -1, 60);
+            Walk(far, "MoveHorizontal", -1, 60);
             Shoot(far, 2);
             Assert.Equal(4, Toad(far).healthCurrent.Value);
         }
@@ -144,9 +136,9 @@ namespace Velravex.Tests
             // 1, 2, 3, then 4 for each strike past the third.
             Assert.Equal(100 - (1 + 2 + 3 + 4 + 4 + 4), toad.healthCurrent.Value);
 
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
             Shoot(host, 2);
-            Walk(host, 1, 60);
+            Walk(host, "MoveHorizontal", 1, 60);
             int before = toad.healthCurrent.Value;
             Shoot(host, 2);
             Assert.Equal(before - 1, toad.healthCurrent.Value);
@@ -156,11 +148,11 @@ namespace Velravex.Tests
         public void ASmiteStrikesTheTargetWhereItStandsOnlyWithinRange()
         {
             GameHost host = Armed(PlayerWeaponType.ZAP_GUN);
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
             Shoot(host, 2);
             Assert.Equal(4, Toad(host).healthCurrent.Value);
 
-            Walk(host, 1, 60);
+            Walk(host, "MoveHorizontal", 1, 60);
             Shoot(host, 2);
             Assert.Equal(3, Toad(host).healthCurrent.Value);
         }
@@ -180,7 +172,7 @@ namespace Velravex.Tests
             host.Frames(40);
             Assert.Equal(2, toad.healthCurrent.Value);
 
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
             host.Run("press 0 Shoot");
             host.Frames(3);
             host.Run("release 0 Shoot");
@@ -244,7 +236,7 @@ namespace Velravex.Tests
         public void ChildrenFollowTheirRootAtAGrowingOffsetAndGoWithIt()
         {
             GameHost host = Armed(PlayerWeaponType.BFG);
-            Walk(host, -1, 60);
+            Walk(host, "MoveHorizontal", -1, 60);
             host.Run("press 0 Shoot");
             host.Frames(12);
             host.Run("release 0 Shoot");

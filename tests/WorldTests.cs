@@ -34,14 +34,6 @@ namespace Velravex.Tests
             return host;
         }
 
-        private static void Walk(GameHost host, string axis, int value, int frames)
-        {
-            host.Run($"axis 0 {axis} {value}");
-            host.Frames(frames);
-            host.Run($"axis 0 {axis} 0");
-            host.Frames(2);
-        }
-
         private static GameEntity Spawn(GameHost host, EnemyType type, Vector2 position)
         {
             GameEntity enemy = host.Contexts.game.enemyFactory.Value.CreateEnemy(type, false);
