@@ -6,7 +6,8 @@ namespace Velravex
     /// <summary>
     /// A player at 0 health is dazed: it lies in a daze area (DazeAreaPrefab) where a teammate can
     /// revive it, its controller is kept aside and it cannot move. Its timer is set to
-    /// DazedTimerStartFraction of DazedMaxTimer and starts running after DazedStartTimerOffset.
+    /// DazedTimerStartFraction of DazedMaxTimer and starts running after DazedStartTimerOffset. A player
+    /// dazed already waking up (brought back by its auto revive) lies in no area.
     /// </summary>
     public class DazedStartSystem : ReactiveSystem<GameEntity>
     {
@@ -24,7 +25,7 @@ namespace Velravex
 
         protected override bool Filter(GameEntity entity)
         {
-            return entity.isDazed && entity.hasPlayer;
+            return entity.isDazed && entity.hasPlayer && !entity.isDazedIsWakingUp;
         }
 
         protected override void Execute(List<GameEntity> entities)

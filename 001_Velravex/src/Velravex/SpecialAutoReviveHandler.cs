@@ -4,13 +4,17 @@ namespace Velravex
 {
     /// <summary>
     /// Holding this special raises the owner's protection count by 1; using it or losing it lowers
-    /// the count by 1.
+    /// the count by 1. Using it brings the dead owner back as a dazed player that wakes up.
     /// </summary>
     public class SpecialAutoReviveHandler : BaseSpecialHandler
     {
         public override void UseSpecial(GameEntity specialEntity)
         {
-            DazeHelper.AddProtectionItem(GetOwnerEntity(specialEntity), -1);
+            var owner = GetOwnerEntity(specialEntity);
+            DazeHelper.AddProtectionItem(owner, -1);
+            owner.isHealthDead = false;
+            owner.isDazed = true;
+            owner.isDazedIsWakingUp = true;
         }
 
         public override bool IsUseOfSpecialValid(GameEntity specialEntity)
