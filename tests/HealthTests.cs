@@ -20,9 +20,9 @@ namespace Velravex.Tests
         }
 
         /// <summary>The lobby (no enemies) with pads 0..count-1 joined, then their skins confirmed.</summary>
-        internal static GameHost Lobby(int count)
+        internal static GameHost Lobby(int count, StringWriter log = null)
         {
-            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
+            GameHost host = GameHost.Start(Scenes.Lobby, log ?? new StringWriter());
             host.Frames(5);
             for (int i = 0; i < count; i++)
             {

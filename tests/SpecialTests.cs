@@ -282,5 +282,39 @@ namespace Velravex.Tests
             Assert.Equal(1, Player(host).dazedAutoReviveProtection.Number);
             Assert.Equal(1, Special(host).specialUsageCount.Left);
         }
+
+        [Fact]
+        public void AnAutoReviveBringsItsDeadHolderBackOnceAndTheNextDeathFailsTheRoom()
+        {
+            StringWriter log = new StringWriter();
+            GameHost host = HealthTests.Lobby(1, log);
+            RunHelper.CreateRun();
+            for (int i = 0; i < 600 && !host.Contexts.game.hasRoom; i++)
+            {
+                host.Frames(1);
+            }
+
+            host.Frames(2);
+            Take(host, SpecialType.AUTO_REVIVE);
+            GameEntity player = Player(host);
+            GameEntity special = Special(host);
+
+            HealthTests.Change(host, player, -5);
+            host.Frames(240);
+
+            Assert.False(player.isHealthDead || player.isDazed || player.hasDazedAutoReviveProtection);
+            Assert.Equal(3, player.healthCurrent.Value);
+            Assert.True(player.hasControllable);
+            Assert.Equal(0, special.specialUsageCount.Left);
+            Assert.False(host.Contexts.game.roomEntity.isRoomFailed);
+            Assert.DoesNotContain("[exception]", log.ToString());
+
+            HealthTests.Change(host, player, -3);
+            host.Frames(240);
+
+            Assert.True(player.isHealthDead);
+            Assert.True(host.Contexts.game.roomEntity.isRoomFailed);
+            Assert.Equal(RunResult.Failed, host.Contexts.state.runEntity.runFinished.Value);
+        }
     }
 }
