@@ -282,5 +282,22 @@ namespace Velravex.Tests
             Assert.Equal(1, Player(host).dazedAutoReviveProtection.Number);
             Assert.Equal(1, Special(host).specialUsageCount.Left);
         }
+
+        [Fact]
+        public void ATauntTotemDrawsTheToadFromTheFartherPlayerItTargeted()
+        {
+            GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
+            Take(host, SpecialType.TAUNT_TOTEM);
+            Assert.Equal(player.id.value, TargetOf(Toad(host)));
+
+            // The totem is set down 2 units right, at (0, 0); the player walks back to (-2, 0).
+            Walk(host, "MoveHorizontal", 1, 24);
+            Tap(host, "Special_Use");
+            Walk(host, "MoveHorizontal", -1, 24);
+
+            GameEntity totem = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => e != player && e.hasHealthCurrent);
+            Assert.Equal(totem.id.value, TargetOf(Toad(host)));
+        }
     }
 }

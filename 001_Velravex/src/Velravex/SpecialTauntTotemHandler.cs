@@ -23,6 +23,7 @@ namespace Velravex
 
             var mob = Contexts.sharedInstance.game.playerMobFactory.Value.CreatePlayerMob(mobSettings, weapon, false);
             mob.ReplacePosition(owner.position.Value);
+            mob.isTargetingHighPriority = true;
         }
 
         public override bool IsUseOfSpecialValid(GameEntity specialEntity)
