@@ -284,6 +284,24 @@ namespace Velravex.Tests
         }
 
         [Fact]
+        public void AForceFieldsWallsStopTheMegaToadsBulletsAndTakeTheirHitsInsteadOfThePlayerInside()
+        {
+            GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
+            Take(host, SpecialType.FORCE_FIELD);
+            Tap(host, "Special_Use");
+            GameEntity field = host.Contexts.game.GetGroup(GameMatcher.ForceFieldView).GetSingleEntity();
+            // Made by the game's enemy factory, as a room's spawning does, 6 units above the player: it fires down at it.
+            GameEntity boss = host.Contexts.game.enemyFactory.Value.CreateEnemy(EnemyType.B_01_MEGA_TOAD, false);
+            boss.ReplacePosition(new Vector2(-2f, 6f));
+
+            host.Frames(120);
+
+            Assert.True(field.healthCurrent.Value < field.healthMax.Value);
+            Assert.Equal(5, player.healthCurrent.Value);
+        }
+
+        [Fact]
         public void ATauntTotemDrawsTheToadFromTheFartherPlayerItTargeted()
         {
             GameHost host = Practice(new StringWriter());

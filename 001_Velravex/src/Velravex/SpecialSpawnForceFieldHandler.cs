@@ -47,6 +47,7 @@ namespace Velravex
             entity.AddHealthMax(int.MaxValue);
             entity.ReplaceLimitedLifetimeTimer(0, data.Duration);
             entity.AddOwner(GetOwnerEntity(specialEntity).id.value);
+            entity.AddTeam(player.team.Value);
 
             // Sizing needs the view component, so it waits for view creation and uses the position
             // at spawn time.
