@@ -316,5 +316,40 @@ namespace Velravex.Tests
             Assert.True(host.Contexts.game.roomEntity.isRoomFailed);
             Assert.Equal(RunResult.Failed, host.Contexts.state.runEntity.runFinished.Value);
         }
+
+        [Fact]
+        public void AForceFieldsWallsStopTheMegaToadsBulletsAndTakeTheirHitsInsteadOfThePlayerInside()
+        {
+            GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
+            Take(host, SpecialType.FORCE_FIELD);
+            Tap(host, "Special_Use");
+            GameEntity field = host.Contexts.game.GetGroup(GameMatcher.ForceFieldView).GetSingleEntity();
+            // Made by the game's enemy factory, as a room's spawning does, 6 units above the player: it fires down at it.
+            GameEntity boss = host.Contexts.game.enemyFactory.Value.CreateEnemy(EnemyType.B_01_MEGA_TOAD, false);
+            boss.ReplacePosition(new Vector2(-2f, 6f));
+
+            host.Frames(120);
+
+            Assert.True(field.healthCurrent.Value < field.healthMax.Value);
+            Assert.Equal(5, player.healthCurrent.Value);
+        }
+
+        [Fact]
+        public void ATauntTotemDrawsTheToadFromTheFartherPlayerItTargeted()
+        {
+            GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
+            Take(host, SpecialType.TAUNT_TOTEM);
+            Assert.Equal(player.id.value, TargetOf(Toad(host)));
+
+            // The totem is set down 2 units right, at (0, 0); the player walks back to (-2, 0).
+            Walk(host, "MoveHorizontal", 1, 24);
+            Tap(host, "Special_Use");
+            Walk(host, "MoveHorizontal", -1, 24);
+
+            GameEntity totem = host.Contexts.game.GetEntitiesWithTeam(Team.Players).Single(e => e != player && e.hasHealthCurrent);
+            Assert.Equal(totem.id.value, TargetOf(Toad(host)));
+        }
     }
 }
