@@ -273,7 +273,8 @@ namespace Velravex.Host
                 sb.Append(" \"").Append(text).Append('"');
             }
 
-            // A view's effects: its animator's state, a renderer or canvas group faded out, a particle system playing.
+            // A view's effects: its animator's state, a renderer or canvas group faded out, a circle bar's arc (the degrees
+            // a CircleFillView gives its renderers), a particle system playing.
             Animator animator = go.GetComponent<Animator>();
             if (animator != null && animator.runtimeAnimatorController != null && go.GetComponent<RectTransform>() == null)
             {
@@ -289,6 +290,11 @@ namespace Velravex.Host
             if (renderer != null && renderer.sharedMaterial != null && renderer.sharedMaterial.color.a < 1f)
             {
                 sb.Append(" [alpha ").Append(renderer.sharedMaterial.color.a.ToString("0.00", CultureInfo.InvariantCulture)).Append(']');
+            }
+
+            if (renderer != null && renderer.sharedMaterial != null && renderer.sharedMaterial.HasProperty("_Arc2"))
+            {
+                sb.Append(" [arc ").Append(renderer.sharedMaterial.GetInt("_Arc2")).Append(']');
             }
 
             CanvasGroup group = go.GetComponent<CanvasGroup>();
