@@ -61,15 +61,15 @@ namespace Velravex.Host
         }
 
         /// <summary>
-        /// A button hint for one action: a text that shows the action's button (the "{0}" in its text) for the player
-        /// controlling the screen.
+        /// A button hint for one action: a text that shows the action's button for the player controlling the screen,
+        /// a localized hint without localization (its text just the button), so it is filled again for each player.
         /// </summary>
         private static BaseHintView Hint(GameObject parent, string name, Actions action)
         {
             GameObject go = ChildOf(parent.transform, name);
             TMPro.TextMeshProUGUI text = go.AddComponent<TMPro.TextMeshProUGUI>();
-            text.text = "{0}";
-            return Add<TextHintView>(go, ("hintText", text), ("hintAction", (int)action), ("allowNonControllingPlayer", true));
+            return Add<LocalizedTextHintView>(go, ("hintText", text), ("hintAction", (int)action), ("allowNonControllingPlayer", true),
+                ("useLocalization", false));
         }
 
         /// <summary>A button hint for one action that shows the button's icon.</summary>
