@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Animator, RuntimeAnimatorController, StateMachineBehaviour, Animation and ParticleSystem
-// (Unity engine): an Animator runs the states of its controller (given as data); the others are inert state holders
-// that record what is set.
+// (Unity engine): an Animator runs the states of its controller (given as data); a ParticleSystem plays on awake unless
+// its data says not to; the others are inert state holders that record what is set.
 using System;
 using System.Collections.Generic;
 
@@ -237,10 +237,17 @@ namespace UnityEngine
         public void Sample() => sampleCount++;
     }
 
+    /// <summary>
+    /// As in Unity, a system plays on awake (each time its object becomes active in a scene) unless its data turns
+    /// playOnAwake off; on a copy made by Instantiate that comes before its object's scripts' Awake, so one that stops it
+    /// there keeps it stopped. Otherwise it records what is set.
+    /// </summary>
     public class ParticleSystem : Component
     {
+        [SerializeField] private bool playOnAwake = true;
         private bool playing;
         private bool emissionEnabled = true;
+        private bool awake;
 
         public bool isPlaying => playing;
         public bool isEmitting => playing && emissionEnabled;
@@ -255,6 +262,24 @@ namespace UnityEngine
         public void Play(bool withChildren) => ForTree(withChildren, p => p.playing = true);
         public void Stop(bool withChildren) => ForTree(withChildren, p => p.playing = false);
         public void Clear(bool withChildren) { }
+
+        /// <summary>Called by the engine loop where a behaviour would get Awake or OnEnable, OnDisable.</summary>
+        internal void Refresh()
+        {
+            bool activeNow = gameObjectRef != null && !gameObjectRef.isAsset && gameObjectRef.activeInHierarchy;
+            if (activeNow && !awake && playOnAwake)
+            {
+                playing = true;
+            }
+
+            awake = activeNow;
+        }
+
+        internal override void OnCloned()
+        {
+            base.OnCloned();
+            awake = false;
+        }
 
         private void ForTree(bool withChildren, System.Action<ParticleSystem> action)
         {

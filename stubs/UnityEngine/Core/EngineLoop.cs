@@ -21,7 +21,8 @@
 //                                   outermost scope ends (like a scene load: fields are set before Awake).
 //   EngineLoop.Reset()              forgets every object without messages, clears scenes and resets Time.
 // Awake/OnEnable run when an active object gets a behaviour (AddComponent, Instantiate) or becomes active
-// (SetActive, SetParent, enabled = true); OnDisable when it stops being active and enabled.
+// (SetActive, SetParent, enabled = true); OnDisable when it stops being active and enabled. A ParticleSystem plays on
+// awake at the same points (at once, even where the behaviours' messages are held back).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -236,6 +237,12 @@ namespace UnityEngine
         /// <summary>Brings a behaviour's messages in line with its state: Awake once, OnEnable/OnDisable on change.</summary>
         internal static void Refresh(Component c)
         {
+            if (c is ParticleSystem particles)
+            {
+                particles.Refresh();
+                return;
+            }
+
             MonoBehaviour mb = c as MonoBehaviour;
             GameObject go = c.gameObjectRef;
             if (mb == null || mb.destroyed || go == null || go.isAsset)
