@@ -4,15 +4,13 @@ using Entitas;
 namespace Velravex
 {
     /// <summary>
-    /// Once the perks stand's view is linked, shows whether there are coins to spend.
+    /// Once the perks stand's view is linked, refreshes the stand by PerkStandHelper's rule: interactable only with
+    /// coins to spend and something left to gain.
     /// </summary>
     public class PerksStandSetWithCoinsSystem : ReactiveSystem<GameEntity>
     {
-        private readonly StateContext stateContext;
-
         public PerksStandSetWithCoinsSystem(Contexts contexts) : base(contexts.game)
         {
-            stateContext = contexts.state;
         }
 
         protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
@@ -27,10 +25,9 @@ namespace Velravex
 
         protected override void Execute(List<GameEntity> entities)
         {
-            var hasCoins = stateContext.perksService.Value.HasCoinsToSpent();
             foreach (var e in entities)
             {
-                e.perksStandView.Value.SetHasCoinsToSpend(hasCoins);
+                PerkStandHelper.RefreshPerkStandState(e);
             }
         }
     }
