@@ -147,5 +147,28 @@ namespace Velravex.Tests
             Assert.Equal(1f, body.mass);
             Assert.Equal(1f, body.drag);
         }
+
+        [Fact]
+        public void AKilledBosssDropIsTakenWhereItLandedAndNotAtTheBodysCentre()
+        {
+            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter());
+            host.Frames(210);
+            GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
+            Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
+            Kill(host, boss);
+            host.Frames(240);
+            IGroup<GameEntity> drops = host.Contexts.game.GetGroup(GameMatcher.DroppedItemView);
+            GameEntity drop = drops.GetSingleEntity();
+
+            Player(host).ReplacePosition(centre);
+            host.Frames(2);
+            Tap(host, "Interact");
+            Assert.True(drops.ContainsEntity(drop));
+
+            Player(host).ReplacePosition(drop.lootView.Value.transform.Find("Main").position);
+            host.Frames(2);
+            Tap(host, "Interact");
+            Assert.False(drops.ContainsEntity(drop));
+        }
     }
 }

@@ -28,6 +28,11 @@ namespace Velravex
 
         protected virtual void OnDropAnimCompleted()
         {
+            // The loot is taken where it landed: the root, with its pickup collider, and the entity's Position
+            // move under the landed view.
+            transform.position = viewRoot.position;
+            viewRoot.localPosition = Vector3.zero;
+            Contexts.sharedInstance.game.TryGetGameEntityFromObject(gameObject)?.ReplacePosition(transform.position);
         }
 
         private void OnDestroy()
