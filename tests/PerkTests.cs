@@ -189,5 +189,25 @@ namespace Velravex.Tests
             Tap(host, "0", "Interact", 60);
             Assert.Empty(host.Contexts.ui.uiEntity.uiOpenScreens.Value);
         }
+
+        [Fact]
+        public void TheLobbysPerksStandIsInteractableOnlyWithACoinAndSomethingToLevel()
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
+            StateContext state = host.Contexts.state;
+            IGroup<GameEntity> stands = host.Contexts.game.GetGroup(GameMatcher.PerksStand);
+
+            // A coin but nothing unlocked: the stand appears shut.
+            state.perkCoinsService.Value.Add(1);
+            host.Run("load Lobby");
+            host.Frames(5);
+            Assert.False(stands.GetSingleEntity().isInteractable);
+
+            // The medkit unlocked has a second level: the stand appears open.
+            state.specialsService.Value.UnlockItem(SpecialType.MEDKIT, LevelHelper.GetCurrentLevelSettings());
+            host.Run("load Lobby");
+            host.Frames(5);
+            Assert.True(stands.GetSingleEntity().isInteractable);
+        }
     }
 }
