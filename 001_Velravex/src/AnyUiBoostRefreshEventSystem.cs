@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiBoostRefreshListener once per UI entity that gained UiBoostRefresh since the last run.
 /// </summary>
-public class AnyUiBoostRefreshEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiBoostRefreshEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

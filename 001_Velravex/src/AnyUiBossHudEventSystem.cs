@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiBossHudListener once per UI entity that gained UiBossHud since the last run.
 /// </summary>
-public class AnyUiBossHudEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiBossHudEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiBossPresentationListener once per UI entity that gained UiBossPresentation since the last run.
 /// </summary>
-public class AnyUiBossPresentationEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiBossPresentationEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiControllerLostListener once per UI entity that gained UiControllerLost since the last run.
 /// </summary>
-public class AnyUiControllerLostEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiControllerLostEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

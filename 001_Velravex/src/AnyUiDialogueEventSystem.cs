@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiDialogueListener once per UI entity that gained UiDialogue since the last run.
 /// </summary>
-public class AnyUiDialogueEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiDialogueEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiGameCompletedListener once per UI entity that gained UiGameCompleted since the last run.
 /// </summary>
-public class AnyUiGameCompletedEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiGameCompletedEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

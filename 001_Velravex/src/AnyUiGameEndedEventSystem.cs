@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiGameEndedListener once per UI entity that gained UiGameEnded since the last run.
 /// </summary>
-public class AnyUiGameEndedEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiGameEndedEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

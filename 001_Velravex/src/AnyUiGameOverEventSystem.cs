@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiGameOverListener once per UI entity that gained UiGameOver since the last run.
 /// </summary>
-public class AnyUiGameOverEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiGameOverEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

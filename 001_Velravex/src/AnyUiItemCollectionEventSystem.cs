@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiItemCollectionListener once per UI entity that gained UiItemCollection since the last run.
 /// </summary>
-public class AnyUiItemCollectionEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiItemCollectionEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiItemUnlockedListener once per UI entity that gained UiItemUnlocked since the last run.
 /// </summary>
-public class AnyUiItemUnlockedEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiItemUnlockedEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiLevelsSelectionListener once per UI entity that gained UiLevelsSelection since the last run.
 /// </summary>
-public class AnyUiLevelsSelectionEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiLevelsSelectionEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiLikesListener once per UI entity that gained UiLikes since the last run.
 /// </summary>
-public class AnyUiLikesEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiLikesEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPauseListener once per UI entity that gained UiPause since the last run.
 /// </summary>
-public class AnyUiPauseEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPauseEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

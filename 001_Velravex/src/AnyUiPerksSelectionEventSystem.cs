@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPerksSelectionListener once per UI entity that gained UiPerksSelection since the last run.
 /// </summary>
-public class AnyUiPerksSelectionEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPerksSelectionEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

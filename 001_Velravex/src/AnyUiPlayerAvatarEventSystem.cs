@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayerAvatarListener once per UI entity that gained UiPlayerAvatar since the last run.
 /// </summary>
-public class AnyUiPlayerAvatarEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayerAvatarEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

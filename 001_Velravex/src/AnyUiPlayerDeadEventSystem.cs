@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayerDeadListener once per UI entity that gained UiPlayerDead since the last run.
 /// </summary>
-public class AnyUiPlayerDeadEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayerDeadEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

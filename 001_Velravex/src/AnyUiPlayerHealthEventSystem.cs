@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayerHealthListener once per UI entity that gained UiPlayerHealth since the last run.
 /// </summary>
-public class AnyUiPlayerHealthEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayerHealthEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayerSpecialListener once per UI entity that gained UiPlayerSpecial since the last run.
 /// </summary>
-public class AnyUiPlayerSpecialEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayerSpecialEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

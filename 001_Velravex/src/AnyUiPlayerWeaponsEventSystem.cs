@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayerWeaponsListener once per UI entity that gained UiPlayerWeapons since the last run.
 /// </summary>
-public class AnyUiPlayerWeaponsEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayerWeaponsEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayersFightListener once per UI entity that gained UiPlayersFight since the last run.
 /// </summary>
-public class AnyUiPlayersFightEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayersFightEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

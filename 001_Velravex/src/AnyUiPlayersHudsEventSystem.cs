@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiPlayersHudsListener once per UI entity that gained UiPlayersHuds since the last run.
 /// </summary>
-public class AnyUiPlayersHudsEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiPlayersHudsEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiRoomCompleteListener once per UI entity that gained UiRoomComplete since the last run.
 /// </summary>
-public class AnyUiRoomCompleteEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiRoomCompleteEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiRoomCounterHudListener once per UI entity that gained UiRoomCounterHud since the last run.
 /// </summary>
-public class AnyUiRoomCounterHudEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiRoomCounterHudEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

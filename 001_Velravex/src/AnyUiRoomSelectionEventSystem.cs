@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiRoomSelectionListener once per UI entity that gained UiRoomSelection since the last run.
 /// </summary>
-public class AnyUiRoomSelectionEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiRoomSelectionEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

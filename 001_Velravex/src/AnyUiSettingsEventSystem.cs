@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiSettingsListener once per UI entity that gained UiSettings since the last run.
 /// </summary>
-public class AnyUiSettingsEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiSettingsEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;

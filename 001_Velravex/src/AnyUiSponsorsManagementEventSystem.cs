@@ -4,7 +4,7 @@ using Entitas;
 /// <summary>
 /// Notifies every AnyUiSponsorsManagementListener once per UI entity that gained UiSponsorsManagement since the last run.
 /// </summary>
-public class AnyUiSponsorsManagementEventSystem : ReactiveSystem<UiEntity> {
+public sealed class AnyUiSponsorsManagementEventSystem : ReactiveSystem<UiEntity> {
 
     readonly IGroup<UiEntity> _listeners;
     readonly List<UiEntity> _entityBuffer;
