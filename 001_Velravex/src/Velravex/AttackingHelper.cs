@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace Velravex
 {
     public static class AttackingHelper
@@ -33,6 +35,20 @@ namespace Velravex
             }
 
             return range * GetRangeMultiplier(owner);
+        }
+
+        /// <summary>
+        /// Towards the weapon's aim position, else along the actor's targeting direction.
+        /// </summary>
+        public static Vector2 GetAimDirection(GameEntity weapon, GameEntity actor)
+        {
+            var direction = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value - actor.position.Value : Vector2.zero;
+            if (direction == Vector2.zero && actor.hasTargetingCurrentDirection)
+            {
+                direction = actor.targetingCurrentDirection.Value;
+            }
+
+            return direction;
         }
 
         /// <summary>

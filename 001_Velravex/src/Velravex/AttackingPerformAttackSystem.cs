@@ -152,8 +152,7 @@ namespace Velravex
             {
                 var rootAttack = CreateAttack(weapon, actor);
                 rootAttack.AddAttackPatternValuesMultiplier(root.VelocityMultiplier.Value, root.UseDistanceMultiplier, root.DistanceMultiplier.Value);
-                rootAttack.AddAttackDirectionAngleOffset(root.TargetAngleOffset.Value);
-                DefineProjectile(rootAttack, weapon, actor, rootAttack.attackDirectionAngleOffset.Value, !root.IgnoreForCreating);
+                DefineProjectile(rootAttack, weapon, actor, root.TargetAngleOffset.Value, !root.IgnoreForCreating);
                 if (root.UseSineMovement)
                 {
                     rootAttack.AddTranslationSine(root.SineData);
@@ -220,7 +219,7 @@ namespace Velravex
         private static void DefineProjectile(GameEntity attack, GameEntity weapon, GameEntity actor, float angle, bool shown = true)
         {
             var origin = actor.position.Value;
-            var direction = GetAimDirection(weapon, actor);
+            var direction = AttackingHelper.GetAimDirection(weapon, actor);
             direction = Quaternion.Euler(0f, 0f, angle) * direction;
             var range = AttackingHelper.GetWeaponRange(weapon);
             var velocityMultiplier = 1f;
@@ -293,13 +292,11 @@ namespace Velravex
         private void PerformRay(GameEntity attack, GameEntity weapon, GameEntity actor)
         {
             var origin = actor.position.Value;
-            var direction = GetAimDirection(weapon, actor).normalized;
+            var direction = AttackingHelper.GetAimDirection(weapon, actor).normalized;
             var range = AttackingHelper.GetWeaponRange(weapon);
             var hit = Physics2D.Raycast(origin, direction, range, weapon.attackingAttackLayer.Value);
-            var end = hit.collider != null ? hit.point : origin + direction * range;
             var target = hit.collider != null ? gameContext.TryGetGameEntityFromObject(hit.collider.gameObject, true) : null;
 
-            attack.AddAttackTargetPosition(end);
             attack.isDestroyed = true;
             if (weapon.hasIncreasingDamage)
             {
@@ -348,7 +345,6 @@ namespace Velravex
             }
 
             attack.ReplacePosition(target.position.Value);
-            attack.AddAttackTargetPosition(target.position.Value);
             var collider = Physics2D.OverlapPoint(target.position.Value, weapon.attackingAttackLayer.Value);
             var struck = collider != null ? gameContext.TryGetGameEntityFromObject(collider.gameObject, true) : null;
             if (struck != null)
@@ -365,7 +361,7 @@ namespace Velravex
         {
             var origin = actor.position.Value;
             var range = AttackingHelper.GetWeaponRange(weapon);
-            var point = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value : origin + GetAimDirection(weapon, actor).normalized * range;
+            var point = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value : origin + AttackingHelper.GetAimDirection(weapon, actor).normalized * range;
             if (Vector2.Distance(origin, point) > range)
             {
                 point = origin + (point - origin).normalized * range;
@@ -373,26 +369,11 @@ namespace Velravex
 
             var drop = weapon.attackingDrop.Value;
             attack.ReplacePosition(point);
-            attack.AddAttackTargetPosition(point);
             attack.AddViewPrefab(weapon.attackingAttackViewPrefab.Value);
             attack.AddHeight(drop.Height);
             attack.AddFalling(drop.FallVelocity);
             attack.isFallingAffectOnCompleted = true;
             attack.isFallingDestroyOnCompleted = true;
-        }
-
-        /// <summary>
-        /// Towards the weapon's aim position, else along the actor's targeting direction.
-        /// </summary>
-        private static Vector2 GetAimDirection(GameEntity weapon, GameEntity actor)
-        {
-            var direction = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value - actor.position.Value : Vector2.zero;
-            if (direction == Vector2.zero && actor.hasTargetingCurrentDirection)
-            {
-                direction = actor.targetingCurrentDirection.Value;
-            }
-
-            return direction;
         }
     }
 }

@@ -84,13 +84,7 @@ namespace Velravex
         private static void UpdatePointer(GameEntity pointer, GameEntity weapon, GameEntity actor)
         {
             var origin = actor.position.Value;
-            var direction = weapon.hasAimingCurrentPosition ? weapon.aimingCurrentPosition.Value - origin : Vector2.zero;
-            if (direction == Vector2.zero && actor.hasTargetingCurrentDirection)
-            {
-                direction = actor.targetingCurrentDirection.Value;
-            }
-
-            direction = direction.normalized;
+            var direction = AttackingHelper.GetAimDirection(weapon, actor).normalized;
             var range = AttackingHelper.GetWeaponRange(weapon);
             pointer.ReplacePosition(origin);
             if (weapon.hasAttackingPointerViewPrefab)
