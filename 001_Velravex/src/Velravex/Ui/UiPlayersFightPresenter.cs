@@ -11,7 +11,7 @@ namespace Velravex.Ui
     /// Runs a players' fight: it shows one random fight action at a time, the fighters press fight
     /// buttons, a right one scores the correct answer points and shows a new action, a wrong one
     /// scores the wrong answer points; the first fighter to reach the points to win wins the fight.
-    /// Each fighter's icon shows its skin's fight icon, the raging one while it leads after a right answer.
+    /// Each fighter's icon shows its skin's fight icon, the raging one for the fighter that answered right last.
     /// Game controls are locked meanwhile.
     /// </summary>
     public class UiPlayersFightPresenter : UiPresenter, IAnyUiPlayersFightListener
