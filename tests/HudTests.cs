@@ -79,7 +79,7 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void TheBossDeathExplodesItAndShowsTheStageClearText()
+        public void TheBossDeathExplodesItAndShowsTheRoomCompleteView()
         {
             StringWriter log = new StringWriter();
             // Two players: the boss's attacks split between them, so player 0 lives to shoot it dead.
