@@ -163,16 +163,16 @@ namespace Velravex.Tests
         [Fact]
         public void AClassSelectorsRegularPanelNamesItsItemsAndTheDetailedOneDescribesThem()
         {
-            HealthTests.Lobby(1);
-            ClassSelectorView selector = Object.FindObjectsOfType<ClassSelectorView>().First();
-            CharacterClassType type = (CharacterClassType)typeof(ClassSelectorCreator)
-                .GetField("characterClass", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(selector.GetComponent<ClassSelectorCreator>());
-            StateEntity settings = Contexts.sharedInstance.state.settingsEntity;
-            PlayerWeaponBaseSettings weapon = settings.playerWeaponsCatalog.Value.Weapons[settings.characterClassesCatalog.Value.Catalog[type].Weapon];
+            GameHost host = HealthTests.Lobby(1);
+            ClassSelectorView selector = host.Contexts.game.GetGroup(GameMatcher.ClassSelector).GetEntities()
+                .Single(e => e.classSelector.CharacterClass == CharacterClassType.Medic).classSelectorView.Value;
+            StateEntity settings = host.Contexts.state.settingsEntity;
+            PlayerWeaponBaseSettings weapon = settings.playerWeaponsCatalog.Value.Weapons[settings.characterClassesCatalog.Value.Catalog[CharacterClassType.Medic].Weapon];
             Component regular = Find(selector, "regularInfoView").GetComponent<ClassSelectorInfoView>();
             Component detailed = Find(selector, "detailedInfoView").GetComponent<ClassSelectorInfoView>();
             Assert.Equal(weapon.Name, Find(regular, "weaponView").GetComponent<ClassSelectorRegularElementView>().GetComponentInChildren<TMPro.TMP_Text>(true).text);
-            Assert.NotEqual(weapon.Name, Find(detailed, "weaponView").GetComponentInChildren<TMPro.TMP_Text>(true).text);
+            Assert.Equal(PlayerWeaponHelper.GetPlayerWeaponSettings(weapon).DetailedDescription,
+                Find(detailed, "weaponView").GetComponent<ClassSelectorDetailedElementView>().GetComponentInChildren<TMPro.TMP_Text>(true).text);
         }
 
         // ---- job: the players' fight ----
