@@ -16,7 +16,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheKilledBossDropsAnItemAndUnlocksIt()
         {
-            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter(), 2);
+            GameHost host = PracticeRoom.StartRun("BossRoom", new StringWriter(), 2);
             StateContext state = host.Contexts.state;
             int unlockedBefore = state.weaponsService.Value.GetAllUnlockedItems().Count + state.specialsService.Value.GetAllUnlockedItems().Count;
 
@@ -48,7 +48,7 @@ namespace Velravex.Tests
         [Fact]
         public void SpikesHurtAWalkerButNotOneInSteelShoes()
         {
-            GameHost host = RoomRewardTests.StartRun("FameRoom", new StringWriter(), 2);
+            GameHost host = PracticeRoom.StartRun("FameRoom", new StringWriter(), 2);
             PerksHelper.CreatePerk(PerkType.STEEL_SHOES, Player(host, 0).id.value);
             host.Frames(2);
 

@@ -31,7 +31,7 @@ namespace Velravex.Tests
         public void AKillRaisesTheLikeCountOnTheRunsHud()
         {
             StringWriter log = new StringWriter();
-            GameHost host = RoomRewardTests.StartRun("StartingRoom", log);
+            GameHost host = StartRun("StartingRoom", log);
             Assert.Equal("0", Text(Presenter<UiLikesPresenter>()));
 
             Walk(host, "MoveVertical", 1, 48);
@@ -46,7 +46,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheBlessingMachinesBoostShowsItsEntryOnTheBoostsHud()
         {
-            GameHost host = RoomRewardTests.StartRun("BlessingRoom", new StringWriter());
+            GameHost host = StartRun("BlessingRoom", new StringWriter());
             UiBoostHudView[] entries = Presenter<UiBoostsHudPresenter>().GetComponentsInChildren<UiBoostHudView>(true);
             Assert.Equal(System.Enum.GetValues(typeof(BoostType)).Length, entries.Length);
             Assert.DoesNotContain(entries, e => e.IsShown);
@@ -63,7 +63,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheRunEndScreensPlusNIsTheSumOfEveryStatisticTheRunRecorded()
         {
-            GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter());
+            GameHost host = StartRun("StartingRoom", new StringWriter());
             host.Run("command Run.AddEnemyKilledStat 1");
             host.Run("command Run.AddEliteEnemyKilledStat 2");
             host.Run("command Run.AddMiniBossStat 4");
@@ -83,7 +83,7 @@ namespace Velravex.Tests
         {
             StringWriter log = new StringWriter();
             // Two players: the boss's attacks split between them, so player 0 lives to shoot it dead.
-            GameHost host = RoomRewardTests.StartRun("BossRoom", log, 2);
+            GameHost host = StartRun("BossRoom", log, 2);
             Assert.Contains("view(inactive)", host.Objects("Canvas/UiRoomCompletePresenter/view", 0));
             host.Frames(210);
 

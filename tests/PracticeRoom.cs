@@ -1,12 +1,15 @@
+using System;
 using System.IO;
 using Entitas;
+using UnityEngine;
 using Velravex.Host;
 
 namespace Velravex.Tests
 {
     /// <summary>
     /// The practice room the attack, enemy and buff tests play in: a player with the Assault gun at (-2, 0) and a toad
-    /// at (3, 0), driven by player 0's pad; its tap of an action and its walk serve the run tests too.
+    /// at (3, 0), driven by player 0's pad; its tap of an action and its walk serve the run tests too, and the runs
+    /// those tests play start here.
     /// </summary>
     internal static class PracticeRoom
     {
@@ -14,6 +17,40 @@ namespace Velravex.Tests
         {
             GameHost host = GameHost.Start(Scenes.Practice, log);
             host.Frames(2);
+            return host;
+        }
+
+        /// <summary>
+        /// Pads join the lobby, their players take the Assault class and the level selection's Confirm starts the
+        /// current level: its first room is built. Given a first room, the first level's map begins in that room of the
+        /// settings data; given a setup, it readies the run before the Confirm (another level, sponsor tiers).
+        /// </summary>
+        public static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1, Action<GameHost> setup = null)
+        {
+            GameHost host = GameHost.Start(Scenes.Lobby, log);
+            for (int i = 0; i < pads; i++)
+            {
+                host.Run("connect system");
+                host.Run("press system Join");
+                host.Frames(2);
+                host.Run("release system Join");
+                host.Frames(30);
+            }
+
+            foreach (GameEntity player in host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities())
+            {
+                host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
+            }
+
+            if (firstRoom != null)
+            {
+                LevelMapSettings map = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[0].MapSettings;
+                Scenes.Set(map, "startingRoom", AssetFiles.Load<BossRoomSettings>(firstRoom));
+            }
+
+            setup?.Invoke(host);
+            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
+            host.Frames(300);
             return host;
         }
 

@@ -12,33 +12,6 @@ namespace Velravex.Tests
 {
     public class ProgressTests
     {
-        /// <summary>
-        /// A pad joins the lobby and its player takes the Assault class; the HP sponsor's tiers, all or none, are
-        /// bought with trophies as the sponsors screen buys them, then level 1 starts from the level selection.
-        /// </summary>
-        private static GameHost StartRunWithTiers(bool allTiers)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
-            host.Run("connect system");
-            host.Run("press system Join");
-            host.Frames(2);
-            host.Run("release system Join");
-            host.Frames(30);
-            var sponsor = host.Contexts.state.settingsEntity.sponsorsCatalog.Value.Sponsors[SponsorType.HpAndSpecialItems];
-            int tiers = allTiers ? sponsor.Tiers.Count : 0;
-            host.Run($"command Trophies.Add {sponsor.Tiers.Take(tiers).Sum(t => t.BonusCost)}");
-            for (int i = 0; i < tiers; i++)
-            {
-                host.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
-            }
-
-            GameEntity player = host.Contexts.game.GetGroup(GameMatcher.Player).GetSingleEntity();
-            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
-
         // ---- levels: the perks stand's coin upgrades a weapon or special ----
 
         [Fact]
@@ -66,7 +39,7 @@ namespace Velravex.Tests
         [InlineData("SpecialItemRoom", "New special unlocked!")]
         public void AnItemRoomsPrizeUnlocksTheItemItGivesWithTheNotice(string room, string notice)
         {
-            GameHost host = RoomRewardTests.StartRun(room, new StringWriter());
+            GameHost host = StartRun(room, new StringWriter());
             StateContext state = host.Contexts.state;
             Assert.Empty(state.weaponsService.Value.GetAllUnlockedItems());
             Assert.Empty(state.specialsService.Value.GetAllUnlockedItems());
@@ -83,7 +56,7 @@ namespace Velravex.Tests
         [Fact]
         public void Level7sShopsFollowItsLikesRoomsAndLikesBuyTheShopsWeapon()
         {
-            GameHost host = RoomRewardTests.StartRun("ShopRoom", new StringWriter());
+            GameHost host = StartRun("ShopRoom", new StringWriter());
             LevelSettings level7 = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[6];
             RunMap map = new RunMapGenerator().GenerateMap(level7.MapSettings);
             int shopRow = map.Rows.ToList().FindIndex(row => row.Nodes.Any(node => node.Room.Type == RoomType.Shop));
@@ -108,7 +81,18 @@ namespace Velravex.Tests
         [InlineData(true)]
         public void ARunsStartAppliesTheBoughtEnemyFameLikesAndHeartTiers(bool bought)
         {
-            GameHost host = StartRunWithTiers(bought);
+            // Before level 1 starts, the HP sponsor's tiers, all or none, are bought with trophies as the sponsors screen
+            // buys them.
+            GameHost host = StartRun(null, new StringWriter(), 1, h =>
+            {
+                var sponsor = h.Contexts.state.settingsEntity.sponsorsCatalog.Value.Sponsors[SponsorType.HpAndSpecialItems];
+                int tiers = bought ? sponsor.Tiers.Count : 0;
+                h.Run($"command Trophies.Add {sponsor.Tiers.Take(tiers).Sum(t => t.BonusCost)}");
+                for (int i = 0; i < tiers; i++)
+                {
+                    h.Contexts.state.sponsorsService.Value.IncreaseTier(SponsorType.HpAndSpecialItems);
+                }
+            });
             GameContext game = host.Contexts.game;
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyFameMultiplier).GetEntities().Sum(e => e.enemyFameMultiplier.Value));
             Assert.Equal(bought ? 2f : 0f, game.GetGroup(GameMatcher.EnemyLikeMultiplier).GetEntities().Sum(e => e.enemyLikeMultiplier.Value));

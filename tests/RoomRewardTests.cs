@@ -10,35 +10,6 @@ namespace Velravex.Tests
 {
     public class RoomRewardTests
     {
-        /// <summary>
-        /// Pads join the lobby, their players take the Assault class and the first level starts as RewardTests starts
-        /// it; the level's map begins in the given room of the settings data. ContentTests and HudTests start their runs
-        /// here too.
-        /// </summary>
-        internal static GameHost StartRun(string firstRoom, StringWriter log, int pads = 1)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, log);
-            for (int i = 0; i < pads; i++)
-            {
-                host.Run("connect system");
-                host.Run("press system Join");
-                host.Frames(2);
-                host.Run("release system Join");
-                host.Frames(30);
-            }
-
-            foreach (GameEntity player in host.Contexts.game.GetGroup(GameMatcher.Player).GetEntities())
-            {
-                host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(player, CharacterClassType.Assault);
-            }
-
-            LevelMapSettings map = host.Contexts.state.settingsEntity.levelsCatalog.Value.Levels[0].MapSettings;
-            Scenes.Set(map, "startingRoom", AssetFiles.Load<BossRoomSettings>(firstRoom));
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
-
         private static void Walk(GameHost host, string axis, int value, int frames)
         {
             host.Run($"axis 0 {axis} {value}");
@@ -67,7 +38,7 @@ namespace Velravex.Tests
         public void TheSawRoomHurtsAWalkerCompletesAndItsHealingMachineHealsOnce()
         {
             StringWriter log = new StringWriter();
-            GameHost host = StartRun("SawRoom", log);
+            GameHost host = PracticeRoom.StartRun("SawRoom", log);
             GameEntity saw = host.Contexts.game.GetGroup(GameMatcher.Trap).GetSingleEntity();
             Assert.True(saw.hasShapePathSettings);
 
@@ -90,7 +61,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheBlessingMachinesBoostShowsInTheNextRoom()
         {
-            GameHost host = StartRun("BlessingRoom", new StringWriter());
+            GameHost host = PracticeRoom.StartRun("BlessingRoom", new StringWriter());
             Walk(host, "MoveVertical", 1, 66);
             host.Frames(60);
             Tap(host, "0", "Interact");
@@ -110,7 +81,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheWeaponRoomsMachineDropsAWeaponThePlayerPicksUp()
         {
-            GameHost host = StartRun("WeaponRoom", new StringWriter());
+            GameHost host = PracticeRoom.StartRun("WeaponRoom", new StringWriter());
             Walk(host, "MoveVertical", 1, 54);
             host.Frames(60);
 
@@ -126,7 +97,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheLikesRoomsCounterStartsTheWavesAfterItsCountdownAndPaysLikesWhenTheRoomCompletes()
         {
-            GameHost host = StartRun("LikesRoom", new StringWriter());
+            GameHost host = PracticeRoom.StartRun("LikesRoom", new StringWriter());
             GameEntity counter = host.Contexts.game.GetGroup(GameMatcher.Counter).GetSingleEntity();
             Walk(host, "MoveVertical", 1, 48);
             Assert.True(host.Contexts.game.roomEntity.isRoomActivated);
@@ -152,7 +123,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheShopSellsItsFreePerkOnInteractAndRefusesTheWeaponItsLikesCannotPay()
         {
-            GameHost host = StartRun("ShopRoom", new StringWriter());
+            GameHost host = PracticeRoom.StartRun("ShopRoom", new StringWriter());
             GameEntity[] stands = host.Contexts.game.GetGroup(GameMatcher.ShopStand).GetEntities()
                 .OrderBy(s => s.position.Value.x).ToArray();
             Assert.Equal(0, stands[0].likeCost.Value);

@@ -44,7 +44,7 @@ namespace Velravex.Tests
         [Fact]
         public void ThePauseScreenShowsThePlayersWeaponAndTheArrowsMoveToItsSpecial()
         {
-            GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter());
+            GameHost host = StartRun("StartingRoom", new StringWriter());
             GameEntity player = Player(host);
             Tap(host, "Options");
             host.Frames(20);
@@ -65,7 +65,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheVotersMarkChoosesInTheRoomThenShowsItSelected()
         {
-            GameHost host = RoomRewardTests.StartRun("WeaponRoom", new StringWriter());
+            GameHost host = StartRun("WeaponRoom", new StringWriter());
             WalkOut(host);
             UiRoomSelectionPlayerView mark = Presenter<UiRoomSelectionPresenter>().GetComponentsInChildren<UiRoomSelectionPlayerView>()
                 .Single(v => v.GetComponentInParent<UiRoomSelectionRoomOptionsPresenter>() != null);
@@ -82,7 +82,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheLikesRoomsCounterHudShowsTheRewardFallingAndFadesWhenTheRoomCompletes()
         {
-            GameHost host = RoomRewardTests.StartRun("LikesRoom", new StringWriter());
+            GameHost host = StartRun("LikesRoom", new StringWriter());
             UiRoomCounterHudPresenter hud = Presenter<UiRoomCounterHudPresenter>();
             GameEntity counter = host.Contexts.game.GetGroup(GameMatcher.CounterReward).GetSingleEntity();
             Assert.Equal(counter.counterReward.MaxValue.ToString(), Text(hud, "currentAmountText"));
@@ -152,7 +152,7 @@ namespace Velravex.Tests
         [Fact]
         public void ThePauseScreensHintShowsTheControllingPlayersCancelButton()
         {
-            GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter());
+            GameHost host = StartRun("StartingRoom", new StringWriter());
             Tap(host, "Options");
             host.Frames(5);
             Assert.Equal("<sprite name=pad_uicancel> Resume", Text(Presenter<UiGameplayPausePresenter>(), "ResumeHint"));
@@ -180,7 +180,7 @@ namespace Velravex.Tests
         [Fact]
         public void AFightersRightAnswerPopsAHitWordAndRagesItsIcon()
         {
-            GameHost host = RoomRewardTests.StartRun("StartingRoom", new StringWriter(), 2);
+            GameHost host = StartRun("StartingRoom", new StringWriter(), 2);
             UiPlayersFightPresenter fight = Presenter<UiPlayersFightPresenter>();
             host.Contexts.game.CreateEntity().AddResolvePlayerFight(new PlayersFightData(new[] { 0, 1 }, id => { }));
             host.Frames(2);
@@ -201,7 +201,7 @@ namespace Velravex.Tests
         [Fact]
         public void ThePerksContainerOpensAndItsDispensersComeOutAtItsSpawningEvent()
         {
-            GameHost host = RoomRewardTests.StartRun("PerksRoom", new StringWriter());
+            GameHost host = StartRun("PerksRoom", new StringWriter());
             PerkAwarderContainerView container = Object.FindObjectOfType<PerkAwarderContainerView>();
             host.Run("axis 0 MoveVertical 1");
             for (int f = 0; f < 60 && !host.Contexts.game.roomEntity.isRoomCompleted; f++)
@@ -284,7 +284,7 @@ namespace Velravex.Tests
         [Fact]
         public void ANewRoomStartsTheRoomAnalyticsOver()
         {
-            GameHost host = RoomRewardTests.StartRun("WeaponRoom", new StringWriter());
+            GameHost host = StartRun("WeaponRoom", new StringWriter());
             AnalyticsRoomData room = host.Contexts.state.analyticsService.Value.RoomData;
             host.Contexts.state.analyticsService.Value.NotifyPlayerKilled(0);
             WalkOut(host);

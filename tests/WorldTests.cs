@@ -16,23 +16,10 @@ namespace Velravex.Tests
     public class WorldTests
     {
         /// <summary>
-        /// A pad joins the lobby, its player takes the Assault class and level 8 starts (as the level selection's
-        /// Confirm starts the current level once levels 1 to 7 are won): its first room, the world room, is built.
+        /// The run starts level 8, as the level selection's Confirm does once levels 1 to 7 are won: its first room is
+        /// the world room.
         /// </summary>
-        private static GameHost StartLevel8(StringWriter log)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, log);
-            host.Run("connect system");
-            host.Run("press system Join");
-            host.Frames(2);
-            host.Run("release system Join");
-            host.Frames(30);
-            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(Player(host), CharacterClassType.Assault);
-            host.Contexts.state.ReplaceLevelsCurrentLevelIndex(7);
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
+        private static readonly System.Action<GameHost> Level8 = host => host.Contexts.state.ReplaceLevelsCurrentLevelIndex(7);
 
         private static GameEntity Spawn(GameHost host, EnemyType type, Vector2 position)
         {
@@ -49,7 +36,7 @@ namespace Velravex.Tests
         [Fact]
         public void Level8sEliteStrategyPutsAnEliteToadInTheSecondWaveOnly()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
             Walk(host, "MoveVertical", 1, 48);
 
             List<List<EnemyType>> waves = host.Contexts.game.roomEntity.enemiesSpawningData.AllEnemies;
@@ -107,7 +94,7 @@ namespace Velravex.Tests
         [Fact]
         public void AKilledBosssDropFliesAwayFromItsCentreWithinTheLootRadius()
         {
-            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter());
+            GameHost host = StartRun("BossRoom", new StringWriter());
             host.Frames(210);
             GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
             Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
@@ -123,7 +110,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheWorldRoomIsBuiltWithWallsAHoleASmallWallAndDecorations()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
 
             string views = host.Objects("Views", 1);
             Assert.Equal(4, views.Split('\n').Count(l => l.Trim() == "WorldWall(Clone)"));
@@ -136,7 +123,7 @@ namespace Velravex.Tests
         [Fact]
         public void APlayerOnTheIceHasItsMassAndDragChangedAndRestoredWhenItLeaves()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
             Rigidbody2D body = Player(host).rigidbody2d.Value;
 
             Walk(host, "MoveVertical", 1, 22);
