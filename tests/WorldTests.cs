@@ -65,9 +65,10 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void TheMegaToadsJumpLandsWithADamagingArea()
+        public void TheMegaToadsJumpLandsWithAnAreaThatHurtsAPlayerBesideIt()
         {
             GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
             List<GameEntity> areas = new List<GameEntity>();
             host.Contexts.game.GetGroup(GameMatcher.AffectingArea).OnEntityAdded += (g, e, i, c) => areas.Add(e);
             GameEntity boss = Spawn(host, EnemyType.B_01_MEGA_TOAD, new Vector2(2f, 3f));
@@ -75,6 +76,11 @@ namespace Velravex.Tests
             int damage = boss.healthMax.Value - (boss.healthMax.Value - 1) / 2;
             host.Contexts.game.CreateEntity().AddHealthChangeRequest(boss.id.value, new HealthChangeCause(boss.id.value, null), -damage);
             GameEntity jump = SpecialMoveHelper.GetJumpingForSpecialMoveActor(boss);
+            // As the boss starts its burst at the player, the player steps 2 units up and left, out of the bullets' line.
+            host.Frames(140);
+            host.Run("axis 0 MoveHorizontal -0.6");
+            Walk(host, "MoveVertical", 0.8f, 24);
+            host.Run("axis 0 MoveHorizontal 0");
             for (int i = 0; i < 600 && !jump.isSpecialMovePerforming; i++)
             {
                 host.Frames(1);
@@ -87,8 +93,11 @@ namespace Velravex.Tests
                 host.Frames(1);
             }
 
+            int health = player.healthCurrent.Value;
             host.Frames(1);
-            Assert.Contains(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 2f);
+            GameEntity landing = Assert.Single(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 2f);
+            Assert.True(Vector2.Distance(landing.position.Value, player.position.Value) < 2f);
+            Assert.Equal(health - 1, player.healthCurrent.Value);
         }
 
         [Fact]
