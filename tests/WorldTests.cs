@@ -16,23 +16,10 @@ namespace Velravex.Tests
     public class WorldTests
     {
         /// <summary>
-        /// A pad joins the lobby, its player takes the Assault class and level 8 starts (as the level selection's
-        /// Confirm starts the current level once levels 1 to 7 are won): its first room, the world room, is built.
+        /// The run starts level 8, as the level selection's Confirm does once levels 1 to 7 are won: its first room is
+        /// the world room.
         /// </summary>
-        private static GameHost StartLevel8(StringWriter log)
-        {
-            GameHost host = GameHost.Start(Scenes.Lobby, log);
-            host.Run("connect system");
-            host.Run("press system Join");
-            host.Frames(2);
-            host.Run("release system Join");
-            host.Frames(30);
-            host.Contexts.game.characterClassFactory.Value.AssignCharacterClass(Player(host), CharacterClassType.Assault);
-            host.Contexts.state.ReplaceLevelsCurrentLevelIndex(7);
-            host.Contexts.game.CreateEntity().isUiLevelsSelectionConfirm = true;
-            host.Frames(300);
-            return host;
-        }
+        private static readonly System.Action<GameHost> Level8 = host => host.Contexts.state.ReplaceLevelsCurrentLevelIndex(7);
 
         private static GameEntity Spawn(GameHost host, EnemyType type, Vector2 position)
         {
@@ -49,7 +36,7 @@ namespace Velravex.Tests
         [Fact]
         public void Level8sEliteStrategyPutsAnEliteToadInTheSecondWaveOnly()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
             Walk(host, "MoveVertical", 1, 48);
 
             List<List<EnemyType>> waves = host.Contexts.game.roomEntity.enemiesSpawningData.AllEnemies;
@@ -78,9 +65,10 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void TheMegaToadsJumpLandsWithADamagingArea()
+        public void TheMegaToadsJumpLandsWithAnAreaThatHurtsAPlayerBesideIt()
         {
             GameHost host = Practice(new StringWriter());
+            GameEntity player = Player(host);
             List<GameEntity> areas = new List<GameEntity>();
             host.Contexts.game.GetGroup(GameMatcher.AffectingArea).OnEntityAdded += (g, e, i, c) => areas.Add(e);
             GameEntity boss = Spawn(host, EnemyType.B_01_MEGA_TOAD, new Vector2(2f, 3f));
@@ -88,6 +76,11 @@ namespace Velravex.Tests
             int damage = boss.healthMax.Value - (boss.healthMax.Value - 1) / 2;
             host.Contexts.game.CreateEntity().AddHealthChangeRequest(boss.id.value, new HealthChangeCause(boss.id.value, null), -damage);
             GameEntity jump = SpecialMoveHelper.GetJumpingForSpecialMoveActor(boss);
+            // As the boss starts its burst at the player, the player steps 2 units up and left, out of the bullets' line.
+            host.Frames(140);
+            host.Run("axis 0 MoveHorizontal -0.6");
+            Walk(host, "MoveVertical", 0.8f, 24);
+            host.Run("axis 0 MoveHorizontal 0");
             for (int i = 0; i < 600 && !jump.isSpecialMovePerforming; i++)
             {
                 host.Frames(1);
@@ -100,14 +93,17 @@ namespace Velravex.Tests
                 host.Frames(1);
             }
 
+            int health = player.healthCurrent.Value;
             host.Frames(1);
-            Assert.Contains(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 2f);
+            GameEntity landing = Assert.Single(areas, a => a.hasDamage && a.damage.TargetedTeam == Team.Players && a.affectingArea.Value.Range == 2f);
+            Assert.True(Vector2.Distance(landing.position.Value, player.position.Value) < 2f);
+            Assert.Equal(health - 1, player.healthCurrent.Value);
         }
 
         [Fact]
         public void AKilledBosssDropFliesAwayFromItsCentreWithinTheLootRadius()
         {
-            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter());
+            GameHost host = StartRun("BossRoom", new StringWriter());
             host.Frames(210);
             GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
             Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
@@ -123,7 +119,7 @@ namespace Velravex.Tests
         [Fact]
         public void TheWorldRoomIsBuiltWithWallsAHoleASmallWallAndDecorations()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
 
             string views = host.Objects("Views", 1);
             Assert.Equal(4, views.Split('\n').Count(l => l.Trim() == "WorldWall(Clone)"));
@@ -136,7 +132,7 @@ namespace Velravex.Tests
         [Fact]
         public void APlayerOnTheIceHasItsMassAndDragChangedAndRestoredWhenItLeaves()
         {
-            GameHost host = StartLevel8(new StringWriter());
+            GameHost host = StartRun(null, new StringWriter(), 1, Level8);
             Rigidbody2D body = Player(host).rigidbody2d.Value;
 
             Walk(host, "MoveVertical", 1, 22);
