@@ -147,7 +147,7 @@ namespace Velravex.Tests
         [Fact]
         public void AKilledBosssDropIsTakenWhereItLandedAndNotAtTheBodysCentre()
         {
-            GameHost host = RoomRewardTests.StartRun("BossRoom", new StringWriter());
+            GameHost host = StartRun("BossRoom", new StringWriter());
             host.Frames(210);
             GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
             Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
