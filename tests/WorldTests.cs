@@ -101,19 +101,30 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void AKilledBosssDropFliesAwayFromItsCentreWithinTheLootRadius()
+        public void AKilledBosssDropLandsAwayFromItsCentreWithinTheLootRadiusAndIsTakenOnlyWhereItLanded()
         {
             GameHost host = StartRun("BossRoom", new StringWriter());
             host.Frames(210);
             GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
             Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
             Kill(host, boss);
-            host.Frames(120);
+            host.Frames(240);
 
-            GameEntity drop = host.Contexts.game.GetGroup(GameMatcher.DroppedItemView).GetSingleEntity();
+            IGroup<GameEntity> drops = host.Contexts.game.GetGroup(GameMatcher.DroppedItemView);
+            GameEntity drop = drops.GetSingleEntity();
             Vector2 landed = drop.lootView.Value.transform.Find("Main").position;
             float distance = Vector2.Distance(centre, landed);
             Assert.InRange(distance, 0.1f, host.Contexts.state.settingsEntity.enemiesSettings.Value.LootDropSettings.Radius + 0.01f);
+
+            Player(host).ReplacePosition(centre);
+            host.Frames(2);
+            Tap(host, "Interact");
+            Assert.True(drops.ContainsEntity(drop));
+
+            Player(host).ReplacePosition(landed);
+            host.Frames(2);
+            Tap(host, "Interact");
+            Assert.False(drops.ContainsEntity(drop));
         }
 
         [Fact]
@@ -142,29 +153,6 @@ namespace Velravex.Tests
             Walk(host, "MoveVertical", 1, 24);
             Assert.Equal(1f, body.mass);
             Assert.Equal(1f, body.drag);
-        }
-
-        [Fact]
-        public void AKilledBosssDropIsTakenWhereItLandedAndNotAtTheBodysCentre()
-        {
-            GameHost host = StartRun("BossRoom", new StringWriter());
-            host.Frames(210);
-            GameEntity boss = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities().Single(e => e.enemy.Rank == EnemyRank.Boss);
-            Vector2 centre = boss.collisionRoot.Value.GetCollisionHolder(CollisionLayer.PHYSICAL_BODY).Position;
-            Kill(host, boss);
-            host.Frames(240);
-            IGroup<GameEntity> drops = host.Contexts.game.GetGroup(GameMatcher.DroppedItemView);
-            GameEntity drop = drops.GetSingleEntity();
-
-            Player(host).ReplacePosition(centre);
-            host.Frames(2);
-            Tap(host, "Interact");
-            Assert.True(drops.ContainsEntity(drop));
-
-            Player(host).ReplacePosition(drop.lootView.Value.transform.Find("Main").position);
-            host.Frames(2);
-            Tap(host, "Interact");
-            Assert.False(drops.ContainsEntity(drop));
         }
     }
 }
