@@ -286,7 +286,8 @@ namespace DG.Tweening
         private void RenderChild(int index, float time, bool withCallbacks)
         {
             Tween child = children[index];
-            float local = time - startTimes[index];
+            // A finished sequence completes every tween in it (its end less a start can come out a hair short).
+            float local = time >= duration ? Math.Max(time - startTimes[index], child.FullDuration) : time - startTimes[index];
             if (local < 0f && !child.started)
             {
                 return;
