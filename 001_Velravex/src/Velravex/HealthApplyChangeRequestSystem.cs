@@ -104,7 +104,8 @@ namespace Velravex
             }
 
             var current = target.healthCurrent.Value;
-            var health = Mathf.Clamp(current + amount, 0, target.healthMax.Value);
+            // Added as long, so a heal on int.MaxValue health (the force field's) does not wrap.
+            var health = (int)System.Math.Clamp((long)current + amount, 0, target.healthMax.Value);
             if (health == current)
             {
                 return;
