@@ -20,9 +20,9 @@ namespace Velravex.Tests
         }
 
         /// <summary>The lobby (no enemies) with pads 0..count-1 joined, then their skins confirmed.</summary>
-        internal static GameHost Lobby(int count, StringWriter log = null)
+        internal static GameHost Lobby(int count)
         {
-            GameHost host = GameHost.Start(Scenes.Lobby, log ?? new StringWriter());
+            GameHost host = GameHost.Start(Scenes.Lobby, new StringWriter());
             host.Frames(5);
             for (int i = 0; i < count; i++)
             {
@@ -152,6 +152,7 @@ namespace Velravex.Tests
             Assert.Equal(3, player.healthCurrent.Value);
             Assert.Equal(1, player.controllable.ControllerId);
             Assert.Empty(host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.DazedPlayerId).NoneOf(GameMatcher.Destroyed)).GetEntities());
+            Assert.Equal(1, host.Contexts.state.analyticsService.Value.RoomData.ReviveCounter);
         }
 
         [Fact]

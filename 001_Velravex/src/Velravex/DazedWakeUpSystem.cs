@@ -6,7 +6,7 @@ namespace Velravex
 {
     /// <summary>
     /// A dazed player whose timer filled wakes up once its revive animation is done, with
-    /// DazedHpFractionAfterWakeUp of its maximum health.
+    /// DazedHpFractionAfterWakeUp of its maximum health. A teammate's revive is notified as a revive.
     /// </summary>
     public class DazedWakeUpSystem : ReactiveSystem<GameEntity>
     {
@@ -45,9 +45,14 @@ namespace Velravex
 
         private void WakeUp(GameEntity player)
         {
+            // Only a player in its daze area was revived by a teammate; the auto revive brings its holder back with none.
+            var revivedByTeammate = player.hasDazedAreaId;
             player.ReplaceHealthCurrent(Mathf.CeilToInt(player.healthMax.Value * player.dazedHpFractionAfterWakeUp.Value));
             player.isDazed = false;
-            stateContext.analyticsService.Value.NotifyPlayerRevived();
+            if (revivedByTeammate)
+            {
+                stateContext.analyticsService.Value.NotifyPlayerRevived();
+            }
         }
     }
 }
