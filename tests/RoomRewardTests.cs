@@ -1,9 +1,7 @@
 using System.IO;
 using System.Linq;
 using Entitas;
-using UnityEngine;
 using Velravex.Host;
-using Velravex.Ui;
 using Xunit;
 
 namespace Velravex.Tests

@@ -287,14 +287,7 @@ namespace Velravex.Tests
         public void AnAutoReviveBringsItsDeadHolderBackOnceAndTheNextDeathFailsTheRoom()
         {
             StringWriter log = new StringWriter();
-            GameHost host = HealthTests.Lobby(1, log);
-            RunHelper.CreateRun();
-            for (int i = 0; i < 600 && !host.Contexts.game.hasRoom; i++)
-            {
-                host.Frames(1);
-            }
-
-            host.Frames(2);
+            GameHost host = PracticeRoom.StartRun(null, log);
             Take(host, SpecialType.AUTO_REVIVE);
             GameEntity player = Player(host);
             GameEntity special = Special(host);
@@ -308,6 +301,8 @@ namespace Velravex.Tests
             Assert.Equal(0, special.specialUsageCount.Left);
             Assert.False(host.Contexts.game.roomEntity.isRoomFailed);
             Assert.DoesNotContain("[exception]", log.ToString());
+            // No teammate revived it.
+            Assert.Equal(0, host.Contexts.state.analyticsService.Value.RoomData.ReviveCounter);
 
             HealthTests.Change(host, player, -3);
             host.Frames(240);
@@ -318,13 +313,17 @@ namespace Velravex.Tests
         }
 
         [Fact]
-        public void AForceFieldsWallsStopTheMegaToadsBulletsAndTakeTheirHitsInsteadOfThePlayerInside()
+        public void AForceFieldStandsAHealAndItsWallsStopTheMegaToadsBulletsAndTakeTheirHitsInsteadOfThePlayerInside()
         {
             GameHost host = Practice(new StringWriter());
             GameEntity player = Player(host);
             Take(host, SpecialType.FORCE_FIELD);
             Tap(host, "Special_Use");
             GameEntity field = host.Contexts.game.GetGroup(GameMatcher.ForceFieldView).GetSingleEntity();
+            // The big medkit's heal area reaches the field: nothing is added to its int.MaxValue health.
+            Take(host, SpecialType.BIG_MEDKIT);
+            Tap(host, "Special_Use");
+            Assert.Equal(int.MaxValue, field.healthCurrent.Value);
             // Made by the game's enemy factory, as a room's spawning does, 6 units above the player: it fires down at it.
             GameEntity boss = host.Contexts.game.enemyFactory.Value.CreateEnemy(EnemyType.B_01_MEGA_TOAD, false);
             boss.ReplacePosition(new Vector2(-2f, 6f));

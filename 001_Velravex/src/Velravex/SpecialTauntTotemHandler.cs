@@ -1,7 +1,8 @@
 namespace Velravex
 {
     /// <summary>
-    /// Summons a totem fighting for the owner, armed with the owner's current weapon. It appears where the owner stands.
+    /// Summons a totem fighting for the owner, armed with the owner's current weapon. It appears where the owner stands,
+    /// and enemies go for it first.
     /// </summary>
     public class SpecialTauntTotemHandler : BaseSpecialHandler
     {

@@ -6,8 +6,7 @@ namespace Velravex
     /// <summary>
     /// Makes and moves the tornado of an actor that called one: it starts at the actor, travels along the actor's
     /// aim at the tornado's velocity, hits the enemies it runs into with its damage and goes at the end of its
-    /// duration (its limited lifetime). The actor's tornado actor holds what is left of that lifetime until the
-    /// tornado is gone, and then the actor stops being its tornado actor.
+    /// duration (its limited lifetime), when the actor stops being its tornado actor.
     /// </summary>
     public class TornadoActorUpdateSystem : IExecuteSystem
     {
@@ -36,8 +35,6 @@ namespace Velravex
                 var tornadoEntity = gameContext.GetEntityWithId(tornadoActor.TornadoEntityId);
                 if (tornadoEntity != null && !tornadoEntity.isDestroyed)
                 {
-                    var timer = tornadoEntity.limitedLifetimeTimer;
-                    actor.ReplaceTornadoActor(tornadoActor.Data, timer.MaxDuration - timer.CurrentDuration, tornadoActor.TornadoEntityId);
                     continue;
                 }
 
