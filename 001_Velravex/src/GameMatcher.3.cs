@@ -939,7 +939,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> Counter {
         get {
             if (_matcherCounter == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(0);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Counter);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCounter = matcher;
             }
