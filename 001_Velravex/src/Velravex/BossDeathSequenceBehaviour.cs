@@ -29,8 +29,7 @@ namespace Velravex
         [OdinSerialize] private BossDeathSequence bossSequence;
 
         /// <summary>
-        /// These are never reset, so a second sequence on the same instance ends at once and leaves
-        /// actions marked executed.
+        /// These are reset when each sequence starts.
         /// </summary>
         private bool sequenceDone;
         private float elapsedTime;
@@ -77,6 +76,8 @@ namespace Velravex
         private IEnumerator DeathSequenceCoroutine(BossDeathSequence sequence)
         {
             EnableControlling(false);
+            sequenceDone = false;
+            elapsedTime = 0f;
             
             while (!sequenceDone)
             {
