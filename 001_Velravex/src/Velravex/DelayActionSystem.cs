@@ -43,7 +43,7 @@ namespace Velravex
         {
             // Each action runs once. Done entities stay in the group and are skipped until
             // something destroys them.
-            foreach (var e in _delayActionsGroup) {
+            foreach (var e in _delayActionsGroup.GetEntities()) {
                 if (e.isDelayActionDone) continue;
 
                 if (!e.hasDelayActionElapsedTime) {
