@@ -70,6 +70,10 @@ namespace Velravex
             {
                 enemy.viewBehaviorTree.Value.enabled = true;
             }
+            else if (enemy.hasViewExternalBehaviour)
+            {
+                enemy.ReplaceViewExternalBehaviour(enemy.viewExternalBehaviour.Value, true);
+            }
 
             // Movement is restored only when a default force exists. Otherwise the zero force set
             // by StopEnemy stays in place.
