@@ -33,8 +33,8 @@ namespace Velravex
 
 				// InverseLerp clamps to 0 to 1, so growth stops at the maximum. A ChangeDuration
 				// of 0 gives full size at once.
-				float growingProgress = Mathf.InverseLerp(0, entityGrowingData.ChangeDuration,
-					entityGrowingData.GrowingProgressDuration);
+				float growingProgress = entityGrowingData.ChangeDuration > 0 ? Mathf.InverseLerp(0, entityGrowingData.ChangeDuration,
+					entityGrowingData.GrowingProgressDuration) : 1f;
 
 				float newSize = Mathf.Lerp(
 					entityGrowingData.StartingSize,
