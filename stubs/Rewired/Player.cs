@@ -308,6 +308,8 @@ namespace Rewired
             {
                 lastActiveChanged += callback;
             }
+
+            public Controller GetLastActiveController() => lastActiveController;
         }
     }
 }

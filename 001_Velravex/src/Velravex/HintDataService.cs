@@ -77,8 +77,9 @@ namespace Velravex {
             var controllers = ReInput.players.GetPlayer(playerId).controllers.Controllers;
 
             if (controllers.Any()) {
-                // Uses the first assigned controller, not necessarily the one used last.
-                return controllers.First().type;
+                // Uses the last active controller, or the first assigned one if none has been used yet.
+                var lastActive = ReInput.players.GetPlayer(playerId).controllers.GetLastActiveController();
+                return (lastActive ?? controllers.First()).type;
             }
 
             Debug.LogWarning("No controllers enabled!");
