@@ -168,6 +168,13 @@ namespace Velravex.Tests
 
             host.Frames(2);
             GameEntity player = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
+            // A step up activates the room: its first wave comes.
+            host.Run("axis 0 MoveVertical 1");
+            host.Frames(60);
+            host.Run("axis 0 MoveVertical 0");
+            host.Frames(2);
+            GameEntity[] enemies = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities();
+            Assert.NotEmpty(enemies);
 
             Change(host, player, -5);
             host.Frames(60);
@@ -177,6 +184,8 @@ namespace Velravex.Tests
             host.Frames(150);
             Assert.True(player.isHealthDead);
             Assert.True(host.Contexts.game.roomEntity.isRoomFailed);
+            // The failed room's enemies can no longer be hurt.
+            Assert.All(enemies, enemy => Assert.True(enemy.isAfterGameInvincible));
             Assert.Equal(RunResult.Failed, host.Contexts.state.runEntity.runFinished.Value);
 
             host.Frames(70);

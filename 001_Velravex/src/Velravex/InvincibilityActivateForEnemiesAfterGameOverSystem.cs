@@ -24,7 +24,7 @@ namespace Velravex
 
         protected override bool Filter(GameEntity entity)
         {
-            return entity.hasHealthCurrent;
+            return true;
         }
 
         protected override void Execute(List<GameEntity> entities)
