@@ -34,7 +34,7 @@ namespace Velravex
         {
             // A room or player event can fire before the other is ready. The guard waits until
             // both are in place.
-            if(!gameContext.roomEntity.room.IsGenerated || playerGroup.count <= 0) return;
+            if(gameContext.roomEntity == null || !gameContext.roomEntity.room.IsGenerated || playerGroup.count <= 0) return;
 
             foreach (var roomEntrance in roomEntranceGroup)
             {
