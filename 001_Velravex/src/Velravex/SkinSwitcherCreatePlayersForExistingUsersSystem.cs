@@ -35,11 +35,11 @@ public class SkinSwitcherCreatePlayersForExistingUsersSystem : ReactiveSystem<Ga
 
     protected override void Execute(List<GameEntity> entities)
     {
-        // Every stand is rechecked against every user, not just the newly added stands, so a stand
-        // already holding a player is given a new one.
+        // Only the newly added stands are checked against every user, so a stand already holding a
+        // player keeps it.
         foreach (var user in usersGroup)
         {
-            foreach (var skinSwitcher in skinSwitcherGroup)
+            foreach (var skinSwitcher in entities)
             {
                 if (skinSwitcher.inputControllerId.Value == user.user.Id)
                 {
