@@ -90,6 +90,9 @@ namespace Velravex
                     // Each room is removed and added back, so scaled rooms end up at the end of
                     // the list.
                     newSettings.RoomsToUse.Remove(room);
+                    // Room settings are shared assets, which the deep copy above keeps shared, so
+                    // a copy of the room is scaled instead.
+                    room = (IRoomSettings)Object.Instantiate((Object)room);
                     
                     room.GetInstance(new List<IRoomSettings>()).MapSettings.Probability *= roomSettings.ParameterA;
                     newSettings.RoomsToUse.Add(room);

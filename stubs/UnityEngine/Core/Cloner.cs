@@ -27,6 +27,8 @@ namespace UnityEngine
                 Object copy = original.CloneAsset();
                 if (copy is ScriptableObject so)
                 {
+                    // Its serialized values are copied too, as Unity does, so the copy's data is its own.
+                    RemapFields(so, new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance));
                     EngineLoop.RefreshAsset(so);
                 }
 
