@@ -41,7 +41,7 @@ namespace Velravex
         /// <summary>
         /// Resets on disable so a reused platform shows the create animation again when re-enabled.
         /// </summary>
-        private void OnDisable() { Reset(); }
+        private void OnDisable() { Reset(); idleParticlesContainer.SetActive(false); }
 
         private void OnDestroy()
         {
