@@ -21,7 +21,7 @@ namespace Velravex
                 var pendingUsage = UseFirstStage(specialEntity, ownerEntity, data);
                 // Stores the pending entity id so the next use can find it and run the second
                 // stage.
-                specialEntity.AddSpecialPendingElement(pendingUsage.id.value);
+                specialEntity.ReplaceSpecialPendingElement(pendingUsage.id.value);
                 return;
             }
 
