@@ -26,8 +26,8 @@ namespace Velravex.Ui
                 }
                 return;
             }
-            // First() throws when data is empty, which happens when hintAction is 0 or below.
-            hintImage.sprite = data.First().IconData;
+            // Data is empty when hintAction is 0 or below, so no sprite is shown then.
+            hintImage.sprite = data.Count > 0 ? data[0].IconData : null;
         }
     }
 }
