@@ -69,6 +69,8 @@ namespace Velravex.Ui
 
             fillText.text = "+0";
             animationEnded = false;
+            currentFillFame = 0f;
+            fakeLevelsGained = 0;
 
             AudioWrapper.PlaySound(showSoundName);
         }
@@ -111,14 +113,18 @@ namespace Velravex.Ui
         {
             statList.ForEach(s =>
             {
-                // Each view subscribes anew on every setup. Without a matching skip, a second
-                // setup doubles the handlers.
+                // Each view subscribes anew on every setup. Earlier handlers are removed first so
+                // a second setup does not double them.
                 s.Setup(data.GetIntStatWithType(s.StatType));
+                s.TextFameAdded -= OnStatViewTextFameAdded;
+                s.TextFameEnded -= OnStatViewTextFameEnded;
                 s.TextFameAdded += OnStatViewTextFameAdded;
                 s.TextFameEnded += OnStatViewTextFameEnded;
             });
             
             doubleStatView.Setup(data.GetIntStatWithType(doubleStatView.StatType), data.GetIntStatWithType(doubleStatView.SecondaryType));
+            doubleStatView.TextFameAdded -= OnStatViewTextFameAdded;
+            doubleStatView.TextFameEnded -= OnStatViewTextFameEnded;
             doubleStatView.TextFameAdded += OnStatViewTextFameAdded;
             doubleStatView.TextFameEnded += OnStatViewTextFameEnded;
         }
