@@ -1,4 +1,5 @@
 using Entitas;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -19,6 +20,7 @@ namespace Velravex.Ui
         /// as a new target.
         /// </summary>
         private int targetId = -1;
+        private readonly HashSet<int> targetFamilyIds = new HashSet<int>();
 
         protected override void RegisterListeners()
         {
@@ -37,6 +39,8 @@ namespace Velravex.Ui
             if (IsNewTarget(enemyEntity))
             {
                 targetId = enemyEntity.id.value;
+                targetFamilyIds.Clear();
+                targetFamilyIds.Add(targetId);
                 Setup(enemyEntity);
                 // The bar starts full: the summed health at setup is the maximum for the whole
                 // fight.
@@ -68,10 +72,16 @@ namespace Velravex.Ui
 
         private bool IsCurrentTarget(GameEntity enemyEntity)
         {
-            // Matching on the parent id only reaches direct children; an enemy spawned from a
-            // child carries that child's id.
-            return enemyEntity.id.value == targetId ||
-                   (enemyEntity.hasSpawnOnDeadParentInfo && enemyEntity.spawnOnDeadParentInfo.ParentId == targetId);
+            // Matching on any tracked family id reaches children at every depth; an enemy spawned
+            // from a child carries that child's id.
+            if (enemyEntity.id.value == targetId ||
+                (enemyEntity.hasSpawnOnDeadParentInfo && targetFamilyIds.Contains(enemyEntity.spawnOnDeadParentInfo.ParentId)))
+            {
+                targetFamilyIds.Add(enemyEntity.id.value);
+                return true;
+            }
+
+            return false;
         }
 
         private bool IsNewTarget(GameEntity enemyEntity)
@@ -96,12 +106,14 @@ namespace Velravex.Ui
             {
                 // Clearing the target when health reaches zero frees the bar for the next boss.
                 targetId = -1;
+                targetFamilyIds.Clear();
                 view.Hide();
             }
         }
 
         /// <summary>
-        /// With a parent id, live health is summed over every living sibling from the same parent.
+        /// With a parent id, live health is summed over every living sibling from the same parent
+        /// and every living enemy spawned from the tracked target family.
         /// Without one, it is this enemy plus its future spawns.
         /// </summary>
         private int CalculateTotalHealthForEnemy(GameEntity enemy)
@@ -111,7 +123,8 @@ namespace Velravex.Ui
             {
                 var parentId = enemy.spawnOnDeadParentInfo.ParentId;
                 foreach (var child in GameContext.GetGroup(GameMatcher.SpawnOnDeadParentInfo)
-                             .GetEntities().Where(e => e.spawnOnDeadParentInfo.ParentId == parentId))
+                             .GetEntities().Where(e => e.spawnOnDeadParentInfo.ParentId == parentId ||
+                                                       targetFamilyIds.Contains(e.spawnOnDeadParentInfo.ParentId)))
                 {
                     maxHpSum += CalculateHealthForEnemy(child);
                 }
