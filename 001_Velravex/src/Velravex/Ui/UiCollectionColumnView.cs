@@ -68,9 +68,9 @@ namespace Velravex.Ui
             while (itemNodeViews.Count < neededCount)
             {
                 var nodeView = Instantiate(prefab, contentRect, false);
-                // Inserting at the front keeps the newest views first in the list, while their
-                // sibling order under contentRect follows creation.
-                itemNodeViews.Insert(0, nodeView);
+                // Appending keeps list order matching sibling order under contentRect, which
+                // follows creation.
+                itemNodeViews.Add(nodeView);
             }
         }
 
