@@ -43,6 +43,7 @@ namespace Velravex.Ui
 
         public void OnAnyUiLevelsSelection(UiEntity entity)
         {
+            gameObject.SetActive(true);
             DisableGameControlsForPlayers(LOCK_REASON);
             Setup();
             levelsSelectionView.Show();
