@@ -70,11 +70,11 @@ namespace Velravex.Ui
         {
             var current = GetCurrentProgress(specialEntity);
             var target = GetTargetProgress(specialEntity);
-            // Timed specials use the done flag; others count as available when current is at most
+            // Timed specials use the done flag; others count as available when current is at least
             // target.
             var available = specialEntity.hasCooldownTime 
                 ? specialEntity.isCooldownDone
-                : current <= target;
+                : current >= target;
             specialView.RefreshCooldown(available, current, target);
         }
 
