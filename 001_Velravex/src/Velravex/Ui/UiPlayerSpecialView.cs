@@ -42,10 +42,12 @@ namespace Velravex.Ui
             if (isReady)
             {
                 infoView.SetReadyTextVisible(true);
+                infoView.SetNextRoomTextVisible(false);
                 return;
             }
 
-            // Only the next-room text is turned on here, and the ready text is left as it was.
+            // The next-room text is turned on here, and the ready text is hidden.
+            infoView.SetReadyTextVisible(false);
             infoView.SetNextRoomTextVisible(true);
         }
     }
