@@ -98,7 +98,9 @@ namespace Velravex.Ui
                 var statFormat = ExtractStatFormat(l.DescriptionFormat);
                 var currentLevelText = string.Format(statFormat, l.CurrentLevelStat);
                 var nextLevelText = string.Format(statFormat, l.NextLevelStat);
-                var statUpgradeText = string.Format(UPGRADE_TEXT_FORMAT, currentLevelText, nextLevelText);
+                var statUpgradeText = showNextLevel
+                    ? string.Format(UPGRADE_TEXT_FORMAT, currentLevelText, nextLevelText)
+                    : string.Format(UNLOCK_TEXT_FORMAT, currentLevelText);
                 return string.Format(format.Replace(statFormat, UNLOCK_TEXT_FORMAT), statUpgradeText);
             });
 
