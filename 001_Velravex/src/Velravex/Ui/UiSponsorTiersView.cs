@@ -53,9 +53,9 @@ namespace Velravex.Ui
 				// The prefab choice alternates with the current count: 0 takes the main prefab, 1
 				// the odd one, and so on.
 				var item = Instantiate(BonusViews.Count % 2 == 0 ? sponsorBonusViewPrefab : sponsorBonusViewOddPrefab, contentRect, false);
-				// Each new view goes to the front of the list, so the newest instance is index 0
-				// while its sibling order is last.
-				BonusViews.Insert(0, item);
+				// Each new view goes to the end of the list, so list order matches
+				// its sibling order.
+				BonusViews.Add(item);
 			}
 		}
 	}
