@@ -73,7 +73,7 @@ namespace Velravex.Tests
 
             Assert.Equal(4, player.healthCurrent.Value);
             Assert.True(player.isTimedInvincible);
-            Assert.True(player.position.Value.x > 3f);
+            Assert.True(player.position.Value.x > 2.5f);
 
             host.Run("axis 0 MoveHorizontal -1");
             host.Frames(50);

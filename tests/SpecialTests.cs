@@ -168,7 +168,9 @@ namespace Velravex.Tests
 
             host.Frames(60);
 
-            Assert.True(tornado.position.Value.x > 2f);
+            // Halfway through its flight from the player (-2, 0) it stands halfway along its path: the toad it hit does
+            // not carry it on.
+            Assert.Equal(2f, tornado.position.Value.x, 2);
             Assert.Equal(3, Toad(host).healthCurrent.Value);
 
             host.Frames(90);

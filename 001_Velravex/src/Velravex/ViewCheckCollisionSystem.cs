@@ -92,8 +92,8 @@ namespace Velravex
             
             if (hit.collider != null && !entity.hasColliderToIgnore && !IsHitIgnored(hit, entity))
             {
-                var distanceToTarget = Vector2.Distance(currentPosition, hit.point);
-                // From (0,0) heading (1,0) with a hit point at (2,0), the new position is (2,0).
+                var distanceToTarget = hit.distance;
+                // From (0,0) heading (1,0) with a cast distance of 2, the new position is (2,0).
                 var newPosition = currentPosition + (distanceToTarget * direction);
                 entity.ReplacePosition(newPosition);
 
