@@ -17,16 +17,16 @@ namespace Velravex
 
         protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
         {
-            return context.CreateCollector(GameMatcher.SteelShoes);
+            return context.CreateCollector(GameMatcher.SteelShoes.AddedOrRemoved());
         }
 
         /// <summary>
-        /// Every collected entity passes, so the visibility set below follows the flag's value at
-        /// execution time.
+        /// Every collected entity that still has an Owner passes, so the visibility set below follows
+        /// the flag's value at execution time.
         /// </summary>
         protected override bool Filter(GameEntity entity)
         {
-            return true;
+            return entity.hasOwner;
         }
 
         protected override void Execute(List<GameEntity> entities)
