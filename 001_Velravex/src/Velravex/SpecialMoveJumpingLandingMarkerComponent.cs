@@ -1,6 +1,12 @@
 using Entitas;
-namespace Velravex {
+
+namespace Velravex
+{
     /// <summary>
     /// Field-free, so only its presence on an entity carries meaning.
     /// </summary>
+    [Game]
+    public sealed class SpecialMoveJumpingLandingMarkerComponent : IComponent
+    {
+    }
 }

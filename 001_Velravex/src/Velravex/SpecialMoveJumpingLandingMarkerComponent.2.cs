@@ -1,9 +1,0 @@
-using Entitas;
-
-namespace Velravex
-{
-    [Game]
-    public sealed class SpecialMoveJumpingLandingMarkerComponent : IComponent
-    {
-    }
-}
