@@ -35,7 +35,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ActorExitRoom {
         get {
             if (_matcherActorExitRoom == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(11);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ActorExitRoom);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherActorExitRoom = matcher;
             }
@@ -47,7 +47,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ActorGotPerkOnThisLevel {
         get {
             if (_matcherActorGotPerkOnThisLevel == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(12);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ActorGotPerkOnThisLevel);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherActorGotPerkOnThisLevel = matcher;
             }
@@ -59,7 +59,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ActorOwnerId {
         get {
             if (_matcherActorOwnerId == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(13);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ActorOwnerId);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherActorOwnerId = matcher;
             }
@@ -71,7 +71,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AdditionalAttacks {
         get {
             if (_matcherAdditionalAttacks == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(14);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AdditionalAttacks);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAdditionalAttacks = matcher;
             }
@@ -83,7 +83,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectHitFromPosition {
         get {
             if (_matcherAffectHitFromPosition == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(15);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectHitFromPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectHitFromPosition = matcher;
             }
@@ -99,7 +99,7 @@ public sealed partial class GameMatcher {
                 // before AffectingArea (16) through AffectingOverTimeSingleTarget (23), yet its
                 // index comes after all of them. Take each index from the lookup, never from the
                 // previous property plus one.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(24);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectRequest);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectRequest = matcher;
             }
@@ -111,7 +111,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectingArea {
         get {
             if (_matcherAffectingArea == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(16);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingArea);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingArea = matcher;
             }
@@ -123,7 +123,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectingEmptyTarget {
         get {
             if (_matcherAffectingEmptyTarget == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(17);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingEmptyTarget);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingEmptyTarget = matcher;
             }
@@ -135,7 +135,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectingLastTarget {
         get {
             if (_matcherAffectingLastTarget == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(18);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingLastTarget);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingLastTarget = matcher;
             }
@@ -147,7 +147,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectingOverTime {
         get {
             if (_matcherAffectingOverTime == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(19);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingOverTime);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingOverTime = matcher;
             }
@@ -161,7 +161,7 @@ public sealed partial class GameMatcher {
             if (_matcherAffectingOverTimeElapsedTickDuration == null) {
                 // ElapsedTickDuration (20) and ElapsedTotalDuration (21) are separate components.
                 // An entity can match one of these two filters without matching the other.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(20);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingOverTimeElapsedTickDuration);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingOverTimeElapsedTickDuration = matcher;
             }
@@ -173,7 +173,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AffectingOverTimeElapsedTotalDuration {
         get {
             if (_matcherAffectingOverTimeElapsedTotalDuration == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(21);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingOverTimeElapsedTotalDuration);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingOverTimeElapsedTotalDuration = matcher;
             }
@@ -188,7 +188,7 @@ public sealed partial class GameMatcher {
                 // Ready (22) is its own component, apart from AffectingOverTime (19). An entity
                 // matched here is not guaranteed to also match the AffectingOverTime filter. A
                 // system that needs both has to require both indices.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(22);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingOverTimeReady);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingOverTimeReady = matcher;
             }
@@ -202,7 +202,7 @@ public sealed partial class GameMatcher {
             if (_matcherAffectingOverTimeSingleTarget == null) {
                 // SingleTarget (23) is likewise a separate component. This filter neither requires
                 // AffectingOverTime (19) nor implies it.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(23);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AffectingOverTimeSingleTarget);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAffectingOverTimeSingleTarget = matcher;
             }
@@ -214,7 +214,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AfterGameInvincible {
         get {
             if (_matcherAfterGameInvincible == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(25);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AfterGameInvincible);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAfterGameInvincible = matcher;
             }
@@ -226,7 +226,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AimingActorAimAllowed {
         get {
             if (_matcherAimingActorAimAllowed == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(26);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AimingActorAimAllowed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAimingActorAimAllowed = matcher;
             }
@@ -238,7 +238,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AimingActorUpdateViewAllowed {
         get {
             if (_matcherAimingActorUpdateViewAllowed == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(27);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AimingActorUpdateViewAllowed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAimingActorUpdateViewAllowed = matcher;
             }
@@ -250,7 +250,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AimingCurrentPosition {
         get {
             if (_matcherAimingCurrentPosition == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(28);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AimingCurrentPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAimingCurrentPosition = matcher;
             }
@@ -262,7 +262,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AimingLayerMask {
         get {
             if (_matcherAimingLayerMask == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(29);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AimingLayerMask);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAimingLayerMask = matcher;
             }
@@ -274,7 +274,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AimingViewTarget {
         get {
             if (_matcherAimingViewTarget == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(30);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AimingViewTarget);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAimingViewTarget = matcher;
             }
@@ -289,7 +289,7 @@ public sealed partial class GameMatcher {
                 // AreaOfInterestActorsInside (31) is declared before AreaOfInterest (32) and is a
                 // different component. Matching one says nothing about whether the entity has the
                 // other.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(31);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AreaOfInterestActorsInside);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAreaOfInterestActorsInside = matcher;
             }
@@ -301,7 +301,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AreaOfInterest {
         get {
             if (_matcherAreaOfInterest == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(32);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AreaOfInterest);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAreaOfInterest = matcher;
             }
@@ -327,7 +327,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackAimPositionAngleOffset {
         get {
             if (_matcherAttackAimPositionAngleOffset == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(34);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackAimPositionAngleOffset);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackAimPositionAngleOffset = matcher;
             }
@@ -339,7 +339,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackBodyView {
         get {
             if (_matcherAttackBodyView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(35);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackBodyView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackBodyView = matcher;
             }
@@ -354,7 +354,7 @@ public sealed partial class GameMatcher {
                 // Attack (36) is declared after AttackAimPositionAngleOffset (34) and
                 // AttackBodyView (35). A filter on Attack alone requires neither of those, nor any
                 // other Attack-prefixed component.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(36);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Attack);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttack = matcher;
             }
@@ -369,7 +369,7 @@ public sealed partial class GameMatcher {
                 // AttackDirectionAngleOffset (37) and AttackDirection (38) are independent. An
                 // entity can carry the offset without the direction, or the direction without the
                 // offset.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(37);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackDirectionAngleOffset);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackDirectionAngleOffset = matcher;
             }
@@ -381,7 +381,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackDirection {
         get {
             if (_matcherAttackDirection == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(38);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackDirection);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackDirection = matcher;
             }
@@ -393,7 +393,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackDropReady {
         get {
             if (_matcherAttackDropReady == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(39);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackDropReady);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackDropReady = matcher;
             }
@@ -405,7 +405,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackIgnoreBuffs {
         get {
             if (_matcherAttackIgnoreBuffs == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(40);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackIgnoreBuffs);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackIgnoreBuffs = matcher;
             }
@@ -420,7 +420,7 @@ public sealed partial class GameMatcher {
                 // Indices 73 to 75 sit between 40 and 41 in this file. Inserting a new property by
                 // position and numbering it from its neighbours would pick an index that belongs
                 // to another component.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(73);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackPatternValuesMultiplier);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackPatternValuesMultiplier = matcher;
             }
@@ -432,7 +432,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackPositionOffset {
         get {
             if (_matcherAttackPositionOffset == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(74);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackPositionOffset);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackPositionOffset = matcher;
             }
@@ -444,7 +444,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackTargetPosition {
         get {
             if (_matcherAttackTargetPosition == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(75);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackTargetPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackTargetPosition = matcher;
             }
@@ -458,7 +458,7 @@ public sealed partial class GameMatcher {
             if (_matcherAttackingActor == null) {
                 // AttackingActor continues at 41, right after AttackIgnoreBuffs (40). The three
                 // properties between them are the ones that jump ahead to 73 to 75.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(41);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingActor = matcher;
             }
@@ -472,7 +472,7 @@ public sealed partial class GameMatcher {
             if (_matcherAttackingActorView == null) {
                 // AttackingActorView (42) is separate from AttackingActor (41). This filter
                 // matches only entities that have the view component.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(42);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingActorView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingActorView = matcher;
             }
@@ -484,7 +484,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAdditionalAttack {
         get {
             if (_matcherAttackingAdditionalAttack == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(43);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAdditionalAttack);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAdditionalAttack = matcher;
             }
@@ -496,7 +496,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAttackAnimationInfo {
         get {
             if (_matcherAttackingAttackAnimationInfo == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(44);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAttackAnimationInfo);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAttackAnimationInfo = matcher;
             }
@@ -508,7 +508,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAttackLayer {
         get {
             if (_matcherAttackingAttackLayer == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(45);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAttackLayer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAttackLayer = matcher;
             }
@@ -520,7 +520,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAttackPerformed {
         get {
             if (_matcherAttackingAttackPerformed == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(46);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAttackPerformed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAttackPerformed = matcher;
             }
@@ -532,7 +532,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAttackType {
         get {
             if (_matcherAttackingAttackType == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(47);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAttackType);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAttackType = matcher;
             }
@@ -544,7 +544,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingAttackViewPrefab {
         get {
             if (_matcherAttackingAttackViewPrefab == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(48);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingAttackViewPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingAttackViewPrefab = matcher;
             }
@@ -556,7 +556,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingBounce {
         get {
             if (_matcherAttackingBounce == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(49);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingBounce);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingBounce = matcher;
             }
@@ -568,7 +568,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingBounceOrigin {
         get {
             if (_matcherAttackingBounceOrigin == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(50);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingBounceOrigin);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingBounceOrigin = matcher;
             }
@@ -580,7 +580,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingBuffFlag {
         get {
             if (_matcherAttackingBuffFlag == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(51);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingBuffFlag);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingBuffFlag = matcher;
             }
@@ -592,7 +592,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingBuffs {
         get {
             if (_matcherAttackingBuffs == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(52);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingBuffs);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingBuffs = matcher;
             }
@@ -604,7 +604,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingConeAngle {
         get {
             if (_matcherAttackingConeAngle == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(53);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingConeAngle);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingConeAngle = matcher;
             }
@@ -616,7 +616,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingConstantRay {
         get {
             if (_matcherAttackingConstantRay == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(54);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingConstantRay);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingConstantRay = matcher;
             }
@@ -628,7 +628,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingDamage {
         get {
             if (_matcherAttackingDamage == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(55);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingDamage);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingDamage = matcher;
             }
@@ -640,7 +640,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingDelay {
         get {
             if (_matcherAttackingDelay == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(56);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingDelay);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingDelay = matcher;
             }
@@ -654,7 +654,7 @@ public sealed partial class GameMatcher {
             if (_matcherAttackingDelayElapsedTime == null) {
                 // AttackingDelayElapsedTime (57) is distinct from AttackingDelay (56). This filter
                 // does not require the delay component to be present.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(57);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingDelayElapsedTime);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingDelayElapsedTime = matcher;
             }
@@ -666,7 +666,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingDrop {
         get {
             if (_matcherAttackingDrop == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(58);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingDrop);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingDrop = matcher;
             }
@@ -678,7 +678,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingMeleeHitView {
         get {
             if (_matcherAttackingMeleeHitView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(59);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingMeleeHitView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingMeleeHitView = matcher;
             }
@@ -690,7 +690,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingPerformAttack {
         get {
             if (_matcherAttackingPerformAttack == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(60);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingPerformAttack);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingPerformAttack = matcher;
             }
@@ -702,7 +702,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingPointerAllowed {
         get {
             if (_matcherAttackingPointerAllowed == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(61);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingPointerAllowed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingPointerAllowed = matcher;
             }
@@ -717,7 +717,7 @@ public sealed partial class GameMatcher {
                 // AttackingPointerAllowedOnlyWhenAttacking (62) is a different component from
                 // AttackingPointerAllowed (61). Each filter matches only its own component, not
                 // the other.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(62);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingPointerAllowedOnlyWhenAttacking);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingPointerAllowedOnlyWhenAttacking = matcher;
             }
@@ -743,7 +743,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingPointerViewPrefab {
         get {
             if (_matcherAttackingPointerViewPrefab == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(64);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingPointerViewPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingPointerViewPrefab = matcher;
             }
@@ -755,7 +755,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingProjectilesPattern {
         get {
             if (_matcherAttackingProjectilesPattern == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(65);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingProjectilesPattern);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingProjectilesPattern = matcher;
             }
@@ -782,7 +782,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingRange {
         get {
             if (_matcherAttackingRange == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(67);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingRange);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingRange = matcher;
             }
@@ -797,7 +797,7 @@ public sealed partial class GameMatcher {
                 // AttackingRanged (68) and AttackingRange (67) differ by one letter but are
                 // different indices. Mixing up the two properties selects a different set of
                 // entities and causes no error.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(68);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingRanged);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingRanged = matcher;
             }
@@ -809,7 +809,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingSinglePoint {
         get {
             if (_matcherAttackingSinglePoint == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(69);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingSinglePoint);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingSinglePoint = matcher;
             }
@@ -821,7 +821,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingStrike {
         get {
             if (_matcherAttackingStrike == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(70);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingStrike);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingStrike = matcher;
             }
@@ -833,7 +833,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> AttackingTargetingLayer {
         get {
             if (_matcherAttackingTargetingLayer == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(71);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.AttackingTargetingLayer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherAttackingTargetingLayer = matcher;
             }

@@ -38,7 +38,7 @@ public sealed partial class GameMatcher {
                 // Every property in this listing uses a distinct index. Two properties given the
                 // same number would select exactly the same entities under different names, which
                 // hides the error instead of raising one.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(2);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.CounterRewardGiven);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCounterRewardGiven = matcher;
             }
@@ -49,7 +49,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> CounterTick {
         get {
             if (_matcherCounterTick == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(3);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.CounterTick);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCounterTick = matcher;
             }
@@ -60,7 +60,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> CounterView {
         get {
             if (_matcherCounterView == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(4);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.CounterView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCounterView = matcher;
             }
@@ -74,7 +74,7 @@ public sealed partial class GameMatcher {
                 // CreatableView jumps from the Counter range to 141. The indices in this part of
                 // the class are not one contiguous block, so no member's number can be worked out
                 // from another's.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(141);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.CreatableView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCreatableView = matcher;
             }
@@ -85,7 +85,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> CreateAreaOnlyOnActorHit {
         get {
             if (_matcherCreateAreaOnlyOnActorHit == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(142);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.CreateAreaOnlyOnActorHit);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherCreateAreaOnlyOnActorHit = matcher;
             }
@@ -96,7 +96,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DamageArea {
         get {
             if (_matcherDamageArea == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(143);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DamageArea);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDamageArea = matcher;
             }
@@ -109,7 +109,7 @@ public sealed partial class GameMatcher {
             if (_matcherDamage == null) {
                 // Damage is 144 and DamageArea is 143, so the member listed second has the lower
                 // index. As elsewhere, only the number decides the match.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(144);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Damage);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDamage = matcher;
             }
@@ -120,7 +120,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DamageView {
         get {
             if (_matcherDamageView == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(145);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DamageView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDamageView = matcher;
             }
@@ -131,7 +131,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashCheckLayer {
         get {
             if (_matcherDashCheckLayer == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(146);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashCheckLayer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashCheckLayer = matcher;
             }
@@ -142,7 +142,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> Dash {
         get {
             if (_matcherDash == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(147);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Dash);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDash = matcher;
             }
@@ -153,7 +153,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashErrorAdded {
         get {
             if (_matcherDashErrorAdded == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(148);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashErrorAdded);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashErrorAdded = matcher;
             }
@@ -167,7 +167,7 @@ public sealed partial class GameMatcher {
                 // DashInvincible uses 152, yet the DashingActor members listed after it use 149 to
                 // 151. Reordering members here changes nothing at run time, because only the
                 // number decides which component is matched.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(152);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashInvincible);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashInvincible = matcher;
             }
@@ -178,7 +178,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashLeftTicks {
         get {
             if (_matcherDashLeftTicks == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(153);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashLeftTicks);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashLeftTicks = matcher;
             }
@@ -189,7 +189,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashView {
         get {
             if (_matcherDashView == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(154);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashView = matcher;
             }
@@ -203,7 +203,7 @@ public sealed partial class GameMatcher {
                 // ActivateDash is 150, while DashingActor below it is 149 and DashingActorDashing
                 // is 151. Swapping any two of these numbers would make each filter select the
                 // other's entities with no error raised.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(150);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashingActorActivateDash);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashingActorActivateDash = matcher;
             }
@@ -214,7 +214,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashingActor {
         get {
             if (_matcherDashingActor == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(149);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashingActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashingActor = matcher;
             }
@@ -225,7 +225,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DashingActorDashing {
         get {
             if (_matcherDashingActorDashing == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(151);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DashingActorDashing);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDashingActorDashing = matcher;
             }
@@ -236,7 +236,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazeAreaPrefab {
         get {
             if (_matcherDazeAreaPrefab == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(155);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazeAreaPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazeAreaPrefab = matcher;
             }
@@ -247,7 +247,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedAreaId {
         get {
             if (_matcherDazedAreaId == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(156);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedAreaId);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedAreaId = matcher;
             }
@@ -258,7 +258,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedAutoReviveProtection {
         get {
             if (_matcherDazedAutoReviveProtection == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(157);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedAutoReviveProtection);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedAutoReviveProtection = matcher;
             }
@@ -273,7 +273,7 @@ public sealed partial class GameMatcher {
                 // DazedView and DazedPlayerId passes this filter. It also passes each of those
                 // other three filters. Nothing here excludes an entity for carrying extra
                 // components.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(158);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Dazed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazed = matcher;
             }
@@ -284,7 +284,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedHealSpeedup {
         get {
             if (_matcherDazedHealSpeedup == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(159);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedHealSpeedup);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedHealSpeedup = matcher;
             }
@@ -295,7 +295,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedHpFractionAfterWakeUp {
         get {
             if (_matcherDazedHpFractionAfterWakeUp == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(160);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedHpFractionAfterWakeUp);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedHpFractionAfterWakeUp = matcher;
             }
@@ -306,7 +306,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedIsWakingUp {
         get {
             if (_matcherDazedIsWakingUp == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(161);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedIsWakingUp);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedIsWakingUp = matcher;
             }
@@ -317,7 +317,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedLastControllerId {
         get {
             if (_matcherDazedLastControllerId == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(162);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedLastControllerId);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedLastControllerId = matcher;
             }
@@ -328,7 +328,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedMaxTimer {
         get {
             if (_matcherDazedMaxTimer == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(163);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedMaxTimer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedMaxTimer = matcher;
             }
@@ -339,7 +339,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedPlayerId {
         get {
             if (_matcherDazedPlayerId == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(164);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedPlayerId);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedPlayerId = matcher;
             }
@@ -350,7 +350,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedStartTimer {
         get {
             if (_matcherDazedStartTimer == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(165);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedStartTimer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedStartTimer = matcher;
             }
@@ -361,7 +361,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedStartTimerOffset {
         get {
             if (_matcherDazedStartTimerOffset == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(166);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedStartTimerOffset);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedStartTimerOffset = matcher;
             }
@@ -372,7 +372,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedTimer {
         get {
             if (_matcherDazedTimer == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(167);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedTimer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedTimer = matcher;
             }
@@ -383,7 +383,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedTimerStartFraction {
         get {
             if (_matcherDazedTimerStartFraction == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(168);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedTimerStartFraction);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedTimerStartFraction = matcher;
             }
@@ -394,7 +394,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DazedView {
         get {
             if (_matcherDazedView == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(169);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DazedView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDazedView = matcher;
             }
@@ -408,7 +408,7 @@ public sealed partial class GameMatcher {
                 // DelayAction, DelayActionDestroyOnDone, DelayActionDone and
                 // DelayActionElapsedTime take 170 to 173 in listing order. That order is a local
                 // coincidence and not a rule to rely on when adding members.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(170);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DelayAction);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDelayAction = matcher;
             }
@@ -419,7 +419,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DelayActionDestroyOnDone {
         get {
             if (_matcherDelayActionDestroyOnDone == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(171);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DelayActionDestroyOnDone);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDelayActionDestroyOnDone = matcher;
             }
@@ -430,7 +430,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DelayActionDone {
         get {
             if (_matcherDelayActionDone == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(172);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DelayActionDone);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDelayActionDone = matcher;
             }
@@ -441,7 +441,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DelayActionElapsedTime {
         get {
             if (_matcherDelayActionElapsedTime == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(173);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DelayActionElapsedTime);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDelayActionElapsedTime = matcher;
             }
@@ -452,7 +452,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DestroyDelay {
         get {
             if (_matcherDestroyDelay == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(175);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyDelay);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyDelay = matcher;
             }
@@ -463,7 +463,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DestroyEffectPrefab {
         get {
             if (_matcherDestroyEffectPrefab == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(177);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyEffectPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyEffectPrefab = matcher;
             }
@@ -474,7 +474,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DestroyOnOwnerDestroyed {
         get {
             if (_matcherDestroyOnOwnerDestroyed == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(178);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyOnOwnerDestroyed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyOnOwnerDestroyed = matcher;
             }
@@ -485,7 +485,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DestroyOnOwnerKilled {
         get {
             if (_matcherDestroyOnOwnerKilled == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(179);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyOnOwnerKilled);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyOnOwnerKilled = matcher;
             }
@@ -496,7 +496,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DestroyOnRoomCompleted {
         get {
             if (_matcherDestroyOnRoomCompleted == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(180);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyOnRoomCompleted);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyOnRoomCompleted = matcher;
             }
@@ -511,7 +511,7 @@ public sealed partial class GameMatcher {
                 // Destroyed at 176. DestroyDelay (175) and DestroyEffectPrefab (177) sit on either
                 // side of Destroyed, so the Destroy members are numbered in a different order than
                 // they are listed.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(174);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DestroyableView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyableView = matcher;
             }
@@ -522,7 +522,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> Destroyed {
         get {
             if (_matcherDestroyed == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(176);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Destroyed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDestroyed = matcher;
             }
@@ -535,7 +535,7 @@ public sealed partial class GameMatcher {
             if (_matcherDoubleDash == null) {
                 // DoubleDash is 181, separate from the Dash range of 146 to 154. An entity with
                 // DoubleDash but no Dash component matches this filter and not the Dash one.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(181);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DoubleDash);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDoubleDash = matcher;
             }
@@ -546,7 +546,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> DroppedElementId {
         get {
             if (_matcherDroppedElementId == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(182);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DroppedElementId);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDroppedElementId = matcher;
             }
@@ -561,7 +561,7 @@ public sealed partial class GameMatcher {
                 // in this listing. The indices do not follow alphabetical member order, so a new
                 // or edited filter must take its number from the lookup, never from the members
                 // next to it.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(514);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.DroppedItemView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherDroppedItemView = matcher;
             }
@@ -572,7 +572,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EmptyHitObject {
         get {
             if (_matcherEmptyHitObject == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(183);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EmptyHitObject);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEmptyHitObject = matcher;
             }
@@ -585,7 +585,7 @@ public sealed partial class GameMatcher {
             if (_matcherEnemiesSpawningCurrentWaveIndex == null) {
                 // The three EnemiesSpawning filters use 184 to 186. A wave-spawning entity that
                 // holds all three components appears in all three filters at once.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(184);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemiesSpawningCurrentWaveIndex);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemiesSpawningCurrentWaveIndex = matcher;
             }
@@ -596,7 +596,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemiesSpawningData {
         get {
             if (_matcherEnemiesSpawningData == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(185);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemiesSpawningData);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemiesSpawningData = matcher;
             }
@@ -607,7 +607,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemiesSpawningSpawnNextWave {
         get {
             if (_matcherEnemiesSpawningSpawnNextWave == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(186);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemiesSpawningSpawnNextWave);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemiesSpawningSpawnNextWave = matcher;
             }
@@ -621,7 +621,7 @@ public sealed partial class GameMatcher {
                 // The Enemy filter (187) also matches entities that carry EnemyLikeBox (191),
                 // EnemyFactory (189) or any other Enemy-prefixed component alongside Enemy. Each
                 // of those has its own separate index and filter.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(187);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Enemy);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemy = matcher;
             }
@@ -632,7 +632,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyDropProbability {
         get {
             if (_matcherEnemyDropProbability == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(188);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyDropProbability);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyDropProbability = matcher;
             }
@@ -643,7 +643,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyFactory {
         get {
             if (_matcherEnemyFactory == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(189);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyFactory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyFactory = matcher;
             }
@@ -654,7 +654,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyFameMultiplier {
         get {
             if (_matcherEnemyFameMultiplier == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(190);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyFameMultiplier);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyFameMultiplier = matcher;
             }
@@ -665,7 +665,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyLikeBox {
         get {
             if (_matcherEnemyLikeBox == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(191);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyLikeBox);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyLikeBox = matcher;
             }
@@ -676,7 +676,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyLikeMultiplier {
         get {
             if (_matcherEnemyLikeMultiplier == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(192);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyLikeMultiplier);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyLikeMultiplier = matcher;
             }
@@ -687,7 +687,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyLikesReward {
         get {
             if (_matcherEnemyLikesReward == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(193);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyLikesReward);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyLikesReward = matcher;
             }
@@ -698,7 +698,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> EnemyPhaseView {
         get {
             if (_matcherEnemyPhaseView == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(194);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.EnemyPhaseView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherEnemyPhaseView = matcher;
             }
@@ -712,7 +712,7 @@ public sealed partial class GameMatcher {
                 // Exploding, ExplodingData and ExplodingModifier use 195 to 197. Each one matches
                 // on its own component only, so an entity with ExplodingData but no Exploding
                 // component passes the ExplodingData filter alone.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(195);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Exploding);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherExploding = matcher;
             }
@@ -723,7 +723,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ExplodingData {
         get {
             if (_matcherExplodingData == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(196);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ExplodingData);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherExplodingData = matcher;
             }
@@ -734,7 +734,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ExplodingModifier {
         get {
             if (_matcherExplodingModifier == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(197);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ExplodingModifier);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherExplodingModifier = matcher;
             }
@@ -745,7 +745,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> ExtraBoostLast {
         get {
             if (_matcherExtraBoostLast == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(198);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ExtraBoostLast);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherExtraBoostLast = matcher;
             }
@@ -759,7 +759,7 @@ public sealed partial class GameMatcher {
                 // ExtraPrizeAmount uses 6, which sits beside the Counter indices 1 to 4 rather
                 // than after ExtraBoostLast's 198. This is another case where member order and
                 // index order part ways.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(6);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.ExtraPrizeAmount);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherExtraPrizeAmount = matcher;
             }
@@ -770,7 +770,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> FallingAffectOnCompleted {
         get {
             if (_matcherFallingAffectOnCompleted == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(199);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.FallingAffectOnCompleted);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherFallingAffectOnCompleted = matcher;
             }
@@ -781,7 +781,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> FallingCompleted {
         get {
             if (_matcherFallingCompleted == null) {
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(200);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.FallingCompleted);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherFallingCompleted = matcher;
             }
@@ -796,7 +796,7 @@ public sealed partial class GameMatcher {
                 // filters. This filter alone does not separate a fall still in progress from one
                 // that has finished; any such distinction has to come from combining indices or
                 // from the systems that add and remove the components.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(201);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Falling);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherFalling = matcher;
             }
@@ -810,7 +810,7 @@ public sealed partial class GameMatcher {
                 // FallingDestroyOnCompleted (202) and FallingAffectOnCompleted (199) are
                 // independent of Falling (201). Holding one of them does not put an entity into
                 // the Falling filter.
-                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(202);
+                Entitas.Matcher<GameEntity> matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.FallingDestroyOnCompleted);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherFallingDestroyOnCompleted = matcher;
             }

@@ -13,7 +13,7 @@ public sealed partial class GameMatcher {
                 // The number is this component's index in GameComponentsLookup. Each filter relies
                 // on that index, so if components are added, removed or reordered, the index must
                 // be regenerated with them or the filter will select a different component.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(416);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpawnOnDead);
                 // componentNames lives on the concrete Matcher<GameEntity>, not on IMatcher, which
                 // is why the result of AllOf is cast first. The names only make the matcher print
                 // component names instead of bare indices, so the filter behaves the same without
@@ -36,7 +36,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpawnOnDeadParentInfo == null) {
                 // 417 follows SpawnOnDead's 416, so a parent-info entity is matched apart from the
                 // SpawnOnDead component itself.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(417);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpawnOnDeadParentInfo);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpawnOnDeadParentInfo = matcher;
             }
@@ -52,7 +52,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpawningPointData == null) {
                 // SpawningPointData is 414 and SpawningPointReady 415, both below SpawnOnDead
                 // (416) even though they are declared after it.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(414);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpawningPointData);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpawningPointData = matcher;
             }
@@ -66,7 +66,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpawningPointReady {
         get {
             if (_matcherSpawningPointReady == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(415);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpawningPointReady);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpawningPointReady = matcher;
             }
@@ -81,7 +81,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSpecialAutoUseOnDeath == null) {
                 // The auto-use indices 418 and 419 come before Special (420).
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(418);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialAutoUseOnDeath);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialAutoUseOnDeath = matcher;
             }
@@ -95,7 +95,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialAutoUseOnRoomEnter {
         get {
             if (_matcherSpecialAutoUseOnRoomEnter == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(419);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialAutoUseOnRoomEnter);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialAutoUseOnRoomEnter = matcher;
             }
@@ -111,7 +111,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpecial == null) {
                 // Special alone matches only the base component at 420. Entities with only a
                 // Special* flag, without this one, are not selected here.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(420);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Special);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecial = matcher;
             }
@@ -125,7 +125,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialDamageBoostAuraFlag {
         get {
             if (_matcherSpecialDamageBoostAuraFlag == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(421);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialDamageBoostAuraFlag);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialDamageBoostAuraFlag = matcher;
             }
@@ -139,7 +139,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialHandler {
         get {
             if (_matcherSpecialHandler == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(422);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialHandler);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialHandler = matcher;
             }
@@ -153,7 +153,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialMoveActor {
         get {
             if (_matcherSpecialMoveActor == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(423);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveActor = matcher;
             }
@@ -169,7 +169,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpecialMove == null) {
                 // SpecialMove (424) and SpecialMoveActor (423) are separate components. An actor
                 // can be matched without any move component, and the reverse.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(424);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMove);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMove = matcher;
             }
@@ -185,7 +185,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpecialMoveDestinationPosition == null) {
                 // Destination (425) and final position (426) are distinct components, so each
                 // filter can select different entities.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(425);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveDestinationPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveDestinationPosition = matcher;
             }
@@ -199,7 +199,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialMoveFinalPosition {
         get {
             if (_matcherSpecialMoveFinalPosition == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(426);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveFinalPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveFinalPosition = matcher;
             }
@@ -216,7 +216,7 @@ public sealed partial class GameMatcher {
                 // The indices do not follow property order. Jumping is 429 and LandingMarker 430,
                 // while Perform (427) and Performing (428) come after them in this file. The index
                 // given here, not the property's position, decides which component is matched.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(429);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveJumping);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveJumping = matcher;
             }
@@ -230,7 +230,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialMoveJumpingLandingMarker {
         get {
             if (_matcherSpecialMoveJumpingLandingMarker == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(430);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveJumpingLandingMarker);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveJumpingLandingMarker = matcher;
             }
@@ -246,7 +246,7 @@ public sealed partial class GameMatcher {
             if (_matcherSpecialMovePerform == null) {
                 // 427 sits between FinalPosition (426) and Jumping (429), though it is declared
                 // later in the file.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(427);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMovePerform);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMovePerform = matcher;
             }
@@ -260,7 +260,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialMovePerforming {
         get {
             if (_matcherSpecialMovePerforming == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(428);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMovePerforming);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMovePerforming = matcher;
             }
@@ -275,7 +275,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSpecialMoveRushing == null) {
                 // Rushing is 431, right after the jumping indices 429 and 430.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(431);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialMoveRushing);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialMoveRushing = matcher;
             }
@@ -290,7 +290,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSpecialPendingElement == null) {
                 // 432 resumes the sequence after the special-move run of 423 to 431.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(432);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialPendingElement);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialPendingElement = matcher;
             }
@@ -304,7 +304,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialsCooldownMultiplier {
         get {
             if (_matcherSpecialsCooldownMultiplier == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(433);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialsCooldownMultiplier);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialsCooldownMultiplier = matcher;
             }
@@ -318,7 +318,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialsFactory {
         get {
             if (_matcherSpecialsFactory == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(434);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialsFactory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialsFactory = matcher;
             }
@@ -332,7 +332,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialsInventory {
         get {
             if (_matcherSpecialsInventory == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(435);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialsInventory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialsInventory = matcher;
             }
@@ -346,7 +346,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialsSettings {
         get {
             if (_matcherSpecialsSettings == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(436);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialsSettings);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialsSettings = matcher;
             }
@@ -360,7 +360,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialUsageCount {
         get {
             if (_matcherSpecialUsageCount == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(437);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialUsageCount);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialUsageCount = matcher;
             }
@@ -374,7 +374,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialUsagesInRoom {
         get {
             if (_matcherSpecialUsagesInRoom == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(438);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialUsagesInRoom);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialUsagesInRoom = matcher;
             }
@@ -388,7 +388,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SpecialUse {
         get {
             if (_matcherSpecialUse == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(439);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpecialUse);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpecialUse = matcher;
             }
@@ -403,7 +403,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSpikeView == null) {
                 // Index 440 begins the run of view and equipment components that ends at 444.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(440);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SpikeView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSpikeView = matcher;
             }
@@ -417,7 +417,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SponsorsStand {
         get {
             if (_matcherSponsorsStand == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(441);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SponsorsStand);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSponsorsStand = matcher;
             }
@@ -431,7 +431,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SponsorsStandView {
         get {
             if (_matcherSponsorsStandView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(442);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SponsorsStandView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSponsorsStandView = matcher;
             }
@@ -445,7 +445,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SteelShoes {
         get {
             if (_matcherSteelShoes == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(443);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SteelShoes);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSteelShoes = matcher;
             }
@@ -460,7 +460,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSteelShoesView == null) {
                 // 444 is the last index before the stun block of 445 to 449.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(444);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SteelShoesView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSteelShoesView = matcher;
             }
@@ -476,7 +476,7 @@ public sealed partial class GameMatcher {
             if (_matcherStun == null) {
                 // Stun uses 446 while StunAffect, declared after it, uses 445. Swapping these two
                 // values would make each filter select the other's entities.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(446);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Stun);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherStun = matcher;
             }
@@ -491,7 +491,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherStunAffect == null) {
                 // StunAffect is 445, one below Stun, so the two are not in file order.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(445);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.StunAffect);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherStunAffect = matcher;
             }
@@ -505,7 +505,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> Stunned {
         get {
             if (_matcherStunned == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(447);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Stunned);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherStunned = matcher;
             }
@@ -521,7 +521,7 @@ public sealed partial class GameMatcher {
             if (_matcherStunResistant == null) {
                 // 448 is a separate component from Stunned (447), so this filter does not depend
                 // on the entity currently being stunned.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(448);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.StunResistant);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherStunResistant = matcher;
             }
@@ -535,7 +535,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> StunView {
         get {
             if (_matcherStunView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(449);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.StunView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherStunView = matcher;
             }
@@ -550,7 +550,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSurfaceCheckingActor == null) {
                 // Surface components use 450 to 452.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(450);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SurfaceCheckingActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSurfaceCheckingActor = matcher;
             }
@@ -564,7 +564,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> SurfaceModification {
         get {
             if (_matcherSurfaceModification == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(451);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SurfaceModification);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSurfaceModification = matcher;
             }
@@ -579,7 +579,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherSurfaceRigidbodyValueBeforeModification == null) {
                 // 452 closes the surface block. Targeting starts at 453.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(452);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.SurfaceRigidbodyValueBeforeModification);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherSurfaceRigidbodyValueBeforeModification = matcher;
             }
@@ -595,7 +595,7 @@ public sealed partial class GameMatcher {
             if (_matcherTargetableActor == null) {
                 // Targetable (453) and targeting (454) are different components. The first marks
                 // something that can be aimed at, the second something that aims.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(453);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetableActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetableActor = matcher;
             }
@@ -609,7 +609,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingActor {
         get {
             if (_matcherTargetingActor == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(454);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingActor = matcher;
             }
@@ -623,7 +623,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingAllowed {
         get {
             if (_matcherTargetingAllowed == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(455);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingAllowed);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingAllowed = matcher;
             }
@@ -637,7 +637,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingCurrentDirection {
         get {
             if (_matcherTargetingCurrentDirection == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(456);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingCurrentDirection);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingCurrentDirection = matcher;
             }
@@ -651,7 +651,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingCurrentTarget {
         get {
             if (_matcherTargetingCurrentTarget == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(457);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingCurrentTarget);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingCurrentTarget = matcher;
             }
@@ -667,7 +667,7 @@ public sealed partial class GameMatcher {
             if (_matcherTargetingCurrentTargetInRange == null) {
                 // In-range is its own component at 458, separate from the current target (457).
                 // Having a target does not imply being matched here.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(458);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingCurrentTargetInRange);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingCurrentTargetInRange = matcher;
             }
@@ -681,7 +681,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingForceChange {
         get {
             if (_matcherTargetingForceChange == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(459);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingForceChange);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingForceChange = matcher;
             }
@@ -697,7 +697,7 @@ public sealed partial class GameMatcher {
             if (_matcherTargetingHighPriorityActiveDuration == null) {
                 // Duration (460), flag (461) and elapsed time (462) are three components. Matching
                 // one says nothing about the others.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(460);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingHighPriorityActiveDuration);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingHighPriorityActiveDuration = matcher;
             }
@@ -711,7 +711,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingHighPriority {
         get {
             if (_matcherTargetingHighPriority == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(461);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingHighPriority);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingHighPriority = matcher;
             }
@@ -725,7 +725,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingHighPriorityElapsedTime {
         get {
             if (_matcherTargetingHighPriorityElapsedTime == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(462);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingHighPriorityElapsedTime);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingHighPriorityElapsedTime = matcher;
             }
@@ -740,7 +740,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTargetingInvisibleTimer == null) {
                 // Timer (463) and view (464) are matched separately.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(463);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingInvisibleTimer);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingInvisibleTimer = matcher;
             }
@@ -754,7 +754,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingInvisibleView {
         get {
             if (_matcherTargetingInvisibleView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(464);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingInvisibleView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingInvisibleView = matcher;
             }
@@ -768,7 +768,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingManualMode {
         get {
             if (_matcherTargetingManualMode == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(465);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingManualMode);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingManualMode = matcher;
             }
@@ -784,7 +784,7 @@ public sealed partial class GameMatcher {
             if (_matcherTargetingMarker == null) {
                 // Marker (466) and its view prefab (467) are separate, so a marker entity may lack
                 // the prefab component.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(466);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingMarker);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingMarker = matcher;
             }
@@ -798,7 +798,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingMarkerViewPrefab {
         get {
             if (_matcherTargetingMarkerViewPrefab == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(467);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingMarkerViewPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingMarkerViewPrefab = matcher;
             }
@@ -812,7 +812,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingOnlyWhenMoving {
         get {
             if (_matcherTargetingOnlyWhenMoving == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(468);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingOnlyWhenMoving);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingOnlyWhenMoving = matcher;
             }
@@ -827,7 +827,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTargetingTargetsTeam == null) {
                 // 469 is the team-targeting component, distinct from Team itself at 471.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(469);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingTargetsTeam);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingTargetsTeam = matcher;
             }
@@ -841,7 +841,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TargetingView {
         get {
             if (_matcherTargetingView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(470);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TargetingView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTargetingView = matcher;
             }
@@ -857,7 +857,7 @@ public sealed partial class GameMatcher {
             if (_matcherTeam == null) {
                 // Team is 471. TargetingTargetsTeam at 469 is a different component and is not
                 // matched here.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(471);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Team);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTeam = matcher;
             }
@@ -871,7 +871,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TeleportCharacterTintView {
         get {
             if (_matcherTeleportCharacterTintView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(472);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TeleportCharacterTintView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTeleportCharacterTintView = matcher;
             }
@@ -887,7 +887,7 @@ public sealed partial class GameMatcher {
             if (_matcherTimedInvincible == null) {
                 // 473 lies between the teleport tint view (472) and the tornado block (474 to
                 // 475).
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(473);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TimedInvincible);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTimedInvincible = matcher;
             }
@@ -902,7 +902,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTornadoActor == null) {
                 // Actor (474) and view (475) are matched independently.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(474);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TornadoActor);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTornadoActor = matcher;
             }
@@ -916,7 +916,7 @@ public sealed partial class GameMatcher {
     public static Entitas.IMatcher<GameEntity> TornadoView {
         get {
             if (_matcherTornadoView == null) {
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(475);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TornadoView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTornadoView = matcher;
             }
@@ -931,7 +931,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTrajectory == null) {
                 // 476 is followed by Transform at 477, the highest index in this file.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(476);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Trajectory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTrajectory = matcher;
             }
@@ -947,7 +947,7 @@ public sealed partial class GameMatcher {
             if (_matcherTransform == null) {
                 // 477 is the last index in this block. Translation does not continue from it and
                 // uses 204 to 206 instead.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(477);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Transform);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTransform = matcher;
             }
@@ -964,7 +964,7 @@ public sealed partial class GameMatcher {
                 // The Translation indices 204 to 206 lie far outside the 414 to 477 span used by
                 // the rest of this file. They come from the same lookup, so they must be kept in
                 // step with it like the others.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(204);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.Translation);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslation = matcher;
             }
@@ -979,7 +979,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTranslationDone == null) {
                 // 205 is one above Translation's 204.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(205);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationDone);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationDone = matcher;
             }
@@ -994,7 +994,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherTranslationFreeze == null) {
                 // 206 ends the Translation run of 204 to 206.
-                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(206);
+                var matcher = (Entitas.Matcher<GameEntity>)Entitas.Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationFreeze);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationFreeze = matcher;
             }

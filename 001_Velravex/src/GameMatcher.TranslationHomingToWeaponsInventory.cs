@@ -31,7 +31,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationOffset {
         get {
             if (_matcherTranslationOffset == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(478);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationOffset);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationOffset = matcher;
             }
@@ -43,7 +43,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationOffsetProgress {
         get {
             if (_matcherTranslationOffsetProgress == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(479);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationOffsetProgress);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationOffsetProgress = matcher;
             }
@@ -55,7 +55,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationPhysicsTemporaryDisabled {
         get {
             if (_matcherTranslationPhysicsTemporaryDisabled == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(208);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationPhysicsTemporaryDisabled);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationPhysicsTemporaryDisabled = matcher;
             }
@@ -67,7 +67,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationSineChange {
         get {
             if (_matcherTranslationSineChange == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(480);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationSineChange);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationSineChange = matcher;
             }
@@ -79,7 +79,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationSine {
         get {
             if (_matcherTranslationSine == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(481);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationSine);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationSine = matcher;
             }
@@ -91,7 +91,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationSineProgress {
         get {
             if (_matcherTranslationSineProgress == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(482);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationSineProgress);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationSineProgress = matcher;
             }
@@ -103,7 +103,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationToPointAffectOnEnd {
         get {
             if (_matcherTranslationToPointAffectOnEnd == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(209);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPointAffectOnEnd);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPointAffectOnEnd = matcher;
             }
@@ -115,7 +115,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationToPoint {
         get {
             if (_matcherTranslationToPoint == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(210);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPoint);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPoint = matcher;
             }
@@ -127,7 +127,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationToPointDestroyOnEnd {
         get {
             if (_matcherTranslationToPointDestroyOnEnd == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(211);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPointDestroyOnEnd);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPointDestroyOnEnd = matcher;
             }
@@ -139,7 +139,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationToPointNormalizedElapsedDistance {
         get {
             if (_matcherTranslationToPointNormalizedElapsedDistance == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(212);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPointNormalizedElapsedDistance);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPointNormalizedElapsedDistance = matcher;
             }
@@ -154,7 +154,7 @@ public sealed partial class GameMatcher {
                 // Start position is 214 and starting distance is 213, so the numeric order here
                 // differs from the property order. Keep each property tied to its own index rather
                 // than assuming they run in sequence.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(214);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPointStartPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPointStartPosition = matcher;
             }
@@ -166,7 +166,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TranslationToPointStartingDistance {
         get {
             if (_matcherTranslationToPointStartingDistance == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(213);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TranslationToPointStartingDistance);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTranslationToPointStartingDistance = matcher;
             }
@@ -178,7 +178,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> Trap {
         get {
             if (_matcherTrap == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(483);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.Trap);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTrap = matcher;
             }
@@ -193,7 +193,7 @@ public sealed partial class GameMatcher {
                 // TriggerEnter, TriggerExit and TriggerStay sit on consecutive indices 484, 485
                 // and 486. Each is still its own component, so matching one of them says nothing
                 // about the other two.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(484);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TriggerEnter);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTriggerEnter = matcher;
             }
@@ -205,7 +205,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TriggerExit {
         get {
             if (_matcherTriggerExit == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(485);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TriggerExit);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTriggerExit = matcher;
             }
@@ -217,7 +217,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> TriggerStay {
         get {
             if (_matcherTriggerStay == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(486);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.TriggerStay);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherTriggerStay = matcher;
             }
@@ -229,7 +229,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> UiLevelsSelectionConfirm {
         get {
             if (_matcherUiLevelsSelectionConfirm == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(487);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.UiLevelsSelectionConfirm);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherUiLevelsSelectionConfirm = matcher;
             }
@@ -241,7 +241,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewBehaviorTree {
         get {
             if (_matcherViewBehaviorTree == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(488);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewBehaviorTree);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewBehaviorTree = matcher;
             }
@@ -253,7 +253,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> View {
         get {
             if (_matcherView == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(489);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.View);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherView = matcher;
             }
@@ -267,7 +267,7 @@ public sealed partial class GameMatcher {
             if (_matcherViewCreateParent == null) {
                 // ViewCreatedCallback is 490, which comes before ViewCreateParent at 491 and
                 // ViewCreateRotation at 492. Property order does not follow index order.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(491);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewCreateParent);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewCreateParent = matcher;
             }
@@ -279,7 +279,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewCreateRotation {
         get {
             if (_matcherViewCreateRotation == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(492);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewCreateRotation);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewCreateRotation = matcher;
             }
@@ -291,7 +291,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewCreatedCallback {
         get {
             if (_matcherViewCreatedCallback == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(490);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewCreatedCallback);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewCreatedCallback = matcher;
             }
@@ -303,7 +303,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewDestroyAfterCreated {
         get {
             if (_matcherViewDestroyAfterCreated == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(493);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewDestroyAfterCreated);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewDestroyAfterCreated = matcher;
             }
@@ -315,7 +315,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewExternalBehaviour {
         get {
             if (_matcherViewExternalBehaviour == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(494);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewExternalBehaviour);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewExternalBehaviour = matcher;
             }
@@ -327,7 +327,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewIgnoreForPool {
         get {
             if (_matcherViewIgnoreForPool == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(495);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewIgnoreForPool);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewIgnoreForPool = matcher;
             }
@@ -339,7 +339,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewInstance {
         get {
             if (_matcherViewInstance == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(496);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewInstance);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewInstance = matcher;
             }
@@ -351,7 +351,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewPools {
         get {
             if (_matcherViewPools == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(497);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewPools);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewPools = matcher;
             }
@@ -363,7 +363,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewPrefab {
         get {
             if (_matcherViewPrefab == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(498);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewPrefab = matcher;
             }
@@ -375,7 +375,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewRoot {
         get {
             if (_matcherViewRoot == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(499);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewRoot);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewRoot = matcher;
             }
@@ -388,7 +388,7 @@ public sealed partial class GameMatcher {
         get {
             if (_matcherViewSyncPosition == null) {
                 // ViewSyncPosition is 501 while ViewsRoot, declared after it, is 500.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(501);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewSyncPosition);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewSyncPosition = matcher;
             }
@@ -400,7 +400,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> ViewsRoot {
         get {
             if (_matcherViewsRoot == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(500);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.ViewsRoot);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherViewsRoot = matcher;
             }
@@ -412,7 +412,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> VisibilityPerformHide {
         get {
             if (_matcherVisibilityPerformHide == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(502);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VisibilityPerformHide);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVisibilityPerformHide = matcher;
             }
@@ -426,7 +426,7 @@ public sealed partial class GameMatcher {
             if (_matcherVisibilityPerformShow == null) {
                 // VisibilityPerformShow is 504 and VisibilityPerformingChange is 503, so show and
                 // hide are not adjacent indices.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(504);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VisibilityPerformShow);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVisibilityPerformShow = matcher;
             }
@@ -438,7 +438,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> VisibilityPerformingChange {
         get {
             if (_matcherVisibilityPerformingChange == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(503);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VisibilityPerformingChange);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVisibilityPerformingChange = matcher;
             }
@@ -450,7 +450,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> VisibilityView {
         get {
             if (_matcherVisibilityView == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(505);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VisibilityView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVisibilityView = matcher;
             }
@@ -462,7 +462,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> VulnerableAffect {
         get {
             if (_matcherVulnerableAffect == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(506);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VulnerableAffect);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVulnerableAffect = matcher;
             }
@@ -474,7 +474,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> Vulnerable {
         get {
             if (_matcherVulnerable == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(507);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.Vulnerable);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVulnerable = matcher;
             }
@@ -486,7 +486,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> VulnerableOwner {
         get {
             if (_matcherVulnerableOwner == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(508);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.VulnerableOwner);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherVulnerableOwner = matcher;
             }
@@ -498,7 +498,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> WeaponBought {
         get {
             if (_matcherWeaponBought == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(509);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponBought);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponBought = matcher;
             }
@@ -510,7 +510,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> WeaponFactory {
         get {
             if (_matcherWeaponFactory == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(510);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponFactory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponFactory = matcher;
             }
@@ -522,7 +522,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> WeaponSettings {
         get {
             if (_matcherWeaponSettings == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(511);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponSettings);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponSettings = matcher;
             }
@@ -537,7 +537,7 @@ public sealed partial class GameMatcher {
                 // WeaponSlotView and WeaponViewPrefab use 516 and 517, while WeaponsInventory
                 // below them uses 512. The indices between are not used by any matcher in this
                 // file.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(516);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponSlotView);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponSlotView = matcher;
             }
@@ -549,7 +549,7 @@ public sealed partial class GameMatcher {
     public static IMatcher<GameEntity> WeaponViewPrefab {
         get {
             if (_matcherWeaponViewPrefab == null) {
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(517);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponViewPrefab);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponViewPrefab = matcher;
             }
@@ -564,7 +564,7 @@ public sealed partial class GameMatcher {
                 // As with every property above, this is an all-of matcher on a single index, so it
                 // matches any entity that has the WeaponsInventory component, whatever other
                 // components it also carries.
-                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(512);
+                var matcher = (Matcher<GameEntity>)Matcher<GameEntity>.AllOf(GameComponentsLookup.WeaponsInventory);
                 matcher.componentNames = GameComponentsLookup.componentNames;
                 _matcherWeaponsInventory = matcher;
             }

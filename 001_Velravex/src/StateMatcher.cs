@@ -106,7 +106,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> AchievementsService {
         get {
             if (_matcherAchievementsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(1);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.AchievementsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherAchievementsService = matcher;
             }
@@ -118,7 +118,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> ActiveBoosts {
         get {
             if (_matcherActiveBoosts == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(2);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.ActiveBoosts);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherActiveBoosts = matcher;
             }
@@ -130,7 +130,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> AnalyticsService {
         get {
             if (_matcherAnalyticsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(3);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.AnalyticsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherAnalyticsService = matcher;
             }
@@ -142,7 +142,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> AudioSettings {
         get {
             if (_matcherAudioSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(4);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.AudioSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherAudioSettings = matcher;
             }
@@ -154,7 +154,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> BoostSettings {
         get {
             if (_matcherBoostSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(5);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.BoostSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherBoostSettings = matcher;
             }
@@ -166,7 +166,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> BuffsSettings {
         get {
             if (_matcherBuffsSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(6);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.BuffsSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherBuffsSettings = matcher;
             }
@@ -178,7 +178,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> CameraSettings {
         get {
             if (_matcherCameraSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(7);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.CameraSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherCameraSettings = matcher;
             }
@@ -190,7 +190,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> CharacterClassesCatalog {
         get {
             if (_matcherCharacterClassesCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(8);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.CharacterClassesCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherCharacterClassesCatalog = matcher;
             }
@@ -202,7 +202,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> CoroutineProcessor {
         get {
             if (_matcherCoroutineProcessor == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(9);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.CoroutineProcessor);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherCoroutineProcessor = matcher;
             }
@@ -217,7 +217,7 @@ public sealed class StateMatcher {
                 // Destroyed is matched like any other component at index 10. Nothing here excludes
                 // destroyed entities from the other matchers, so that filtering has to be done by
                 // combining matchers.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(10);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Destroyed);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherDestroyed = matcher;
             }
@@ -229,7 +229,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> EnemiesCatalog {
         get {
             if (_matcherEnemiesCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(11);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.EnemiesCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherEnemiesCatalog = matcher;
             }
@@ -241,7 +241,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> EnemiesSettings {
         get {
             if (_matcherEnemiesSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(12);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.EnemiesSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherEnemiesSettings = matcher;
             }
@@ -253,7 +253,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> FameService {
         get {
             if (_matcherFameService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(13);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.FameService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherFameService = matcher;
             }
@@ -265,7 +265,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> FameSettings {
         get {
             if (_matcherFameSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(14);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.FameSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherFameSettings = matcher;
             }
@@ -277,7 +277,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> FameVault {
         get {
             if (_matcherFameVault == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(15);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.FameVault);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherFameVault = matcher;
             }
@@ -289,7 +289,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> GameGeneralSettings {
         get {
             if (_matcherGameGeneralSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(16);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.GameGeneralSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherGameGeneralSettings = matcher;
             }
@@ -301,7 +301,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> GameSettingsService {
         get {
             if (_matcherGameSettingsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(17);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.GameSettingsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherGameSettingsService = matcher;
             }
@@ -313,7 +313,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> GameState {
         get {
             if (_matcherGameState == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(18);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.GameState);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherGameState = matcher;
             }
@@ -325,7 +325,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> HeightSettings {
         get {
             if (_matcherHeightSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(19);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.HeightSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherHeightSettings = matcher;
             }
@@ -339,7 +339,7 @@ public sealed class StateMatcher {
             if (_matcherId == null) {
                 // Id at index 20 is a plain single-component matcher. Using it alone selects every
                 // state entity that has an id, not one particular entity.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(20);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Id);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherId = matcher;
             }
@@ -351,7 +351,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> IndicatorsSettings {
         get {
             if (_matcherIndicatorsSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(21);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.IndicatorsSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherIndicatorsSettings = matcher;
             }
@@ -363,7 +363,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> ItemUnlocked {
         get {
             if (_matcherItemUnlocked == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(22);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.ItemUnlocked);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherItemUnlocked = matcher;
             }
@@ -375,7 +375,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> LevelsCatalog {
         get {
             if (_matcherLevelsCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(23);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LevelsCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLevelsCatalog = matcher;
             }
@@ -389,7 +389,7 @@ public sealed class StateMatcher {
             if (_matcherLevelsCurrentLevelIndex == null) {
                 // LevelsCurrentLevelIndex has its own index, 24, separate from LevelsCatalog (23)
                 // and LevelsService (25). Each of these selects a different component.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(24);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LevelsCurrentLevelIndex);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLevelsCurrentLevelIndex = matcher;
             }
@@ -401,7 +401,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> LevelsService {
         get {
             if (_matcherLevelsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(25);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LevelsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLevelsService = matcher;
             }
@@ -413,7 +413,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> LikeVault {
         get {
             if (_matcherLikeVault == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(26);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LikeVault);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLikeVault = matcher;
             }
@@ -428,7 +428,7 @@ public sealed class StateMatcher {
                 // LoadSceneRequest, RunQuickRestartRequest (46) and ShowTutorialDialogueRequest
                 // (52) are matched the same way as the long-lived data components. Whether a
                 // request is consumed or removed is decided elsewhere, not by the matcher.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(27);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LoadSceneRequest);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLoadSceneRequest = matcher;
             }
@@ -440,7 +440,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> LobbySettings {
         get {
             if (_matcherLobbySettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(28);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.LobbySettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherLobbySettings = matcher;
             }
@@ -452,7 +452,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> NewItemsChanged {
         get {
             if (_matcherNewItemsChanged == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(29);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.NewItemsChanged);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherNewItemsChanged = matcher;
             }
@@ -464,7 +464,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> Pause {
         get {
             if (_matcherPause == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(30);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Pause);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPause = matcher;
             }
@@ -476,7 +476,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> PerkCoinsService {
         get {
             if (_matcherPerkCoinsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(31);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PerkCoinsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPerkCoinsService = matcher;
             }
@@ -488,7 +488,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> PerkCoinsVault {
         get {
             if (_matcherPerkCoinsVault == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(32);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PerkCoinsVault);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPerkCoinsVault = matcher;
             }
@@ -500,7 +500,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> PerksCatalog {
         get {
             if (_matcherPerksCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(33);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PerksCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPerksCatalog = matcher;
             }
@@ -512,7 +512,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> PerksService {
         get {
             if (_matcherPerksService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(34);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PerksService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPerksService = matcher;
             }
@@ -524,7 +524,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> PlayerSettings {
         get {
             if (_matcherPlayerSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(35);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PlayerSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPlayerSettings = matcher;
             }
@@ -541,7 +541,7 @@ public sealed class StateMatcher {
                 // index of its own component in StateComponentsLookup. Swapping this with 526
                 // would quietly make each matcher select entities carrying the other component,
                 // with no error.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(37);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PlayerWeaponsCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPlayerWeaponsCatalog = matcher;
             }
@@ -556,7 +556,7 @@ public sealed class StateMatcher {
                 // Index 36 belongs to this component, even though the property is declared after
                 // PlayerWeaponsCatalog (37). Keep these two in step with StateComponentsLookup
                 // rather than with declaration order.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(36);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.PlayersFightSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherPlayersFightSettings = matcher;
             }
@@ -568,7 +568,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RoomLayoutsCatalog {
         get {
             if (_matcherRoomLayoutsCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(38);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RoomLayoutsCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRoomLayoutsCatalog = matcher;
             }
@@ -580,7 +580,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RoomPrizesSettings {
         get {
             if (_matcherRoomPrizesSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(39);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RoomPrizesSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRoomPrizesSettings = matcher;
             }
@@ -592,7 +592,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RoomsSettings {
         get {
             if (_matcherRoomsSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(40);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RoomsSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRoomsSettings = matcher;
             }
@@ -607,7 +607,7 @@ public sealed class StateMatcher {
                 // Run (41) and the Run-prefixed components from 42 to 48 are separate components.
                 // Matching Run does not require RunMap, RunStats and so on. Combine them with
                 // AllOf when an entity must hold several.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(41);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Run);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRun = matcher;
             }
@@ -619,7 +619,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunCurrentMapNode {
         get {
             if (_matcherRunCurrentMapNode == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(42);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunCurrentMapNode);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunCurrentMapNode = matcher;
             }
@@ -631,7 +631,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunFame {
         get {
             if (_matcherRunFame == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(43);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunFame);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunFame = matcher;
             }
@@ -643,7 +643,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunFinished {
         get {
             if (_matcherRunFinished == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(44);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunFinished);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunFinished = matcher;
             }
@@ -655,7 +655,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunMap {
         get {
             if (_matcherRunMap == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(45);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunMap);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunMap = matcher;
             }
@@ -667,7 +667,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunQuickRestartRequest {
         get {
             if (_matcherRunQuickRestartRequest == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(46);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunQuickRestartRequest);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunQuickRestartRequest = matcher;
             }
@@ -679,7 +679,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunRoomPools {
         get {
             if (_matcherRunRoomPools == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(47);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunRoomPools);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunRoomPools = matcher;
             }
@@ -691,7 +691,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> RunStats {
         get {
             if (_matcherRunStats == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(48);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.RunStats);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherRunStats = matcher;
             }
@@ -703,7 +703,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SceneReady {
         get {
             if (_matcherSceneReady == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(49);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SceneReady);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSceneReady = matcher;
             }
@@ -717,7 +717,7 @@ public sealed class StateMatcher {
             if (_matcherSettings == null) {
                 // Settings at index 50 is its own component, distinct from the many specific
                 // *Settings components listed here.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(50);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Settings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSettings = matcher;
             }
@@ -729,7 +729,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> ShopSettings {
         get {
             if (_matcherShopSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(51);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.ShopSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherShopSettings = matcher;
             }
@@ -741,7 +741,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> ShowTutorialDialogueRequest {
         get {
             if (_matcherShowTutorialDialogueRequest == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(52);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.ShowTutorialDialogueRequest);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherShowTutorialDialogueRequest = matcher;
             }
@@ -753,7 +753,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SpecialsCatalog {
         get {
             if (_matcherSpecialsCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(53);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SpecialsCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSpecialsCatalog = matcher;
             }
@@ -765,7 +765,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SpecialsService {
         get {
             if (_matcherSpecialsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(54);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SpecialsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSpecialsService = matcher;
             }
@@ -777,7 +777,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SponsorsCatalog {
         get {
             if (_matcherSponsorsCatalog == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(55);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SponsorsCatalog);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSponsorsCatalog = matcher;
             }
@@ -789,7 +789,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SponsorsService {
         get {
             if (_matcherSponsorsService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(56);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SponsorsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSponsorsService = matcher;
             }
@@ -801,7 +801,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SponsorsTiers {
         get {
             if (_matcherSponsorsTiers == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(57);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SponsorsTiers);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSponsorsTiers = matcher;
             }
@@ -813,7 +813,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> Storage {
         get {
             if (_matcherStorage == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(58);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.Storage);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherStorage = matcher;
             }
@@ -825,7 +825,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> SurfacesSettings {
         get {
             if (_matcherSurfacesSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(59);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.SurfacesSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherSurfacesSettings = matcher;
             }
@@ -837,7 +837,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> TrophiesService {
         get {
             if (_matcherTrophiesService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(60);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.TrophiesService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherTrophiesService = matcher;
             }
@@ -849,7 +849,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> TrophiesVault {
         get {
             if (_matcherTrophiesVault == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(61);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.TrophiesVault);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherTrophiesVault = matcher;
             }
@@ -861,7 +861,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> TutorialService {
         get {
             if (_matcherTutorialService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(62);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.TutorialService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherTutorialService = matcher;
             }
@@ -873,7 +873,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> TutorialSettings {
         get {
             if (_matcherTutorialSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(63);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.TutorialSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherTutorialSettings = matcher;
             }
@@ -888,7 +888,7 @@ public sealed class StateMatcher {
                 // User (64) and UserControllerLost, UserPlayerData and UserPlayerStartingData (65
                 // to 67) each have their own index. For example, AllOf(User, UserPlayerData)
                 // matches only users that already carry player data.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(64);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.User);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherUser = matcher;
             }
@@ -900,7 +900,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> UserControllerLost {
         get {
             if (_matcherUserControllerLost == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(65);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.UserControllerLost);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherUserControllerLost = matcher;
             }
@@ -912,7 +912,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> UserPlayerData {
         get {
             if (_matcherUserPlayerData == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(66);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.UserPlayerData);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherUserPlayerData = matcher;
             }
@@ -924,7 +924,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> UserPlayerStartingData {
         get {
             if (_matcherUserPlayerStartingData == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(67);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.UserPlayerStartingData);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherUserPlayerStartingData = matcher;
             }
@@ -936,7 +936,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> UsersSettings {
         get {
             if (_matcherUsersSettings == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(68);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.UsersSettings);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherUsersSettings = matcher;
             }
@@ -948,7 +948,7 @@ public sealed class StateMatcher {
     public static Entitas.IMatcher<StateEntity> VibrationService {
         get {
             if (_matcherVibrationService == null) {
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(69);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.VibrationService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherVibrationService = matcher;
             }
@@ -962,7 +962,7 @@ public sealed class StateMatcher {
             if (_matcherWeaponsService == null) {
                 // Index 70 is the highest used here, so the component lookup must hold at least 71
                 // entries for these matchers to be valid.
-                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(70);
+                var matcher = (Entitas.Matcher<StateEntity>)Entitas.Matcher<StateEntity>.AllOf(StateComponentsLookup.WeaponsService);
                 matcher.componentNames = StateComponentsLookup.componentNames;
                 _matcherWeaponsService = matcher;
             }
