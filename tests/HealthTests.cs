@@ -169,10 +169,7 @@ namespace Velravex.Tests
             host.Frames(2);
             GameEntity player = host.Contexts.game.GetGroup(GameMatcher.AllOf(GameMatcher.Player).NoneOf(GameMatcher.Destroyed)).GetSingleEntity();
             // A step up activates the room: its first wave comes.
-            host.Run("axis 0 MoveVertical 1");
-            host.Frames(60);
-            host.Run("axis 0 MoveVertical 0");
-            host.Frames(2);
+            PracticeRoom.Walk(host, "MoveVertical", 1, 60);
             GameEntity[] enemies = host.Contexts.game.GetGroup(GameMatcher.Enemy).GetEntities();
             Assert.NotEmpty(enemies);
 

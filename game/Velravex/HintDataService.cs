@@ -74,12 +74,12 @@ namespace Velravex {
                 return noPlayerControllerType;
             }
 
-            var controllers = ReInput.players.GetPlayer(playerId).controllers.Controllers;
+            var playerControllers = ReInput.players.GetPlayer(playerId).controllers;
+            var controllers = playerControllers.Controllers;
 
             if (controllers.Any()) {
                 // Uses the last active controller, or the first assigned one if none has been used yet.
-                var lastActive = ReInput.players.GetPlayer(playerId).controllers.GetLastActiveController();
-                return (lastActive ?? controllers.First()).type;
+                return (playerControllers.GetLastActiveController() ?? controllers.First()).type;
             }
 
             Debug.LogWarning("No controllers enabled!");
