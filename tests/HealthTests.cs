@@ -140,6 +140,8 @@ namespace Velravex.Tests
             Assert.False(player.hasControllable);
             Assert.Equal(lyingAt, player.position.Value);
             Assert.Equal(2.5f, player.dazedTimer.Value);
+            // Player 1 was hit, player 0 never was.
+            Assert.True(host.Contexts.state.analyticsService.Value.AnyPlayerFinishedWithoutAnyHit());
 
             host.Run("axis 1 MoveHorizontal 0");
             host.Run("axis 0 MoveHorizontal 1");

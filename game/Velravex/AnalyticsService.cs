@@ -192,14 +192,14 @@ namespace Velravex {
     }
 
     /// <summary>
-    /// True only when none of the current players appears in the damage counter; with no players it
-    /// is also true.
+    /// True when at least one of the current players does not appear in the damage counter; with no
+    /// players it is false.
     /// </summary>
     public bool AnyPlayerFinishedWithoutAnyHit() {
       return Contexts.sharedInstance.game
         .GetGroup(GameMatcher.Player)
         .AsEnumerable()
-        .All(p => !RunData.DamageCounter.ContainsKey(p.player.PlayerId));
+        .Any(p => !RunData.DamageCounter.ContainsKey(p.player.PlayerId));
     }
 
     /// <summary>
